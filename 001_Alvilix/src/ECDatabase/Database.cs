@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+using Alvilix.Controls;
+using Alvilix.MivaLiaClient;
+using Alvilix.MivaLiaClient.Controls;
+using Alvilix.MivaLiaClient.ColorThemes;
+using Alvilix.MivaLiaClient.Resources;
+
+namespace Alvilix.ECDatabase {
+	/// <summary>Obsluhuje funkce pro práci s databází.</summary>
+	public static class Database {
+		#region Interface
+
+		/// <summary>Provede zálohu databáze do předem určené složky</summary>
+		public static void Backup() {
+			// The file name carries the local date as eight digits, for example ECBackup followed
+			// by yyyyMMdd and ".fbk". Backups taken on the same day therefore share one name.
+			String archiveName = String.Format("{0}{1}.fbk", "ECBackup", DateTime.Now.ToString("yyyyMMdd"));
+			// The path is joined with a single backslash. DatabaseBackupPath is expected to have
+			// no trailing separator, or the path gets a doubled one.
+			String backupPath = String.Format("{0}\\{1}", Program.DatabaseBackupPath, archiveName);
+			Database.BackupToFile(backupPath);
+			}
+
+		public static void BackupToFile(String aFileFullName) {
+			using (new BusyBox(
+				Program.FormMain,
+				Resource.BusyBoxState_BackingUpDatabase,
+				ColorTheme.Theme.BusyBoxColor
+				)) {
+				using (System.Diagnostics.Process process = new System.Diagnostics.Process()) {
+					process.StartInfo.FileName = "gbak.exe";
+					// The -b switch runs gbak in backup mode, reading DatabaseFilePath and writing
+					// to the given file. Both paths are quoted so that folders with spaces
+					// survive.
+					process.StartInfo.Arguments = String.Format(
+						"-b -user {0} -password {1} \"{2}\" \"{3}\"",
+						"SYSDBA",
+						"masterkey",
+						Program.DatabaseFilePath,
+						aFileFullName);
+					// UseShellExecute must be false for stream redirection. With it false,
+					// gbak.exe is found through the working directory and PATH.
+					process.StartInfo.UseShellExecute = false;
+					process.StartInfo.CreateNoWindow = true;
+					process.StartInfo.RedirectStandardOutput = true;
+					process.StartInfo.RedirectStandardError = true;
+					process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+					process.ErrorDataReceived += Process_ErrorDataReceived;
+					process.EnableRaisingEvents = true;
+					process.Start();
+					// Standard error is read asynchronously. Completion is reported from
+					// Process_ErrorDataReceived, not by this method.
+					process.BeginErrorReadLine();
+					}
+				}
+			}
+
+		/// <summary>
+		/// Runs on a thread-pool thread for each line gbak writes to standard error. Any nonempty
+		/// line is traced as diagnostic output.
+		/// </summary>
+		static void Process_ErrorDataReceived(Object sender, DataReceivedEventArgs e) {
+			if(!String.IsNullOrEmpty(e.Data)) {
+				Trace.WriteLine(e.Data);
+				return;
+				}
+			// e.Data is null once the error stream closes, so the success message is shown when
+			// gbak finishes writing errors. An empty line also reaches this point.
+			MessageBox.Show(
+				Resource.MessageBox_DatabaseBackupFinishedSuccessful,
+				Resource.WindowCaption_Information,
+				MessageBoxButtons.OK,
+				MessageBoxIcon.Asterisk
+				);
+			}
+		#endregion
+		}
+	}

@@ -1,0 +1,166 @@
+using System;
+
+namespace MivaLia.SelraLin
+{
+    /// <summary>
+    /// The known Body codes.
+    /// </summary>
+    [Serializable]
+    public enum BodyCode
+	{       
+        /// <summary>
+        /// None (-1) means no body is given, while Other (0) is a real choice. An unset field holds
+        /// Other, not None.
+        /// </summary>
+        None = -1,
+		Other = 0, 
+        /// <summary>
+        /// XmlSerializer writes members by name, so renaming a member changes the XML, and
+        /// renumbering changes any stored number. Keep the existing numbers when adding members.
+        /// </summary>
+        City = 1,
+        Suburban = 2,
+        Coach = 3,
+        Hatchback = 4,
+        Liftback = 5,
+        Sedan = 6,
+        Limusine = 7,
+        Cabrio = 8,
+        Coupe = 9,
+        Combi = 10,
+        VAN = 11,
+        MPV= 12,
+        SUV = 13,
+        House = 14,
+        DropSide = 15,
+        Hooper = 16,
+        Case = 17,
+        Isotherm = 18,
+        Tanker = 19,
+        PickUp = 20,
+        Crane = 21,
+        BumpPass = 22,
+        Bulldozer = 23,
+        Cutter = 24,
+        Harvester = 25,
+        WheelLoader = 26,
+        BeltLoader = 27,
+        WheelExcavator = 28,
+        MiniExcavator = 29,
+        BeltExcavator = 30,
+        Tractor = 31,
+        Roller = 32,
+        HighLiftTruck = 33,
+        Moped = 34,
+        Scooter = 35,
+        Minibike = 36,
+        RoadTravel = 37,
+        RoadSport = 38,
+        RoadEnduro = 39,
+        SportEnduro = 40,
+        Cross = 41,
+        Chopper = 42,
+        FourWheel = 43,
+        Truck = 44,
+        SpecialExtension = 45,
+        WheelFrame = 46,
+        Useful = 47,
+        MiniBus = 48,
+        Sanitary = 49,
+        Fire = 50,
+        Terain = 51,
+        Forest = 52,
+        Stock = 53,
+        Build = 54,
+        Agro = 55,
+        Nakedbike = 56,
+        Offroad = 57,
+        Wagon = 58,
+        Frozen = 59,
+        /// <summary>
+        /// Crane2 is 61 and Crane is 21. The values 60 and 64 are unused, so the values are not
+        /// contiguous and cannot be walked by counting.
+        /// </summary>
+        Crane2 = 61,
+        Mixer = 62,
+        CaseFrozen = 63, 
+        Alcove = 65,
+        Integrated = 66,
+        HouseCar = 67,
+        ItegratedHalf = 68, 
+        ChildMoto = 69,
+        Pitbike = 70,
+        ScotterSnow = 71,
+        ScotterWater = 72,
+        Supermoto = 73,
+        Tricar = 74,
+        Container = 75,
+        Tank = 76,
+        TimidTrail = 77,
+        Deck = 78,
+        DeckWithTimid = 79,
+        DropFrameTrailer = 80,
+        WorkDeck = 82,
+        SaleCaravan = 83,
+        WoodTransporter = 84,
+        Silo = 85,
+        TippingTrailer = 86,
+        Special = 87,
+        Trailer = 88,
+        ThreesideTippingLory = 89,
+        BulkCargoTrailer = 90,
+        HorseTrailer = 91,
+        ShipTrailer = 92,
+        MotorbikeTrailer = 93,
+        CarTrailer = 94,
+        TippingLory = 95,
+        Plateau = 96,
+        TrailerWithTidding = 97,
+
+        /// <summary>
+        /// 98 is unused here, and 81 and 108 are skipped as well.
+        /// </summary>
+        FourWayHighLiftTruck = 99,
+        SideHighLiftTruck = 100,
+        FrontHighLiftTruck = 101,
+        HybridHighLiftTruck = 102,
+        ContainerHighLiftTruck = 103,
+        ManipulationTechnics = 104,
+        LowLiftTruck = 105,
+        HandDriveHighLiftTruck = 106,
+        TerrainHighLiftTruck = 107,
+        WeightHighLiftTruck = 109,
+        Compressor = 110,
+        HighLiftTruckWithTelescope = 111,
+        HighLiftTruckWithTelescopicStick = 112,       
+        ElectricalGenerator = 113,
+        AsphaltCutter = 114,
+        Minibagr = 115,
+        VibrationMachine = 116,
+        DrollingMachine = 117,
+        Packers = 118,
+        CambridgeRoller = 119, 
+        Breaker = 120,
+        PunningMachine = 121,
+        ThreePointBody = 122,
+        WoodCutter = 123,
+        Presser = 124,
+        GrassFieldGateway = 125,
+        SmallTractor = 126,
+        Manipulator = 127,
+        MulchLayingMachine = 128,
+        Turner = 129,
+        Loader = 130,
+        LandPreparing = 131,
+        Sower = 132,
+        SelfpickingMachine = 133,
+        SowingMachine = 134,
+        HeymakingMachine = 135,
+        GardenTechnic = 136,
+        /// <summary>
+        /// Harvester2 (137) is a separate code from Harvester (25), and both exist side by side.
+        /// </summary>
+        Harvester2 = 137,
+
+    }
+}

@@ -1,0 +1,14 @@
+namespace Alvilix.Common
+{
+  /// <summary>
+  /// VersionType
+  /// </summary>
+  public enum VersionType
+  {
+    /// <summary>
+    /// Values are implicit, so reordering changes stored numbers.
+    /// </summary>
+    Upgrade,
+    ServicePack,
+  }
+}
