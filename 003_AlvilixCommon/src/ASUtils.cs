@@ -17,7 +17,7 @@ namespace Alvilix.Common
     /// <summary>
     /// Utilities class.
     /// </summary>
-    public sealed class ASUtils 
+    public static class ASUtils 
     {
         /// <summary>
         /// Mime type jepg pictures.
@@ -104,7 +104,7 @@ namespace Alvilix.Common
             /// </summary>
             /// <param name="aMask">A mask.</param>
             /// <returns></returns>
-            public static string GetDriveFromMask(int aMask)
+            public static string GetDriveFromMask(this int aMask)
             {
                 // Bit 0 maps to 'A' (65), bit 1 to 'B', and so on; the lowest set bit wins, e.g.
                 // mask 0x4 gives "C".
@@ -148,7 +148,7 @@ namespace Alvilix.Common
             /// </summary>
             /// <param name="aComboBox">A combo box.</param>
             /// <returns></returns>
-            public static TEnum GetSelectedComboItem<TEnum>(ComboBox aComboBox)
+            public static TEnum GetSelectedComboItem<TEnum>(this ComboBox aComboBox)
             {
                 if (aComboBox.SelectedItem != null)
                 {
@@ -196,6 +196,27 @@ namespace Alvilix.Common
                 }
             }
             
+            /// <summary>
+            /// Fills the combo box from the rows' "ID" and the text column named by valueMember, which the
+            /// item's Tag keeps too; an optional empty first row carries emptyComboMemberValue.
+            /// </summary>
+            public static void FillComboBox(this ComboBox aComboBox, DataTable aData, int emptyComboMemberValue = -1, bool addEmptyRow = false, string valueMember = "NAME")
+            {
+                aComboBox.Items.Clear();
+                if (addEmptyRow)
+                    aComboBox.Items.Add(new ComboBoxItem(emptyComboMemberValue, string.Empty) { Tag = string.Empty });
+                foreach (DataRow row in aData.Rows)
+                    aComboBox.Items.Add(new ComboBoxItem(Convert.ToInt32(row["ID"]), row[valueMember].ToString()) { Tag = row[valueMember].ToString() });
+            }
+
+            /// <summary>
+            /// Seconds since 1970-01-01 UTC.
+            /// </summary>
+            public static long ToUnixTime(DateTime aDateTime)
+            {
+                return (long)(aDateTime.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+            }
+
             /// <summary>
             /// Fills the combo box.
             /// </summary>
@@ -283,7 +304,7 @@ namespace Alvilix.Common
             /// </summary>
             /// <param name="aResourceString">A resource string.</param>
             /// <returns></returns>
-            public static string GetResourceStringWithCR(string aResourceString)
+            public static string GetResourceStringWithCR(this string aResourceString)
             {
                 // Turns the two-character literal sequence backslash-n stored in resources into a
                 // real line break.

@@ -46,7 +46,16 @@ namespace Alvilix.Common
             {
                 return mText;
             }
+            set
+            {
+                mText = value;
+            }
         }
+
+        /// <summary>
+        /// Gets or sets data kept with the item.
+        /// </summary>
+        public object Tag { get; set; }
  
         /// <summary>
         /// Returns text that represents an item.

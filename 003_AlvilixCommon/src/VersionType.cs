@@ -10,5 +10,7 @@ namespace Alvilix.Common
     /// </summary>
     Upgrade,
     ServicePack,
+    Stable,
+    Test,
   }
 }

@@ -1,6 +1,7 @@
 namespace Alvilix.Controls
 {
     using System.Drawing;
+    using System.Drawing.Drawing2D;
     using System.Windows.Forms;
 
     /// <summary>
@@ -272,6 +273,105 @@ namespace Alvilix.Controls
                 aGraphics.DrawRectangle(p, aRect);
             }
         }
+
+        #region Vista styl
+
+        /// <summary>
+        /// Obdelnik se zaoblenymi rohy o polomeru aRadius (0 = ostre rohy). Cesta lezi primo na
+        /// hranach aRect, pro tah se proto predava obdelnik o 1 px uzsi a nizsi. Volajici cestu
+        /// uvolni.
+        /// </summary>
+        internal static GraphicsPath RoundRect(Rectangle aRect, int aRadius)
+        {
+            GraphicsPath aPath = new GraphicsPath();
+            if (aRadius <= 0)
+            {
+                aPath.AddRectangle(aRect);
+                return aPath;
+            }
+            int aDiameter = aRadius * 2;
+            aPath.AddArc(aRect.X, aRect.Y, aDiameter, aDiameter, 180, 90);
+            aPath.AddArc(aRect.Right - aDiameter, aRect.Y, aDiameter, aDiameter, 270, 90);
+            aPath.AddArc(aRect.Right - aDiameter, aRect.Bottom - aDiameter, aDiameter, aDiameter, 0, 90);
+            aPath.AddArc(aRect.X, aRect.Bottom - aDiameter, aDiameter, aDiameter, 90, 90);
+            aPath.CloseFigure();
+            return aPath;
+        }
+
+        /// <summary>
+        /// Vistova plocha stejne jako u VistaComboBoxu: podklad aBaseColor, pres nej odstin aColor
+        /// (alfa 127, pri stisku 204), leskla horni polovina v aHighlightColor (alfa 150 az 50, pri
+        /// stisku 60 az 20), vnejsi tah v aColor a vnitrni v aHighlightColor.
+        /// </summary>
+        internal static void DrawVistaSurface(Graphics g, Rectangle aRect, int aRadius, Color aBaseColor, Color aColor, Color aHighlightColor, State aState)
+        {
+            Rectangle r = new Rectangle(aRect.X, aRect.Y, aRect.Width - 1, aRect.Height - 1);
+            if (r.Width <= 0 || r.Height <= 0)
+                return;
+            int aShadeAlpha = (aState == State.MouseDown) ? 204 : 127;
+            int aHighlightAlpha = (aState == State.MouseDown) ? 60 : 150;
+            using (GraphicsPath aPath = RoundRect(r, aRadius))
+            {
+                using (SolidBrush aBrush = new SolidBrush(aBaseColor))
+                {
+                    g.FillPath(aBrush, aPath);
+                }
+                using (SolidBrush aBrush = new SolidBrush(Color.FromArgb(aShadeAlpha, aColor)))
+                {
+                    g.FillPath(aBrush, aPath);
+                }
+            }
+            Rectangle aHighlight = new Rectangle(r.X, r.Y, r.Width, r.Height / 2);
+            if (aHighlight.Height > 0)
+            {
+                using (GraphicsPath aPath = RoundRect(aHighlight, aRadius))
+                using (LinearGradientBrush aBrush = new LinearGradientBrush(new Rectangle(aHighlight.X, aHighlight.Y - 1, aHighlight.Width, aHighlight.Height + 2),
+                    Color.FromArgb(aHighlightAlpha, aHighlightColor), Color.FromArgb(aHighlightAlpha / 3, aHighlightColor), LinearGradientMode.Vertical))
+                {
+                    g.FillPath(aBrush, aPath);
+                }
+            }
+            using (GraphicsPath aPath = RoundRect(r, aRadius))
+            using (Pen aPen = new Pen(aColor))
+            {
+                g.DrawPath(aPen, aPath);
+            }
+            Rectangle aInner = new Rectangle(r.X + 1, r.Y + 1, r.Width - 2, r.Height - 2);
+            if (aInner.Width > 0 && aInner.Height > 0)
+            {
+                using (GraphicsPath aPath = RoundRect(aInner, aRadius))
+                using (Pen aPen = new Pen(Color.FromArgb(150, aHighlightColor)))
+                {
+                    g.DrawPath(aPen, aPath);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Zare po najeti mysi: elipsa ze spodniho stredu plochy, ve stredu alfa aAlpha (ji meni
+        /// fade timery 0..255), na okraji pruhledna, orezana na zaoblenou plochu.
+        /// </summary>
+        internal static void DrawVistaGlow(Graphics g, Rectangle aRect, int aRadius, Color aGlowColor, int aAlpha)
+        {
+            if (aAlpha <= 0 || aRect.Width <= 2 || aRect.Height <= 2)
+                return;
+            Region aOldClip = g.Clip;
+            using (GraphicsPath aClip = RoundRect(new Rectangle(aRect.X + 1, aRect.Y + 1, aRect.Width - 3, aRect.Height - 3), aRadius))
+            using (GraphicsPath aPath = new GraphicsPath())
+            {
+                g.SetClip(aClip, CombineMode.Intersect);
+                aPath.AddEllipse(aRect.X - aRect.Width / 4, aRect.Y + aRect.Height / 2, aRect.Width + aRect.Width / 2, aRect.Height);
+                using (PathGradientBrush aBrush = new PathGradientBrush(aPath))
+                {
+                    aBrush.CenterColor = Color.FromArgb(aAlpha, aGlowColor);
+                    aBrush.SurroundColors = new Color[] { Color.FromArgb(0, aGlowColor) };
+                    g.FillPath(aBrush, aPath);
+                }
+            }
+            g.Clip = aOldClip;
+        }
+
+        #endregion
 
     }
 }

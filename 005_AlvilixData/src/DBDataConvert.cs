@@ -462,7 +462,7 @@ namespace Alvilix.Data
     /// </summary>
     /// <param name="aUInt32Value">Rigthly boxed <strong>UInt32?</strong> value</param>
     /// <returns>Either <strong>String.Empty</strong> or stsring representation of boxed value</returns>
-    public static string ToUInt32Nullable(UInt32? aUInt32Value)
+    public static string ToUInt32Nullable(this UInt32? aUInt32Value)
     {
       // This pairs with the string overload above: null becomes "" here, and "" becomes null
       // there.

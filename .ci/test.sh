@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds the solution and runs every test under Mono and Xvfb; ends with "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build tests/Alvilix.Tests/Alvilix.Tests.csproj -nologo -v q || exit 1
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+xvfb-run -a mono "$runner" bin/Alvilix.Tests/Alvilix.Tests.dll -noappdomain -xml bin/test-results.xml
+status=$?
+[ -f bin/test-results.xml ] || { echo "0 passed, 1 failed"; exit 1; }
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse("bin/test-results.xml").getroot().find("assembly")
+print(f"{int(a.get('passed'))} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed, {a.get('skipped')} skipped")
+PY
+exit $status

@@ -1,0 +1,12 @@
+namespace Alvilix.Controls
+{
+    using System;
+
+    /// <summary>
+    /// Zalozka toolboxu, kterou drzi ToolBoxTabCollection.
+    /// </summary>
+    [Serializable()]
+    public class ToolBoxTab
+    {
+    }
+}
