@@ -1002,7 +1002,17 @@ namespace Alvilix.Controls.Vista
         // GetComboBoxInfo requires cbSize to be set before the call.
         mCbxInfo.cbSize = Marshal.SizeOf(mCbxInfo); // Moudrost: Zjistit velikost toht combobox info structu
         // Try getting combobox information
-        GetComboBoxInfo(aParentComboBox.Handle, ref this.mCbxInfo);
+        try
+        {
+          GetComboBoxInfo(aParentComboBox.Handle, ref this.mCbxInfo);
+        }
+        catch (EntryPointNotFoundException)
+        {
+          // Mono has no user32: the button is the standard arrow column at the right edge.
+          int aButtonLeft = aParentComboBox.Width - SystemInformation.VerticalScrollBarWidth - 2;
+          mCbxInfo.rcItem = new RECT { left = 3, top = 3, right = aButtonLeft - 1, bottom = aParentComboBox.Height - 3 };
+          mCbxInfo.rcButton = new RECT { left = aButtonLeft, top = 2, right = aParentComboBox.Width - 2, bottom = aParentComboBox.Height - 2 };
+        }
         
         // Assign coomboctl window class
         this.mNWCtrl = new VistaComboBox_NativeWindow(aParentComboBox, NativeWindowType.ComboCtl, aParentComboBox.Handle);
