@@ -3,7 +3,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
-dotnet build tests/Alvilix.Tests/Alvilix.Tests.csproj -nologo -v q || exit 1
+dotnet build Alvilix.slnx -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 xvfb-run -a mono "$runner" bin/Alvilix.Tests/Alvilix.Tests.dll -noappdomain -xml bin/test-results.xml
 status=$?

@@ -12,5 +12,10 @@ namespace Alvilix.Common
     ServicePack,
     Stable,
     Test,
+    /// <summary>
+    /// Product editions the client reports (Config.Version) and licence keys carry.
+    /// </summary>
+    Free,
+    Universal,
   }
 }

@@ -89,12 +89,19 @@ namespace Alvilix.ApplicationUpdater {
             lClass.OnVersionListDecoded += new VersionListDownloader.VersionListDecodedEventHandler(VersionListDownloader_OnVersionListDecoded);
             lClass.OnVersionListDecodeError += new VersionListDownloader.VersionListDecodeErrorEventHandler(VersionListDownloader_OnVersionListDecodeError);
             lClass.StartDownload(mVersionListUri);
-            Program.LogMessage("Downloading of versionlist started", LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("Downloading of versionlist started", LogTraceListener.DetailLevels.Detail);
         }
 
         private void VersionListDownloader_OnVersionListDecoded(object sender, VersionListDownloader.VersionListEventArgs e) {
-            Program.LogMessage("Decoding of versionlist finished", LogTraceListener.DetailLevels.Full);
-            Program.LogMessageAndObject("Application Info:", e.ApplicationInfo, LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("Decoding of versionlist finished", LogTraceListener.DetailLevels.Detail);
+            Program.LogMessageAndObject("Application Info:", e.ApplicationInfo, LogTraceListener.DetailLevels.Detail);
+
+            // No build in the list is newer than the installed one: the chain ends here.
+            if (e.ApplicationInfo == null) {
+                ShowError(Resource.msg_NewerVersionNotFound, null);
+                lblInstallationResult.ForeColor = Color.Black;
+                return;
+            }
 
             // Replaces the empty default. The download and update handlers read the decoded info
             // from here.
@@ -118,11 +125,11 @@ namespace Alvilix.ApplicationUpdater {
             lClass.OnDownloadingError += new BaseDownloader.DownloadingErrorEventHandler(AppDownloader_OnDownloadingError);
             lClass.OnApplicationDownloaded += new ApplicationDownloader.ApplicationDownloadedEventHandler(AppDownloader_OnApplicationDownloaded);
             lClass.StartDownload(mAppInfo);
-            Program.LogMessage("Downloading of application started", LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("Downloading of application started", LogTraceListener.DetailLevels.Detail);
         }
 
         void AppDownloader_OnApplicationDownloaded(object sender, EventArgs e) {
-            Program.LogMessage("Downloading of application finished", LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("Downloading of application finished", LogTraceListener.DetailLevels.Detail);
             progressTotal.Value += 16;
 
             Updater lClass = new Updater(mAppInfo, this);
@@ -132,7 +139,7 @@ namespace Alvilix.ApplicationUpdater {
         }
 
         void Updater_OnActionCompleted(object sender, Updater.ActionEventArgs e) {
-            Program.LogMessage(String.Format("Updater action {0} completed", e.Action.ToString()), LogTraceListener.DetailLevels.Full);
+            Program.LogMessage(String.Format("Updater action {0} completed", e.Action.ToString()), LogTraceListener.DetailLevels.Detail);
             progressBar.Visible = false;
             lblAction.Visible = false;
             switch (e.Action) {
@@ -147,14 +154,14 @@ namespace Alvilix.ApplicationUpdater {
         }
 
         void Updater_OnActionError(object sender, Updater.ErrorEventArgs e) {
-            Program.LogMessage("Updater action error:", LogTraceListener.DetailLevels.Full);
-            Program.LogMessage(e.ErrorMessage, LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("Updater action error:", LogTraceListener.DetailLevels.Detail);
+            Program.LogMessage(e.ErrorMessage, LogTraceListener.DetailLevels.Detail);
             ShowError(e.ErrorMessage, e.Exception);
         }
 
         private void AppDownloader_OnDownloadingError(object sender, BaseDownloader.DownloaderErrorEventArgs e) {
-            Program.LogMessage("Downloading of application failed!", LogTraceListener.DetailLevels.Full);
-            Program.LogMessage(e.ErrorMessage, LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("Downloading of application failed!", LogTraceListener.DetailLevels.Detail);
+            Program.LogMessage(e.ErrorMessage, LogTraceListener.DetailLevels.Detail);
             ShowError(e.ErrorMessage, e.Exception);
             // Item 1 is the application download step, and image index 1 is "cross.png" in
             // imageList. The list item order in the designer must match these indexes.
@@ -162,8 +169,8 @@ namespace Alvilix.ApplicationUpdater {
         }
 
         private void VersionListDownloader_OnVersionListDecodeError(object sender, BaseDownloader.DownloaderErrorEventArgs e) {
-            Program.LogMessage("Decoding of versionlist failed!", LogTraceListener.DetailLevels.Full);
-            Program.LogMessage(e.ErrorMessage, LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("Decoding of versionlist failed!", LogTraceListener.DetailLevels.Detail);
+            Program.LogMessage(e.ErrorMessage, LogTraceListener.DetailLevels.Detail);
             ShowError(e.ErrorMessage, e.Exception);
             // Item 0 is the version list step. Decoding and downloading errors both mark the same
             // item.
@@ -171,8 +178,8 @@ namespace Alvilix.ApplicationUpdater {
         }
 
         private void VersionListDownloader_OnDownloadingError(object sender, BaseDownloader.DownloaderErrorEventArgs e) {
-            Program.LogMessage("Downloading of versionlist failed!", LogTraceListener.DetailLevels.Full);
-            Program.LogMessage(e.ErrorMessage, LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("Downloading of versionlist failed!", LogTraceListener.DetailLevels.Detail);
+            Program.LogMessage(e.ErrorMessage, LogTraceListener.DetailLevels.Detail);
             ShowError(e.ErrorMessage, e.Exception);
             lvwActions.Items[0].ImageIndex = 1;
         }

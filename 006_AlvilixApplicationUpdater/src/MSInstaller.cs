@@ -152,7 +152,7 @@ namespace Alvilix.ApplicationUpdater
 		{
             // The state is set before any installer call, because the callback reads CurrentAction
             // as soon as messages start to arrive.
-            Program.LogMessage("Installing started!", LogTraceListener.DetailLevels.Standard);
+            Program.LogMessage("Installing started!", LogTraceListener.DetailLevels.Medium);
             mInstallType = InstallType.Install;
             CurrentAction = Action.InstallingStarted;
 		    
@@ -161,7 +161,7 @@ namespace Alvilix.ApplicationUpdater
             // the file once MsiDatabaseCommit runs.
             uint retVal = MsiOpenDatabase(aPackageName, DBPresist.MSIDBOPEN_TRANSACT, out DBHandle);
 
-            Program.LogMessage(String.Format("MsiOpenDatabase return value={0}", retVal), LogTraceListener.DetailLevels.Standard);
+            Program.LogMessage(String.Format("MsiOpenDatabase return value={0}", retVal), LogTraceListener.DetailLevels.Medium);
 
             // When the package cannot be opened, the folder is not written, and installation still
             // goes ahead with whatever location the package itself defines.
@@ -173,29 +173,29 @@ namespace Alvilix.ApplicationUpdater
                 string sqlQuery = "INSERT INTO Property (Value, Property) VALUES (?,'INSTALLLOCATION')";
                 retVal = MsiDatabaseOpenView(DBHandle, sqlQuery, out View);
 
-                Program.LogMessage(String.Format("MsiDatabaseOpenView return value={0}", retVal), LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage(String.Format("MsiDatabaseOpenView return value={0}", retVal), LogTraceListener.DetailLevels.Medium);
 
                 // A record with one field, bound to the single ? placeholder above.
                 IntPtr Record = MsiCreateRecord(1);
                 MsiRecordSetString(Record, 1, aInstallLocation);
                 retVal = MsiViewExecute(View, Record);
 
-                Program.LogMessage(String.Format("MsiViewExecute return value={0}", retVal), LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage(String.Format("MsiViewExecute return value={0}", retVal), LogTraceListener.DetailLevels.Medium);
 
                 retVal = MsiViewClose(View);
 
-                Program.LogMessage(String.Format("MsiViewClose return value={0}", retVal), LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage(String.Format("MsiViewClose return value={0}", retVal), LogTraceListener.DetailLevels.Medium);
 
                 retVal = MsiDatabaseCommit(DBHandle);
 
-                Program.LogMessage(String.Format("MsiDatabaseCommit return value={0}", retVal), LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage(String.Format("MsiDatabaseCommit return value={0}", retVal), LogTraceListener.DetailLevels.Medium);
             }
 
             // Closes the database, the view and the record in one call. This happens after the
             // commit, so the package file is released before MsiInstallProduct opens it again.
             retVal = MsiCloseAllHandles();
 
-            Program.LogMessage(String.Format("MsiCloseAllHandles return value={0}", retVal), LogTraceListener.DetailLevels.Standard);
+            Program.LogMessage(String.Format("MsiCloseAllHandles return value={0}", retVal), LogTraceListener.DetailLevels.Medium);
 
             //Start Msi UI 
             InstallUIHandler UIHandler = new InstallUIHandler(MyInstallUIHandler);
@@ -207,7 +207,7 @@ namespace Alvilix.ApplicationUpdater
             // MyInstallUIHandler.
             int lMSIReturnValue = MsiSetInternalUI(InstallUILevel.None, 0);
 
-            Program.LogMessage(String.Format("MsiSetInternalUI return value={0}", lMSIReturnValue), LogTraceListener.DetailLevels.Standard);
+            Program.LogMessage(String.Format("MsiSetInternalUI return value={0}", lMSIReturnValue), LogTraceListener.DetailLevels.Medium);
 
             try
             {
@@ -215,7 +215,7 @@ namespace Alvilix.ApplicationUpdater
                 // the Property row written into the package above.
                 lMSIReturnValue = MsiInstallProduct(aPackageName, "");
 
-                Program.LogMessage(String.Format("MsiInstallProduct return value={0}", lMSIReturnValue), LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage(String.Format("MsiInstallProduct return value={0}", lMSIReturnValue), LogTraceListener.DetailLevels.Medium);
 
                 // Native code holds only a function pointer to the delegate. Keeping the delegate
                 // reachable until the install returns stops the garbage collector from freeing it
@@ -224,14 +224,14 @@ namespace Alvilix.ApplicationUpdater
             }
             catch (Exception ex)
             {
-                Program.LogMessage("Error in install procedure!", LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage("Error in install procedure!", LogTraceListener.DetailLevels.Medium);
                 Program.LogException(ex);
             }
 		}
 
         public void Uninstall(string aProductID)
         {
-            Program.LogMessage("Uninstalling started!", LogTraceListener.DetailLevels.Standard);
+            Program.LogMessage("Uninstalling started!", LogTraceListener.DetailLevels.Medium);
             mInstallType = InstallType.Uninstall;
             CurrentAction = Action.UninstallingStarted;
 
@@ -246,14 +246,14 @@ namespace Alvilix.ApplicationUpdater
 
             int lMSIReturnValue = MsiSetInternalUI(InstallUILevel.None, 0);
 
-            Program.LogMessage(String.Format("MsiSetInternalUI return value={0}", lMSIReturnValue), LogTraceListener.DetailLevels.Standard);
+            Program.LogMessage(String.Format("MsiSetInternalUI return value={0}", lMSIReturnValue), LogTraceListener.DetailLevels.Medium);
 
             uint rVal = 0;
             // Setting the product Absent removes it. The callback registered above receives the
             // same message stream as during installation.
             rVal = MsiConfigureProduct(aProductID, Convert.ToInt32(InstallLevel.Maximum), Convert.ToInt32(InstallState.Absent));
 
-            Program.LogMessage(String.Format("MsiConfigureProduct return value={0}", rVal), LogTraceListener.DetailLevels.Standard);
+            Program.LogMessage(String.Format("MsiConfigureProduct return value={0}", rVal), LogTraceListener.DetailLevels.Medium);
 
             // Same reason as in Install: the delegate must stay reachable until the native call
             // returns.
@@ -310,7 +310,7 @@ namespace Alvilix.ApplicationUpdater
                     this.CurrentAction = Action.ValidatingStarted;
                 }
             }catch {
-                Program.LogMessage("Error in ActionStart!", LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage("Error in ActionStart!", LogTraceListener.DetailLevels.Medium);
             }
 		}
 
@@ -436,7 +436,7 @@ namespace Alvilix.ApplicationUpdater
                 }
             }catch(Exception ex) {
                 Program.LogException(ex);
-                Program.LogMessage("Error in Progress!", LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage("Error in Progress!", LogTraceListener.DetailLevels.Medium);
             }
 		}
         
@@ -468,7 +468,7 @@ namespace Alvilix.ApplicationUpdater
                     }
                 }
             }catch {
-                Program.LogMessage("Error in MessageInfo!", LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage("Error in MessageInfo!", LogTraceListener.DetailLevels.Medium);
             }
 		}
         
@@ -511,7 +511,7 @@ namespace Alvilix.ApplicationUpdater
                     }
                 }
             } catch {
-                Program.LogMessage("Error in ActionData!", LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage("Error in ActionData!", LogTraceListener.DetailLevels.Medium);
             }
 		}
         
@@ -540,7 +540,7 @@ namespace Alvilix.ApplicationUpdater
                 // lies outside the range and so is not reported.
                 if ((int)this.CurrentAction >= (int)Action.InstallingStarted && (int)this.CurrentAction < (int)Action.InstallingFinished)
                 {
-                    Program.LogMessage(String.Format("mAction={0}", this.CurrentAction.ToString()), LogTraceListener.DetailLevels.Standard);
+                    Program.LogMessage(String.Format("mAction={0}", this.CurrentAction.ToString()), LogTraceListener.DetailLevels.Medium);
 
                     this.InstallError(new InstallErrorEventArgs(this.CurrentAction, Resource.ErrorMessage_StartInstallationFailed, null));
                 }
@@ -558,7 +558,7 @@ namespace Alvilix.ApplicationUpdater
                     this.ProgressChanged(new ProgressEventArgs(CurrentAction, mProgressTotal));
                 }
             } catch {
-                Program.LogMessage("Error in Terminate!", LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage("Error in Terminate!", LogTraceListener.DetailLevels.Medium);
             }
 		}
 
@@ -585,68 +585,68 @@ namespace Alvilix.ApplicationUpdater
                 switch (msgKind)
                 {
                     case InstallMessage.ActionData:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Full);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Detail);
                         ParseMessageActionData(message);
                         break;
                     case InstallMessage.ActionStart:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium);
                         ParseMessageActionStart(message);
                         break;
                     case InstallMessage.Progress:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Full);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Detail);
                         ParseMessageProgress(message);
                         break;
                     case InstallMessage.CommonData:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.VeryFull);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Detail);
                         break;
                     // Errors, fatal exits, files in use and low disk space are all passed on
                     // through InstallError without stopping the run. The installer alone decides
                     // whether to continue.
                     case InstallMessage.Error:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium);
                         this.InstallError(new InstallErrorEventArgs(CurrentAction, Resource.ErrorMessage_InstallError + "\n" + message, null));
                         break;
                     case InstallMessage.FatalExit: 
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium);
                         this.InstallError(new InstallErrorEventArgs(CurrentAction, Resource.ErrorMessage_FatalError + "\n" + message, null));
                         break;
                     case InstallMessage.FilesInUse: 
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium);
                         this.InstallError(new InstallErrorEventArgs(this.CurrentAction, Resource.ErrorMessage_FileInUse + "\n" + message, null));
                         break;
                     case InstallMessage.Info:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.VeryFull);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Detail);
                         ParseMessageInfo(message);
                         break;
                     case InstallMessage.Initialize:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium);
                         break;
                     case InstallMessage.OutOfDiskSpace:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium);
                         this.InstallError(new InstallErrorEventArgs(this.CurrentAction, Resource.ErrorMessage_LowDiskSpace, null));
                         break;
                     case InstallMessage.ResolveSource: 
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.VeryFull);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Detail);
                         break;
                     case InstallMessage.ShowDialog: 
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.VeryFull);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Detail);
                         break;
                     case InstallMessage.Terminate:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium);
                         ParseMessageTerminate(message);
                         break;
                     case InstallMessage.User: 
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.VeryFull);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Detail);
                         break;
                     case InstallMessage.Warning: 
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard);
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium);
                         break;
                     default:
-                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Standard); 
+                        Program.LogMessage(messageRecord, LogTraceListener.DetailLevels.Medium); 
                         break;
                 }
             }catch {
-                Program.LogMessage("Error in UIHandler!", LogTraceListener.DetailLevels.Standard);
+                Program.LogMessage("Error in UIHandler!", LogTraceListener.DetailLevels.Medium);
                 // The exception goes back up into the native callback frame, past the Install and
                 // Uninstall call sites.
                 throw;
@@ -669,7 +669,7 @@ namespace Alvilix.ApplicationUpdater
                 // can be rebuilt from the log.
                 mAction = value;
 
-                Program.LogMessage(String.Format("Action changed to {0}", mAction), LogTraceListener.DetailLevels.VeryFull);
+                Program.LogMessage(String.Format("Action changed to {0}", mAction), LogTraceListener.DetailLevels.Detail);
             }
         }
 

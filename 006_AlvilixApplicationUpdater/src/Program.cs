@@ -47,8 +47,8 @@ namespace Alvilix.ApplicationUpdater
 
             // These startup lines are filtered against the default level, because -loglevel is
             // parsed only below.
-            LogMessage("---------------- Updater started -----------------", LogTraceListener.DetailLevels.Fatal);
-            LogMessage(String.Format("LogLevel={0}", LogLevel), LogTraceListener.DetailLevels.Fatal);
+            LogMessage("---------------- Updater started -----------------", LogTraceListener.DetailLevels.Base);
+            LogMessage(String.Format("LogLevel={0}", LogLevel), LogTraceListener.DetailLevels.Base);
             LogCommandlineArguments(args);
 
             #region Parsovani parametru
@@ -143,7 +143,7 @@ namespace Alvilix.ApplicationUpdater
         /// </summary>
         static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            LogMessage("Unexpected error in program occurred!", LogTraceListener.DetailLevels.Fatal);
+            LogMessage("Unexpected error in program occurred!", LogTraceListener.DetailLevels.Base);
             LogException(e.Exception);
             MessageBox.Show(Resource.ErrorMessage_UnexpectedError);
         }
@@ -174,7 +174,7 @@ namespace Alvilix.ApplicationUpdater
                 // ["-build","12"] is logged as "-build 12 ".
                 fInputParameters += string.Format("{0} ", fValue);
             }
-            LogMessage(string.Format("Input parameters: {0}", fInputParameters), LogTraceListener.DetailLevels.Fatal);
+            LogMessage(string.Format("Input parameters: {0}", fInputParameters), LogTraceListener.DetailLevels.Base);
         }
 
         public static void LogMessage(string aMessage, LogTraceListener.DetailLevels aLevel)
@@ -206,7 +206,7 @@ namespace Alvilix.ApplicationUpdater
             // Skipping one frame makes frame 0 the caller of LogMethodName.
             StackTrace fStackTrace = new StackTrace(1);
             string fMethodName = fStackTrace.GetFrame(0).GetMethod().Name;
-            LogMessage(string.Format("{0} {1}", fMethodName, aState), LogTraceListener.DetailLevels.Debug);
+            LogMessage(string.Format("{0} {1}", fMethodName, aState), LogTraceListener.DetailLevels.Detail);
         }
 
         /// <summary>

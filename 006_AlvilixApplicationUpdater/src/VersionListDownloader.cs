@@ -84,7 +84,7 @@ namespace Alvilix.ApplicationUpdater
 
         private void VersionListDownloader_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
         {
-            Program.LogMessage("Downloading of versionlist finished", LogTraceListener.DetailLevels.Normal);
+            Program.LogMessage("Downloading of versionlist finished", LogTraceListener.DetailLevels.Medium);
             var ActionsNormalFont = new Font(mFormMain.lvwActions.Font, FontStyle.Regular);
             mFormMain.lvwActions.Items[0].Font = ActionsNormalFont;
             mFormMain.lvwActions.Items[0].ImageIndex = 0;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Alvilix.Controls;
 using Alvilix.MivaLiaClient;
-using Alvilix.MivaLiaClient.Controls;
 using Alvilix.MivaLiaClient.ColorThemes;
 using Alvilix.MivaLiaClient.Resources;
 

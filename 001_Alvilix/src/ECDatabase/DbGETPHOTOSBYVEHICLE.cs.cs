@@ -22,12 +22,12 @@ namespace Alvilix.ECDatabase
         {
             dbCommand.CommandText = "GETPHOTOSBYVEHICLE";
             // VEHICLE is passed as eLong here, while N_PHOTO takes IDVEHICLE as eInteger.
-            dbCommand.Parameters.Add("VEHICLE", DBDataType.eLong, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("TOEXPORT", DBDataType.eInteger, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("ID", DBDataType.eInteger, 0, ParameterDirection.Output);
-            dbCommand.Parameters.Add("FILENAME", DBDataType.eVarString, 100, ParameterDirection.Output);
-            dbCommand.Parameters.Add("COMMENT", DBDataType.eVarString, 255, ParameterDirection.Output);
-            dbCommand.Parameters.Add("EXPORTED", DBDataType.eInteger, 0, ParameterDirection.Output);
+            dbCommand.Parameters.Add("VEHICLE", DBDataType.Int64, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("TOEXPORT", DBDataType.Int32, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("ID", DBDataType.Int32, 0, ParameterDirection.Output);
+            dbCommand.Parameters.Add("FILENAME", DBDataType.String, 100, ParameterDirection.Output);
+            dbCommand.Parameters.Add("COMMENT", DBDataType.String, 255, ParameterDirection.Output);
+            dbCommand.Parameters.Add("EXPORTED", DBDataType.Int32, 0, ParameterDirection.Output);
             dbReturnsMultipleRows = true;
         }
 

@@ -21,9 +21,9 @@ namespace Alvilix.ECDatabase
         protected override void InitializeParameters()
         {
             dbCommand.CommandText = "GETSTATESBYCATEGORY";
-            dbCommand.Parameters.Add("CATEGORY", DBDataType.eInteger, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("ID", DBDataType.eInteger, 0, ParameterDirection.Output);
-            dbCommand.Parameters.Add("NAME", DBDataType.eVarString, 100, ParameterDirection.Output);
+            dbCommand.Parameters.Add("CATEGORY", DBDataType.Int32, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("ID", DBDataType.Int32, 0, ParameterDirection.Output);
+            dbCommand.Parameters.Add("NAME", DBDataType.String, 100, ParameterDirection.Output);
             dbReturnsMultipleRows = true;
         }
 

@@ -20,11 +20,11 @@ namespace Alvilix.ECDatabase
         protected override void InitializeParameters()
         {
             dbCommand.CommandText = "GETSTATUS";
-            dbCommand.Parameters.Add("IDSTATUS", DBDataType.eInteger, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("IDSTATUS", DBDataType.Int32, 0, ParameterDirection.Input);
             // CODE and NAME come back through output parameters; the multiple-rows flag is left at
             // the base default.
-            dbCommand.Parameters.Add("CODE", DBDataType.eVarString, 50, ParameterDirection.Output);
-            dbCommand.Parameters.Add("NAME", DBDataType.eVarString, 100, ParameterDirection.Output);
+            dbCommand.Parameters.Add("CODE", DBDataType.String, 50, ParameterDirection.Output);
+            dbCommand.Parameters.Add("NAME", DBDataType.String, 100, ParameterDirection.Output);
         }
 
         public int IDSTATUS

@@ -27,31 +27,31 @@ namespace Alvilix.ECDatabase
             dbCommand.CommandText = "N_COMPANY";
             // The parameters are added in the procedure's declared order, and each length caps the
             // matching column width; longer strings may fail or be cut by the server.
-            dbCommand.Parameters.Add("ZLORNAME", DBDataType.eVarString, 100, ParameterDirection.Input);
-            dbCommand.Parameters.Add("OWNNAME", DBDataType.eVarString, 100, ParameterDirection.Input);
-            dbCommand.Parameters.Add("IC", DBDataType.eLong, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("ZLORNAME", DBDataType.String, 100, ParameterDirection.Input);
+            dbCommand.Parameters.Add("OWNNAME", DBDataType.String, 100, ParameterDirection.Input);
+            dbCommand.Parameters.Add("IC", DBDataType.Int64, 0, ParameterDirection.Input);
             // USERNAME holds at most 15 characters and PWD at most 64.
-            dbCommand.Parameters.Add("USERNAME", DBDataType.eVarString, 15, ParameterDirection.Input);
+            dbCommand.Parameters.Add("USERNAME", DBDataType.String, 15, ParameterDirection.Input);
             // PWD is passed exactly as given; nothing here changes it before it is sent.
-            dbCommand.Parameters.Add("PWD", DBDataType.eVarString, 64, ParameterDirection.Input);
-            dbCommand.Parameters.Add("STREET", DBDataType.eVarString, 100, ParameterDirection.Input);
-            dbCommand.Parameters.Add("CP", DBDataType.eVarString, 10, ParameterDirection.Input);
-            dbCommand.Parameters.Add("CO", DBDataType.eVarString, 10, ParameterDirection.Input);
-            dbCommand.Parameters.Add("REGION", DBDataType.eInteger, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("CITY", DBDataType.eInteger, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("TOWN", DBDataType.eInteger, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("PWD", DBDataType.String, 64, ParameterDirection.Input);
+            dbCommand.Parameters.Add("STREET", DBDataType.String, 100, ParameterDirection.Input);
+            dbCommand.Parameters.Add("CP", DBDataType.String, 10, ParameterDirection.Input);
+            dbCommand.Parameters.Add("CO", DBDataType.String, 10, ParameterDirection.Input);
+            dbCommand.Parameters.Add("REGION", DBDataType.Int32, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("CITY", DBDataType.Int32, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("TOWN", DBDataType.Int32, 0, ParameterDirection.Input);
             // PSC is an integer, so any leading zeros in the value are lost.
-            dbCommand.Parameters.Add("PSC", DBDataType.eInteger, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("WEB", DBDataType.eVarString, 500, ParameterDirection.Input);
-            dbCommand.Parameters.Add("CONTACTPERSON", DBDataType.eVarString, 100, ParameterDirection.Input);
-            dbCommand.Parameters.Add("CONTACTPERSONFUNC", DBDataType.eVarString, 50, ParameterDirection.Input);
-            dbCommand.Parameters.Add("OTHER", DBDataType.eVarString, 500, ParameterDirection.Input);
-            dbCommand.Parameters.Add("PERIODICALCONTACTS", DBDataType.eVarString, 500, ParameterDirection.Input);
+            dbCommand.Parameters.Add("PSC", DBDataType.Int32, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("WEB", DBDataType.String, 500, ParameterDirection.Input);
+            dbCommand.Parameters.Add("CONTACTPERSON", DBDataType.String, 100, ParameterDirection.Input);
+            dbCommand.Parameters.Add("CONTACTPERSONFUNC", DBDataType.String, 50, ParameterDirection.Input);
+            dbCommand.Parameters.Add("OTHER", DBDataType.String, 500, ParameterDirection.Input);
+            dbCommand.Parameters.Add("PERIODICALCONTACTS", DBDataType.String, 500, ParameterDirection.Input);
             // ACTIVITIES is a 64-bit value, unlike the other numeric inputs.
-            dbCommand.Parameters.Add("ACTIVITIES", DBDataType.eLong, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("REGISTRATIONDATE", DBDataType.eTimeStamp, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("IDONSERVER", DBDataType.eInteger, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("ID", DBDataType.eInteger, 0, ParameterDirection.Output);
+            dbCommand.Parameters.Add("ACTIVITIES", DBDataType.Int64, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("REGISTRATIONDATE", DBDataType.DateTime, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("IDONSERVER", DBDataType.Int32, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("ID", DBDataType.Int32, 0, ParameterDirection.Output);
         }
 
         public string ZLORNAME

@@ -20,10 +20,10 @@ namespace Alvilix.ECDatabase
         protected override void InitializeParameters()
         {
             dbCommand.CommandText = "N_EMAIL";
-            dbCommand.Parameters.Add("COMPANY", DBDataType.eInteger, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("COMPANY", DBDataType.Int32, 0, ParameterDirection.Input);
             // The address is limited to 100 characters.
-            dbCommand.Parameters.Add("EMAIL", DBDataType.eVarString, 100, ParameterDirection.Input);
-            dbCommand.Parameters.Add("ID", DBDataType.eInteger, 0, ParameterDirection.Output);
+            dbCommand.Parameters.Add("EMAIL", DBDataType.String, 100, ParameterDirection.Input);
+            dbCommand.Parameters.Add("ID", DBDataType.Int32, 0, ParameterDirection.Output);
         }
 
         /// <summary>

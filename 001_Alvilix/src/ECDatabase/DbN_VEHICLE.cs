@@ -34,63 +34,63 @@ namespace Alvilix.ECDatabase
             this.dbCommand.CommandText = "N_VEHICLE";
             // Parameter names must match the procedure's own parameter names exactly, so even a
             // misspelling such as DISTANECEUNIT has to stay as it is.
-            this.dbCommand.Parameters.Add("STATUS", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("KIND", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("BODY", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("STATE", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("MODEL", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("COLOR", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("COUNTRYOFFIRSTBUY", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("FUEL", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("STATUS", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("KIND", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("BODY", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("STATE", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("MODEL", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("COLOR", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("COUNTRYOFFIRSTBUY", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("FUEL", DBDataType.Int32,0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("RECORDDATE", DBDataType.DateTime,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("TACHOMETER", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("DISTANECEUNIT", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("FIRSTOWNER", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("SERVICEBOOK", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("CRASHED", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("YEAROFMADE", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("COUNTOFSEATS", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("COUNTOFDOORS", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("TACHOMETER", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("DISTANECEUNIT", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("FIRSTOWNER", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("SERVICEBOOK", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("CRASHED", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("YEAROFMADE", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("COUNTOFSEATS", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("COUNTOFDOORS", DBDataType.Int32,0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("EXPORTDATE", DBDataType.DateTime,0, ParameterDirection.Input);
             // VIN is limited to 17 characters here; STK below is a Date, unlike the DateTime
             // record and export dates.
             this.dbCommand.Parameters.Add("VIN", DBDataType.String,17, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("STK", DBDataType.Date,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("SWEPTVOLUME", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("SWEPTVOLUME", DBDataType.Int32,0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("NOTE", DBDataType.String,500, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("ENGINEPOWERKW", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("ENGINEPOWERPS", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("ENGINEPOWERKW", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("ENGINEPOWERPS", DBDataType.Int32,0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("MODELSPECIFIC", DBDataType.String,50, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("EVIDENCEID", DBDataType.String,20, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("TONAGE", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("TOTALWEIGHT", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("CURRENTPRICEWITHDPH", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("CURRENTPRICEWITHOUTDPH", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("ORIGINALPRICE", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("DEALERSPRICE", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("PRICECURRENCY", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("DPH", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("FINANCING", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("TONAGE", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("TOTALWEIGHT", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("CURRENTPRICEWITHDPH", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("CURRENTPRICEWITHOUTDPH", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("ORIGINALPRICE", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("DEALERSPRICE", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("PRICECURRENCY", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("DPH", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("FINANCING", DBDataType.Int32,0, ParameterDirection.Input);
             // LEASINGVALUE is declared as Long while its setter takes uint?, so it is the only
             // price-like field declared wider than Int.
-            this.dbCommand.Parameters.Add("LEASINGVALUE", DBDataType.Long,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("LEASINGCOUNT", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("GOODPRICE", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("LEASINGVALUE", DBDataType.Int64,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("LEASINGCOUNT", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("GOODPRICE", DBDataType.Int32,0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("SPECIALCOLOR", DBDataType.String,30, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("LEASINGACONTATION", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("METALIC", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("CATEGORY", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("LEASINGACONTATION", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("METALIC", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("CATEGORY", DBDataType.Int32,0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("DATEOFSTART", DBDataType.Date,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("VALID", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("CONSUMERLENDING", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("VALID", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("CONSUMERLENDING", DBDataType.Int32,0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("FINANCINGNOTE", DBDataType.String,1000, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("MODELUSERDEFINED", DBDataType.String,50, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("MANUFACTURE", DBDataType.Int,0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("SPORT", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("MANUFACTURE", DBDataType.Int32,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("SPORT", DBDataType.Int32,0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("MANUFACTURERUSERDEFINED", DBDataType.String,50, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("PREFERREDPRICEWITHOUTDPH", DBDataType.Int,0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("PREFERREDPRICEWITHOUTDPH", DBDataType.Int32,0, ParameterDirection.Input);
             // ID is the single output parameter; read it only after the command has run.
-            this.dbCommand.Parameters.Add("ID", DBDataType.Int,0, ParameterDirection.Output);
+            this.dbCommand.Parameters.Add("ID", DBDataType.Int32,0, ParameterDirection.Output);
         }
 
         // }}__AUTO_GENERATED_CODE__

@@ -27,8 +27,8 @@ namespace Alvilix.ECDatabase
 			this.dbCommand.CommandText = "N_VEHICLE_EQUIPMENT";
 			// IDVEHICLE should be the ID that DbN_VEHICLE returned, ideally within the same
 			// transaction.
-			this.dbCommand.Parameters.Add ("IDVEHICLE", DBDataType.Int, 0, ParameterDirection.Input);
-			this.dbCommand.Parameters.Add ("IDEQUIPMENT", DBDataType.Int, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("IDVEHICLE", DBDataType.Int32, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("IDEQUIPMENT", DBDataType.Int32, 0, ParameterDirection.Input);
 			
 		}
 			// }}__AUTO_GENERATED_CODE__

@@ -26,12 +26,12 @@ namespace Alvilix.ECDatabase
         {
             //{{__AUTO_GENERATED_CODE__
             this.dbCommand.CommandText = "N_VIDEO";
-            this.dbCommand.Parameters.Add("IDVEHICLE", DBDataType.Int, 0, ParameterDirection.Input);
+            this.dbCommand.Parameters.Add("IDVEHICLE", DBDataType.Int32, 0, ParameterDirection.Input);
             // FILENAME and COMMENT are declared with size 0, so no length limit is set on them
             // here.
             this.dbCommand.Parameters.Add("FILENAME", DBDataType.String, 0, ParameterDirection.Input);
             this.dbCommand.Parameters.Add("COMMENT", DBDataType.String, 0, ParameterDirection.Input);
-            this.dbCommand.Parameters.Add("ID", DBDataType.Int, 0, ParameterDirection.Output);
+            this.dbCommand.Parameters.Add("ID", DBDataType.Int32, 0, ParameterDirection.Output);
 
         }
         // }}__AUTO_GENERATED_CODE__

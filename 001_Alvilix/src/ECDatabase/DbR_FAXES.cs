@@ -24,7 +24,7 @@ namespace Alvilix.ECDatabase
 		{
 			//{{__AUTO_GENERATED_CODE__
 			this.dbCommand.CommandText = "R_FAXES";
-			this.dbCommand.Parameters.Add ("IDCOMPANY", DBDataType.Int, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("IDCOMPANY", DBDataType.Int32, 0, ParameterDirection.Input);
 			
 		}
 			// }}__AUTO_GENERATED_CODE__

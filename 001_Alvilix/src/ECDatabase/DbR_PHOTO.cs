@@ -24,7 +24,7 @@ namespace Alvilix.ECDatabase
 		{
 			//{{__AUTO_GENERATED_CODE__
 			this.dbCommand.CommandText = "R_PHOTO";
-			this.dbCommand.Parameters.Add ("ID", DBDataType.Int, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("ID", DBDataType.Int32, 0, ParameterDirection.Input);
         }
 			// }}__AUTO_GENERATED_CODE__
 		public int ID { set { this ["ID"] = value; } }

@@ -25,7 +25,7 @@ namespace Alvilix.ECDatabase
 		{
 			//{{__AUTO_GENERATED_CODE__
 			this.dbCommand.CommandText = "R_VEHICLE_EQUIPMENT";
-			this.dbCommand.Parameters.Add ("IDVEHICLE", DBDataType.Int, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("IDVEHICLE", DBDataType.Int32, 0, ParameterDirection.Input);
 			
 		}
 			// }}__AUTO_GENERATED_CODE__

@@ -28,21 +28,21 @@ namespace Alvilix.ECDatabase
 			//{{__AUTO_GENERATED_CODE__
 			this.dbCommand.CommandText = "U_COMPANY";
 			// ID and IDONSERVER take int?, so a null can be passed for either key.
-			this.dbCommand.Parameters.Add ("ID", DBDataType.Int, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("ID", DBDataType.Int32, 0, ParameterDirection.Input);
 			this.dbCommand.Parameters.Add ("ZLORNAME", DBDataType.String, 100, ParameterDirection.Input);
 			this.dbCommand.Parameters.Add ("OWNNAME", DBDataType.String, 100, ParameterDirection.Input);
 			// IC and ACTIVITIES are declared Long; ACTIVITIES takes a long value that the
 			// procedure receives as a single number.
-			this.dbCommand.Parameters.Add ("IC", DBDataType.Long, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("IC", DBDataType.Int64, 0, ParameterDirection.Input);
 			this.dbCommand.Parameters.Add ("STREET", DBDataType.String, 100, ParameterDirection.Input);
 			// CP and CO are strings of at most 10 characters, while PSC is an integer, so any
 			// leading zeros in PSC are not kept.
 			this.dbCommand.Parameters.Add ("CP", DBDataType.String, 10, ParameterDirection.Input);
 			this.dbCommand.Parameters.Add ("CO", DBDataType.String, 10, ParameterDirection.Input);
-			this.dbCommand.Parameters.Add ("REGION", DBDataType.Int, 0, ParameterDirection.Input);
-			this.dbCommand.Parameters.Add ("CITY", DBDataType.Int, 0, ParameterDirection.Input);
-			this.dbCommand.Parameters.Add ("TOWN", DBDataType.Int, 0, ParameterDirection.Input);
-			this.dbCommand.Parameters.Add ("PSC", DBDataType.Int, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("REGION", DBDataType.Int32, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("CITY", DBDataType.Int32, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("TOWN", DBDataType.Int32, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("PSC", DBDataType.Int32, 0, ParameterDirection.Input);
 			// Text limits declared here, such as 500 for WEB and 100 for names, should match the
 			// procedure's own parameter definitions.
 			this.dbCommand.Parameters.Add ("WEB", DBDataType.String, 500, ParameterDirection.Input);
@@ -50,9 +50,9 @@ namespace Alvilix.ECDatabase
 			this.dbCommand.Parameters.Add ("CONTACTPERSONFUNC", DBDataType.String, 50, ParameterDirection.Input);
 			this.dbCommand.Parameters.Add ("OTHER", DBDataType.String, 500, ParameterDirection.Input);
 			this.dbCommand.Parameters.Add ("PERIODICALCONTACTS", DBDataType.String, 500, ParameterDirection.Input);
-			this.dbCommand.Parameters.Add ("ACTIVITIES", DBDataType.Long, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("ACTIVITIES", DBDataType.Int64, 0, ParameterDirection.Input);
 			this.dbCommand.Parameters.Add ("REGISTRATIONDATE", DBDataType.DateTime, 0, ParameterDirection.Input);
-			this.dbCommand.Parameters.Add ("IDONSERVER", DBDataType.Int, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("IDONSERVER", DBDataType.Int32, 0, ParameterDirection.Input);
 			
 		}
 			// }}__AUTO_GENERATED_CODE__

@@ -21,10 +21,10 @@ namespace Alvilix.ECDatabase
 		{
 			//{{__AUTO_GENERATED_CODE__
 			this.dbCommand.CommandText = "U_EXPORTCOLUMN";
-			this.dbCommand.Parameters.Add ("IDCOLUMN", DBDataType.Int, 0);
-			this.dbCommand.Parameters.Add ("ORD", DBDataType.Int, 0);
-			this.dbCommand.Parameters.Add ("WIDTH", DBDataType.Int, 0);
-			this.dbCommand.Parameters.Add ("VISIBLE", DBDataType.Int, 0);
+			this.dbCommand.Parameters.Add ("IDCOLUMN", DBDataType.Int32, 0);
+			this.dbCommand.Parameters.Add ("ORD", DBDataType.Int32, 0);
+			this.dbCommand.Parameters.Add ("WIDTH", DBDataType.Int32, 0);
+			this.dbCommand.Parameters.Add ("VISIBLE", DBDataType.Int32, 0);
 			
 		}
 			// }}__AUTO_GENERATED_CODE__

@@ -27,7 +27,7 @@ namespace Alvilix.ECDatabase
 		{
 			//{{__AUTO_GENERATED_CODE__
 			this.dbCommand.CommandText = "U_PASSWORD";
-			this.dbCommand.Parameters.Add ("IDCOMPANY", DBDataType.Int, 0, ParameterDirection.Input);
+			this.dbCommand.Parameters.Add ("IDCOMPANY", DBDataType.Int32, 0, ParameterDirection.Input);
 			// NEWPASSWORD is limited to 64 characters, so the value set must fit within that
 			// length.
 			this.dbCommand.Parameters.Add ("NEWPASSWORD", DBDataType.String, 64, ParameterDirection.Input);

@@ -38,9 +38,9 @@ namespace Alvilix.ECDatabase {
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = DbU_PHOTO.COMMAND_TEXT;
 
-			dbCommand.Parameters.Add(DbU_PHOTO.PARAM_ID,          DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_PHOTO.PARAM_ORDER,       DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_PHOTO.PARAM_NEW_COMMENT, DBDataType.STRING, 255, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_PHOTO.PARAM_ID,          DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_PHOTO.PARAM_ORDER,       DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_PHOTO.PARAM_NEW_COMMENT, DBDataType.String, 255, ParameterDirection.Input);
 			}
 		#endregion
 
@@ -93,11 +93,11 @@ namespace Alvilix.ECDatabase {
 
 			// The language code is limited to 5 characters, which fits a tag such as "cs-CZ". This
 			// is the only input the procedure takes.
-			dbCommand.Parameters.Add(DbSP_U_SETACTIVECULTURE.PARAM_LANGUAGECODE,   DBDataType.STRING, 5);
+			dbCommand.Parameters.Add(DbSP_U_SETACTIVECULTURE.PARAM_LANGUAGECODE,   DBDataType.String, 5);
 			// The size is 0 because fixed-width integer outputs need no length. The direction must
 			// stay Output, or the getters below read back nothing that the procedure set.
-			dbCommand.Parameters.Add(DbSP_U_SETACTIVECULTURE.PARAM_OUT_ID_CULTURE, DBDataType.INT, 0, ParameterDirection.Output);
-			dbCommand.Parameters.Add(DbSP_U_SETACTIVECULTURE.PARAM_OUT_NOT_EXISTS, DBDataType.INT, 0, ParameterDirection.Output);
+			dbCommand.Parameters.Add(DbSP_U_SETACTIVECULTURE.PARAM_OUT_ID_CULTURE, DBDataType.Int32, 0, ParameterDirection.Output);
+			dbCommand.Parameters.Add(DbSP_U_SETACTIVECULTURE.PARAM_OUT_NOT_EXISTS, DBDataType.Int32, 0, ParameterDirection.Output);
 			}
 		#endregion
 
@@ -211,60 +211,60 @@ namespace Alvilix.ECDatabase {
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = DbU_VEHICLE.COMMAND_TEXT;
 
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_ID,                   DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_STATUS,               DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_KIND,                 DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_BODY,                 DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_STATE,                DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MODEL,                DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_COLOR,                DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_COUNTRY_OF_FIRST_BUY, DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_FUEL,                 DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_ADD_DATE,             DBDataType.DATETIME);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_TACHOMETR,            DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_DISTANCE_UNIT,        DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_FIRST_OWNER,          DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SERVICE_BOOK,         DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_CRASHED,              DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_YEAR,                 DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SEATS_COUNT,          DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_DOORS_COUNT,          DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_EXPORT_DATE,          DBDataType.DATETIME);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_VIN,                  DBDataType.STRING,  17, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_ID,                   DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_STATUS,               DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_KIND,                 DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_BODY,                 DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_STATE,                DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MODEL,                DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_COLOR,                DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_COUNTRY_OF_FIRST_BUY, DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_FUEL,                 DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_ADD_DATE,             DBDataType.DateTime);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_TACHOMETR,            DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_DISTANCE_UNIT,        DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_FIRST_OWNER,          DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SERVICE_BOOK,         DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_CRASHED,              DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_YEAR,                 DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SEATS_COUNT,          DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_DOORS_COUNT,          DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_EXPORT_DATE,          DBDataType.DateTime);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_VIN,                  DBDataType.String,  17, ParameterDirection.Input);
 			// STK and DATEOFSTART are sent as dates without time. RECORDDATE and EXPORTDATE keep
 			// their time part.
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_STK,                  DBDataType.DATE);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SWEPT_VOLUME,         DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_NOTE,                 DBDataType.STRING, 500, ParameterDirection.Input);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_ENGINE_POWER_KW,      DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_ENGINE_POWER_PS,      DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MODEL_SPECIFIC,       DBDataType.STRING, 50, ParameterDirection.Input);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_EVIDENCE_ID,          DBDataType.STRING, 20, ParameterDirection.Input);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_TONNAGE,              DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_TOTAL_WEIGHT,         DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_PRICE,                DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_PRICE_WITHOUT_DPH,    DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_PRICE_ORIGINAL,       DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_DEALERS_PRICE,        DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_CURRENCY,             DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_DPH,                  DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_FINANCING,            DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_LEASING_VALUE,        DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_LEASING_COUNT,        DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_GOODPRICE,            DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SPECIAL_COLOR,        DBDataType.STRING, 30, ParameterDirection.Input);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_LEASING_EXPOSURE,     DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_METALIC,              DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_CATEGORY,             DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_START_DATE,           DBDataType.DATE);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_VALID,                DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_CONSUMER_LENDING,     DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_FINANCING_NOTE,       DBDataType.STRING, 1000, ParameterDirection.Input);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MODEL_USER_DEFINED,   DBDataType.STRING, 1000, ParameterDirection.Input);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MANUFACTURE,          DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SPORT,                DBDataType.INT);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MANUFACTURE_USER_DEFINED, DBDataType.STRING, 1000, ParameterDirection.Input);
-			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_PREFERRED_PRICE,      DBDataType.INT);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_STK,                  DBDataType.Date);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SWEPT_VOLUME,         DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_NOTE,                 DBDataType.String, 500, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_ENGINE_POWER_KW,      DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_ENGINE_POWER_PS,      DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MODEL_SPECIFIC,       DBDataType.String, 50, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_EVIDENCE_ID,          DBDataType.String, 20, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_TONNAGE,              DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_TOTAL_WEIGHT,         DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_PRICE,                DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_PRICE_WITHOUT_DPH,    DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_PRICE_ORIGINAL,       DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_DEALERS_PRICE,        DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_CURRENCY,             DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_DPH,                  DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_FINANCING,            DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_LEASING_VALUE,        DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_LEASING_COUNT,        DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_GOODPRICE,            DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SPECIAL_COLOR,        DBDataType.String, 30, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_LEASING_EXPOSURE,     DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_METALIC,              DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_CATEGORY,             DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_START_DATE,           DBDataType.Date);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_VALID,                DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_CONSUMER_LENDING,     DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_FINANCING_NOTE,       DBDataType.String, 1000, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MODEL_USER_DEFINED,   DBDataType.String, 1000, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MANUFACTURE,          DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_SPORT,                DBDataType.Int32);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_MANUFACTURE_USER_DEFINED, DBDataType.String, 1000, ParameterDirection.Input);
+			dbCommand.Parameters.Add(DbU_VEHICLE.PARAM_PREFERRED_PRICE,      DBDataType.Int32);
 			}
 		#endregion
 

@@ -29,8 +29,8 @@ namespace Alvilix.ECDatabase {
 		/// </summary>
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "CHANGESTATUS";
-			dbCommand.Parameters.Add( "IDVEHICLE", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Input );
-			dbCommand.Parameters.Add( "NEWSTATUS", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Input );
+			dbCommand.Parameters.Add( "IDVEHICLE", DBDataType.Int32, 0, System.Data.ParameterDirection.Input );
+			dbCommand.Parameters.Add( "NEWSTATUS", DBDataType.Int32, 0, System.Data.ParameterDirection.Input );
 		}
 		public int IDVEHICLE { set { this[ "IDVEHICLE" ] = value; } }
 		/// <summary>
@@ -54,10 +54,10 @@ namespace Alvilix.ECDatabase {
 		public DbCONFIRMEXPORT( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "CONFIRMEXPORT";
-			dbCommand.Parameters.Add( "IDVEHICLE", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Input );
+			dbCommand.Parameters.Add( "IDVEHICLE", DBDataType.Int32, 0, System.Data.ParameterDirection.Input );
 			// Declared as DATE rather than a timestamp, so any time-of-day part of the DateTime
 			// passed in is not expected to be kept.
-			dbCommand.Parameters.Add( "EXPORTDATE", DBDataType.DATE, 0, System.Data.ParameterDirection.Input );
+			dbCommand.Parameters.Add( "EXPORTDATE", DBDataType.Date, 0, System.Data.ParameterDirection.Input );
 		}
 		public int IDVEHICLE { set { this[ "IDVEHICLE" ] = value; } }
 		/// <summary>
@@ -81,8 +81,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLBODIES( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLBODIES";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			// Without this flag the base class would treat the procedure as returning a single set
 			// of output values rather than a row set, and only one lookup entry would be read.
 			dbReturnsMultipleRows = true;
@@ -108,8 +108,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLCATEGORIES( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLCATEGORIES";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -125,8 +125,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLCITIES( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLCITIES";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -142,8 +142,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLCOLORS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLCOLORS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -163,17 +163,17 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLCOLUMNS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLCOLUMNS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
 			// CODE is sized 50 and NAME 100; values longer than the declared size do not fit these
 			// parameters, so the sizes must follow the procedure's output columns.
-			dbCommand.Parameters.Add( "CODE", DBDataType.VARCHAR, 50, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NORMALORD", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NORMALVISIBLE", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NORMALWIDTH", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "EXPORTORD", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "EXPORTVISIBLE", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "EXPORTWIDTH", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "CODE", DBDataType.String, 50, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NORMALORD", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NORMALVISIBLE", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NORMALWIDTH", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "EXPORTORD", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "EXPORTVISIBLE", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "EXPORTWIDTH", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -204,8 +204,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLCOUNTRIES( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLCOUNTRIES";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -221,11 +221,11 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLCURRENCIES( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLCURRENCIES";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			// Here CODE is declared after NAME, unlike the column procedures; order follows this
 			// procedure's output list, while reads go by name.
-			dbCommand.Parameters.Add( "CODE", DBDataType.VARCHAR, 50, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "CODE", DBDataType.String, 50, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -242,8 +242,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLDISTANCEUNITS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLDISTANCEUNITS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -259,8 +259,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLEQUIPMENTS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLEQUIPMENTS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -280,12 +280,12 @@ namespace Alvilix.ECDatabase {
 		public DbGETCOLUMNSORDERBYEXPORT( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETCOLUMNSORDERBYEXPORT";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "CODE", DBDataType.VARCHAR, 50, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "ORD", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "VISIBLE", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "WIDTH", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "CODE", DBDataType.String, 50, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ORD", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "VISIBLE", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "WIDTH", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -309,8 +309,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLFINANCINGS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLFINANCINGS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -326,8 +326,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLFUELS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLFUELS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -343,8 +343,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLKINDS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLKINDS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -360,8 +360,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLMANUFACTURES( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLMANUFACTURES";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -377,11 +377,11 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLMODELS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLMODELS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
 			// NAME is sized 50 here, not 100 as in the other lookups, matching this procedure's
 			// own output.
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 50, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "MANUFACTURE", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 50, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "MANUFACTURE", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -402,8 +402,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLMONTHS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLMONTHS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -423,12 +423,12 @@ namespace Alvilix.ECDatabase {
 		public DbGETCOLUMNSORDERBYNORMAL( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETCOLUMNSORDERBYNORMAL";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "CODE", DBDataType.VARCHAR, 50, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "ORD", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "VISIBLE", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "WIDTH", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "CODE", DBDataType.String, 50, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ORD", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "VISIBLE", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "WIDTH", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -451,8 +451,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLPOWERENGINEUNITS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLPOWERENGINEUNITS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -468,8 +468,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLREGIONS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLREGIONS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -485,8 +485,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLSTATES( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLSTATES";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -502,8 +502,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLSTATUSES( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLSTATUSES";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -519,8 +519,8 @@ namespace Alvilix.ECDatabase {
 		public DbGETALLTOWNS( IDBDataSimpleCommandTransactionContext aTransactionContext ) : base( aTransactionContext ) {}
 		protected override void InitializeParameters() {
 			dbCommand.CommandText = "GETALLTOWNS";
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int ID { get { return Convert.ToInt32( this[ "ID" ] ); } }
@@ -542,11 +542,11 @@ namespace Alvilix.ECDatabase {
 			dbCommand.CommandText = "GETBODIESBYKIND";
 			// The input is declared first, ahead of the outputs, because input order should follow
 			// the procedure's parameter list.
-			dbCommand.Parameters.Add( "KIND", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Input );
-			dbCommand.Parameters.Add( "ID", DBDataType.INTEGER, 0, System.Data.ParameterDirection.Output );
-			dbCommand.Parameters.Add( "NAME", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "KIND", DBDataType.Int32, 0, System.Data.ParameterDirection.Input );
+			dbCommand.Parameters.Add( "ID", DBDataType.Int32, 0, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAME", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			// A second, display form of the name is returned next to NAME; both are sized 100.
-			dbCommand.Parameters.Add( "NAMEWITHPREFIX", DBDataType.VARCHAR, 100, System.Data.ParameterDirection.Output );
+			dbCommand.Parameters.Add( "NAMEWITHPREFIX", DBDataType.String, 100, System.Data.ParameterDirection.Output );
 			dbReturnsMultipleRows = true;
 		}
 		public int KIND { set { this[ "KIND" ] = value; } }

@@ -22,9 +22,9 @@ namespace Alvilix.ECDatabase
         {
             dbCommand.CommandText = "GETTOWNSBYCITY";
             // CITY must match an existing city ID, or the procedure returns no rows.
-            dbCommand.Parameters.Add("CITY", DBDataType.eInteger, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("ID", DBDataType.eInteger, 0, ParameterDirection.Output);
-            dbCommand.Parameters.Add("NAME", DBDataType.eVarString, 100, ParameterDirection.Output);
+            dbCommand.Parameters.Add("CITY", DBDataType.Int32, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("ID", DBDataType.Int32, 0, ParameterDirection.Output);
+            dbCommand.Parameters.Add("NAME", DBDataType.String, 100, ParameterDirection.Output);
             dbReturnsMultipleRows = true;
         }
 

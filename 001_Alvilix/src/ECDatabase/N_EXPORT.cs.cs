@@ -20,7 +20,7 @@ namespace Alvilix.ECDatabase
         {
             dbCommand.CommandText = "N_EXPORT";
             // The number of advertisements written by the export being recorded.
-            dbCommand.Parameters.Add("COUNTOFADVERTISEMENTS", DBDataType.eInteger, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("COUNTOFADVERTISEMENTS", DBDataType.Int32, 0, ParameterDirection.Input);
         }
 
         public int COUNTOFADVERTISEMENTS

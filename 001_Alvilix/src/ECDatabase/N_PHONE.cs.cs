@@ -20,10 +20,10 @@ namespace Alvilix.ECDatabase
         protected override void InitializeParameters()
         {
             dbCommand.CommandText = "N_PHONE";
-            dbCommand.Parameters.Add("COMPANY", DBDataType.eInteger, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("COMPANY", DBDataType.Int32, 0, ParameterDirection.Input);
             // Phone numbers are limited to 20 characters, the same as fax numbers.
-            dbCommand.Parameters.Add("PHONE", DBDataType.eVarString, 20, ParameterDirection.Input);
-            dbCommand.Parameters.Add("ID", DBDataType.eInteger, 0, ParameterDirection.Output);
+            dbCommand.Parameters.Add("PHONE", DBDataType.String, 20, ParameterDirection.Input);
+            dbCommand.Parameters.Add("ID", DBDataType.Int32, 0, ParameterDirection.Output);
         }
 
         /// <summary>

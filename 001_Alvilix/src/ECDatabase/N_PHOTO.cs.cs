@@ -20,12 +20,12 @@ namespace Alvilix.ECDatabase
         protected override void InitializeParameters()
         {
             dbCommand.CommandText = "N_PHOTO";
-            dbCommand.Parameters.Add("IDVEHICLE", DBDataType.eInteger, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("IDVEHICLE", DBDataType.Int32, 0, ParameterDirection.Input);
             // Size 0 sets no length here, unlike the 100 and 255 limits on the matching outputs of
             // GETPHOTOSBYVEHICLE.
-            dbCommand.Parameters.Add("FILENAME", DBDataType.eVarString, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("COMMENT", DBDataType.eVarString, 0, ParameterDirection.Input);
-            dbCommand.Parameters.Add("ID", DBDataType.eInteger, 0, ParameterDirection.Output);
+            dbCommand.Parameters.Add("FILENAME", DBDataType.String, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("COMMENT", DBDataType.String, 0, ParameterDirection.Input);
+            dbCommand.Parameters.Add("ID", DBDataType.Int32, 0, ParameterDirection.Output);
         }
 
         public int IDVEHICLE

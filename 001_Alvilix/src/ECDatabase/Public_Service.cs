@@ -29,64 +29,64 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETVEHICLES";
-			dbCommand.Parameters.Add("IDKINDIN", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("TOEXPORTSUMMARY", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("SHOWSOLDOUT", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("TOEXPORT", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("STATUS", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("KIND", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("BODY", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("STATE", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("MODEL", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COLOR", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COUNTRYOFFIRSTBUY", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("FUEL", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("RECORDDATE", Alvilix.Data.DBDataType.dbtDateTime, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("TACHOMETER", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("FIRSTOWNER", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("SERVICEBOOK", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("CRASHED", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("YEAROFMADE", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COUNTOFSEATS", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COUNTOFDOORS", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("EXPORTDATE", Alvilix.Data.DBDataType.dbtDateTime, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("IDKINDIN", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("TOEXPORTSUMMARY", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("SHOWSOLDOUT", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("TOEXPORT", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("STATUS", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("KIND", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("BODY", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("STATE", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("MODEL", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COLOR", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COUNTRYOFFIRSTBUY", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("FUEL", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("RECORDDATE", Alvilix.Data.DBDataType.DateTime, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("TACHOMETER", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("FIRSTOWNER", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("SERVICEBOOK", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("CRASHED", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("YEAROFMADE", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COUNTOFSEATS", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COUNTOFDOORS", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("EXPORTDATE", Alvilix.Data.DBDataType.DateTime, 0, System.Data.ParameterDirection.Output);
 			// 17 matches the length of a standard vehicle identification number.
-			dbCommand.Parameters.Add("VIN", Alvilix.Data.DBDataType.dbtString, 17, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("STK", Alvilix.Data.DBDataType.dbtString, 20, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("SWEPTVOLUME", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("NOTE", Alvilix.Data.DBDataType.dbtString, 500, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("ENGINEPOWERKW", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("MODELSPECIFIC", Alvilix.Data.DBDataType.dbtString, 50, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("EVIDENCEID", Alvilix.Data.DBDataType.dbtString, 20, System.Data.ParameterDirection.Output);
-      dbCommand.Parameters.Add("TONAGE", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-      dbCommand.Parameters.Add("TOTALWEIGHT", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-      dbCommand.Parameters.Add("CURRENTPRICEWITHDPH", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("CURRENTPRICEWITHOUTDPH", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("ORIGINALPRICE", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("DEALERSPRICE", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("DPH", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("FINANCING", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("LEASINGVALUE", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("LEASINGCOUNT", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("GOODPRICE", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("SPECIALCOLOR", Alvilix.Data.DBDataType.dbtString, 30, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("MANUFACTURER", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("LEASINGACONTATION", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("IDSTATUS", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("METALIC", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("CATEGORY", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("DATEOFSTART", Alvilix.Data.DBDataType.dbtString, 20, System.Data.ParameterDirection.Output);
-      dbCommand.Parameters.Add("VALID", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-      dbCommand.Parameters.Add("CURR", Alvilix.Data.DBDataType.dbtString, 50, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("ENGINEPOWERPS", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("DISTANCEUNIT", Alvilix.Data.DBDataType.dbtString, 50, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("IDKINDOUT", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COMPLETEVEHICLENAME", Alvilix.Data.DBDataType.dbtString, 500, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("CONSUMERLENDING", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("FINANCINGNOTE", Alvilix.Data.DBDataType.dbtString, 1000, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("SPORT", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("PREFERREDPRICEWITHOUTDPH", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("VIN", Alvilix.Data.DBDataType.String, 17, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("STK", Alvilix.Data.DBDataType.String, 20, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("SWEPTVOLUME", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("NOTE", Alvilix.Data.DBDataType.String, 500, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("ENGINEPOWERKW", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("MODELSPECIFIC", Alvilix.Data.DBDataType.String, 50, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("EVIDENCEID", Alvilix.Data.DBDataType.String, 20, System.Data.ParameterDirection.Output);
+      dbCommand.Parameters.Add("TONAGE", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+      dbCommand.Parameters.Add("TOTALWEIGHT", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+      dbCommand.Parameters.Add("CURRENTPRICEWITHDPH", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("CURRENTPRICEWITHOUTDPH", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("ORIGINALPRICE", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("DEALERSPRICE", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("DPH", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("FINANCING", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("LEASINGVALUE", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("LEASINGCOUNT", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("GOODPRICE", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("SPECIALCOLOR", Alvilix.Data.DBDataType.String, 30, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("MANUFACTURER", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("LEASINGACONTATION", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("IDSTATUS", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("METALIC", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("CATEGORY", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("DATEOFSTART", Alvilix.Data.DBDataType.String, 20, System.Data.ParameterDirection.Output);
+      dbCommand.Parameters.Add("VALID", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+      dbCommand.Parameters.Add("CURR", Alvilix.Data.DBDataType.String, 50, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("ENGINEPOWERPS", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("DISTANCEUNIT", Alvilix.Data.DBDataType.String, 50, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("IDKINDOUT", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COMPLETEVEHICLENAME", Alvilix.Data.DBDataType.String, 500, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("CONSUMERLENDING", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("FINANCINGNOTE", Alvilix.Data.DBDataType.String, 1000, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("SPORT", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("PREFERREDPRICEWITHOUTDPH", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
 
       // Without this flag the command would be treated as returning a single output row, and only
       // the first vehicle would be seen.
@@ -400,9 +400,9 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETVEHICLESCOUNT";
-			dbCommand.Parameters.Add("COUNTOFALLVEHICLES", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COUNTOFSOLDOUTEDVEHICLES", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COUNTOFVEHICLESTOEXPORT", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COUNTOFALLVEHICLES", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COUNTOFSOLDOUTEDVEHICLES", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COUNTOFVEHICLESTOEXPORT", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
     }
 
 		public int COUNTOFALLVEHICLES
@@ -438,12 +438,12 @@ namespace Alvilix.ECDatabase
       dbCommand.CommandText = "GETVIDEOSBYVEHICLE";
 			// The vehicle key is sent as a long here and in DbGETEQUIPMENTBYVEHICLE, while the ID
 			// read from DbGETVEHICLES is an int. The int widens to long without loss.
-			dbCommand.Parameters.Add("VEHICLE", Alvilix.Data.DBDataType.dbtLong, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("TOEXPORT", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("FILENAME", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COMMENT", Alvilix.Data.DBDataType.dbtString, 255, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("EXPORTED", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("VEHICLE", Alvilix.Data.DBDataType.Int64, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("TOEXPORT", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("FILENAME", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COMMENT", Alvilix.Data.DBDataType.String, 255, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("EXPORTED", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
 
       dbReturnsMultipleRows = true;
     }
@@ -497,8 +497,8 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETDBVERSION";
-			dbCommand.Parameters.Add("VERSION", Alvilix.Data.DBDataType.dbtString, 10, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("UPDATED", Alvilix.Data.DBDataType.dbtDateTime, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("VERSION", Alvilix.Data.DBDataType.String, 10, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("UPDATED", Alvilix.Data.DBDataType.DateTime, 0, System.Data.ParameterDirection.Output);
     }
 
 		public string VERSION
@@ -532,8 +532,8 @@ namespace Alvilix.ECDatabase
     {
       dbCommand.CommandText = "GETEMAILS";
 			// Company key; rows come back only for this company.
-			dbCommand.Parameters.Add("IDCOMPANY", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("EMAIL", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("IDCOMPANY", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("EMAIL", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
 
       dbReturnsMultipleRows = true;
     }
@@ -567,9 +567,9 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETEQUIPMENTBYVEHICLE";
-			dbCommand.Parameters.Add("VEHICLE", Alvilix.Data.DBDataType.dbtLong, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("NAME", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("VEHICLE", Alvilix.Data.DBDataType.Int64, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("NAME", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
 
       dbReturnsMultipleRows = true;
     }
@@ -605,8 +605,8 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETFAXES";
-			dbCommand.Parameters.Add("IDCOMPANY", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("FAX", Alvilix.Data.DBDataType.dbtString, 20, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("IDCOMPANY", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("FAX", Alvilix.Data.DBDataType.String, 20, System.Data.ParameterDirection.Output);
 
       dbReturnsMultipleRows = true;
     }
@@ -641,9 +641,9 @@ namespace Alvilix.ECDatabase
       dbCommand.CommandText = "GETEQUIPMENTBYKIND";
 			// The kind is sent as a plain int here, while DbGETMODELSBYMANUFACTURE takes a
 			// KindCode for the same parameter.
-			dbCommand.Parameters.Add("KIND", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("NAME", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("KIND", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("NAME", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
 
       dbReturnsMultipleRows = true;
     }
@@ -679,8 +679,8 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETLASTEXPORT";
-			dbCommand.Parameters.Add("LASTEXPORT", Alvilix.Data.DBDataType.dbtDateTime, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("COUNTOFADVERTISEMENTS", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("LASTEXPORT", Alvilix.Data.DBDataType.DateTime, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("COUNTOFADVERTISEMENTS", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
     }
 
 		/// <summary>
@@ -713,9 +713,9 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETMANUFACTURESBYKIND";
-			dbCommand.Parameters.Add("KIND", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("NAME", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("KIND", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("NAME", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
 
       dbReturnsMultipleRows = true;
     }
@@ -751,10 +751,10 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETMODELSBYMANUFACTURE";
-			dbCommand.Parameters.Add("MANUFACTURE", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("KIND", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Output);
-			dbCommand.Parameters.Add("NAME", Alvilix.Data.DBDataType.dbtString, 100, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("MANUFACTURE", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("KIND", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("ID", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("NAME", Alvilix.Data.DBDataType.String, 100, System.Data.ParameterDirection.Output);
 
       dbReturnsMultipleRows = true;
     }
@@ -799,8 +799,8 @@ namespace Alvilix.ECDatabase
     protected override void InitializeParameters()
     {
       dbCommand.CommandText = "GETPHONES";
-			dbCommand.Parameters.Add("IDCOMPANY", Alvilix.Data.DBDataType.dbtInteger, 0, System.Data.ParameterDirection.Input);
-			dbCommand.Parameters.Add("PHONE", Alvilix.Data.DBDataType.dbtString, 20, System.Data.ParameterDirection.Output);
+			dbCommand.Parameters.Add("IDCOMPANY", Alvilix.Data.DBDataType.Int32, 0, System.Data.ParameterDirection.Input);
+			dbCommand.Parameters.Add("PHONE", Alvilix.Data.DBDataType.String, 20, System.Data.ParameterDirection.Output);
 
       dbReturnsMultipleRows = true;
     }

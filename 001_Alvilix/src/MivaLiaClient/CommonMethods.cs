@@ -109,7 +109,7 @@ namespace Alvilix.MivaLiaClient
 
         public static string GetCompanyLogoFileFullName()
         {
-            Program.LogMessage(string.Format("Logo path: {0}", Program.LogoPath), Common.LogTraceListener.DetailLevels.Detailed);
+            Program.LogMessage(string.Format("Logo path: {0}", Program.LogoPath), Common.LogTraceListener.DetailLevels.Detail);
             System.IO.DirectoryInfo logoDirInfo = new System.IO.DirectoryInfo(Program.LogoPath);
             // Only the first file matching "logo.*" is used; with several logo files, which one
             // wins depends on the order GetFiles returns them. An empty string means there is no
@@ -167,7 +167,7 @@ namespace Alvilix.MivaLiaClient
         /// <param name="aPhotos">Kolekce fotografii</param>       
         public static void DeleteAllAdvertisementPhotoFiles(SelraLin.Advertisements.PhotoCollection aPhotos)
         {
-            Program.LogMethodName(Common.LogTraceListener.MethodState.Enter);
+            Program.LogMethodName(Common.LogTraceListener.MethodState.Begin);
             string currentFileNameInProcess = string.Empty;
 
             foreach (SelraLin.Advertisements.Photo advertisementPhoto in aPhotos)
@@ -187,7 +187,7 @@ namespace Alvilix.MivaLiaClient
                     currentFileNameInProcess = advertisementPhoto.SmallFullFileName;
                     System.IO.File.Delete(advertisementPhoto.SmallFullFileName);
 
-                    Program.LogMessage(string.Format("Photo {0} deleted", advertisementPhoto.FullFileName), Common.LogTraceListener.DetailLevels.Detailed);
+                    Program.LogMessage(string.Format("Photo {0} deleted", advertisementPhoto.FullFileName), Common.LogTraceListener.DetailLevels.Detail);
                 }
                 catch (System.IO.IOException e)
                 {
@@ -197,7 +197,7 @@ namespace Alvilix.MivaLiaClient
             }
 
 
-            Program.LogMethodName(Common.LogTraceListener.MethodState.Leave);
+            Program.LogMethodName(Common.LogTraceListener.MethodState.End);
         }
 
         #endregion
@@ -218,13 +218,13 @@ namespace Alvilix.MivaLiaClient
         /// <param name="aVideos">Kolekce videi</param>
         public static void DeleteAllAdvertisementVideoFiles(SelraLin.Advertisements.VideoCollection aVideos)
         {
-            Program.LogMethodName(Common.LogTraceListener.MethodState.Enter);
+            Program.LogMethodName(Common.LogTraceListener.MethodState.Begin);
             foreach (SelraLin.Advertisements.Video advertisementVideo in aVideos)
             {
                 try
                 {
                     System.IO.File.Delete(advertisementVideo.FullFileName);
-                    Program.LogMessage(string.Format("Video {0} deleted", advertisementVideo.FullFileName), Common.LogTraceListener.DetailLevels.Detailed);
+                    Program.LogMessage(string.Format("Video {0} deleted", advertisementVideo.FullFileName), Common.LogTraceListener.DetailLevels.Detail);
                 }
                 catch (System.IO.IOException ioE)
                 {
@@ -235,7 +235,7 @@ namespace Alvilix.MivaLiaClient
                     continue;
                 }
             }
-            Program.LogMethodName(Common.LogTraceListener.MethodState.Leave);
+            Program.LogMethodName(Common.LogTraceListener.MethodState.End);
         }
         #endregion
 
@@ -327,14 +327,14 @@ namespace Alvilix.MivaLiaClient
                 // A ColumnList value not listed here saves nothing.
                 switch (aColumnList)
                 {
-                    case SelraLin.ColumnList.ExportAdvertisements:
+                    case SelraLin.ColumnList.Export:
                         // Column.Index is cast straight to ColumnCode, so the grid's column order
                         // must match the ColumnCode enum values. DisplayIndex is stored as the
                         // order, so a column the user dragged keeps its on-screen position.
                         CommonMethods.UpdateExportColumn((ColumnCode)column.Index, column.DisplayIndex, column.Width, column.Visible);
                         break;
 
-                    case SelraLin.ColumnList.NormalAdvertisements:
+                    case SelraLin.ColumnList.Normal:
                         CommonMethods.UpdateNormalColumn((ColumnCode)column.Index, column.DisplayIndex, column.Width, column.Visible);
                         break;
                 }
@@ -351,7 +351,7 @@ namespace Alvilix.MivaLiaClient
         /// <returns>Spolecnost, nebo null pokud v databazi neni ulozena</returns>
         public static ECWS.Company GetCompany()
         {
-            Program.LogMethodName(Common.LogTraceListener.MethodState.Enter);
+            Program.LogMethodName(Common.LogTraceListener.MethodState.Begin);
 
 
             ECWS.Company company = new ECWS.Company();
@@ -445,12 +445,12 @@ namespace Alvilix.MivaLiaClient
         /// </summary>
         public static bool VerifyDemoLicence()
         {
-            Program.LogMethodName(Common.LogTraceListener.MethodState.Enter);
+            Program.LogMethodName(Common.LogTraceListener.MethodState.Begin);
             bool willExpiredInTenDays = false;
 
             // A full licence returns true without any message. Any licence type other than Full or
             // Demo falls through and returns false silently.
-            if (Program.LicenseInformation.License == Common.LicenseType.Full)
+            if (Program.LicenseInformation.License == Common.LicenseType.Unlimited)
             {
                 return true;
             }
@@ -518,40 +518,40 @@ namespace Alvilix.MivaLiaClient
                 // throws NullReferenceException.
                 switch (getVehicle.KIND)
                 {
-                    case SelraLin.KindCode.ac:
+                    case SelraLin.KindCode.Bus:
                         advertisement.Vehicle = new ECWS.Bus();
                         break;
-                    case SelraLin.KindCode.auto:
+                    case SelraLin.KindCode.Car:
                         advertisement.Vehicle = new ECWS.Car();
                         break;
-                    case SelraLin.KindCode.ck:
+                    case SelraLin.KindCode.Caravan:
                         advertisement.Vehicle = new ECWS.Caravan();
                         break;
-                    case SelraLin.KindCode.ot:
+                    case SelraLin.KindCode.CarTrailer:
                         advertisement.Vehicle = new ECWS.CarTrailer();
                         break;
-                    case SelraLin.KindCode.px:
+                    case SelraLin.KindCode.TruckTrailer:
                         advertisement.Vehicle = new ECWS.TruckTrailer();
                         break;
-                    case SelraLin.KindCode.sp:
+                    case SelraLin.KindCode.SemiTrailer:
                         advertisement.Vehicle = new ECWS.SemiTrailer();
                         break;
-                    case SelraLin.KindCode.skcestani:
+                    case SelraLin.KindCode.HouseCar:
                         advertisement.Vehicle = new ECWS.HouseCar();
                         break;
-                    case SelraLin.KindCode.tp:
+                    case SelraLin.KindCode.LandRover:
                         advertisement.Vehicle = new ECWS.LandRover();
                         break;
-                    case SelraLin.KindCode.vs:
+                    case SelraLin.KindCode.Machine:
                         advertisement.Vehicle = new ECWS.Machine();
                         break;
-                    case SelraLin.KindCode.ws:
+                    case SelraLin.KindCode.Motorbike:
                         advertisement.Vehicle = new ECWS.Motorbike();
                         break;
-                    case SelraLin.KindCode.nv:
+                    case SelraLin.KindCode.Truck:
                         advertisement.Vehicle = new ECWS.Truck();
                         break;
-                    case SelraLin.KindCode.uz:
+                    case SelraLin.KindCode.UsefulCar:
                         advertisement.Vehicle = new ECWS.UsefulCar();
                         break;
                 }
@@ -648,47 +648,47 @@ namespace Alvilix.MivaLiaClient
 
 
                 // Door count and weights are read for every vehicle, but each is assigned only to
-                // the subtypes that have that property. Motorbike (ws) gets none of them, and
-                // Truck (nv) gets tonnage but no total weight.
+                // the subtypes that have that property. Motorbike gets none of them, and
+                // Truck gets tonnage but no total weight.
                 countOfDoors = getVehicle.COUNTOFDOORS;
                 tonage = getVehicle.TONAGE;
                 totalWeight = getVehicle.TOTALWEIGHT;
                 switch (getVehicle.KIND)
                 {
-                    case SelraLin.KindCode.ac:
+                    case SelraLin.KindCode.Bus:
                         (advertisement.Vehicle as ECWS.Bus).CountOfDoors = countOfDoors;
                         break;
-                    case SelraLin.KindCode.auto:
+                    case SelraLin.KindCode.Car:
                         (advertisement.Vehicle as ECWS.Car).CountOfDoors = countOfDoors;
                         break;
-                    case SelraLin.KindCode.ck:
+                    case SelraLin.KindCode.Caravan:
                         (advertisement.Vehicle as ECWS.Caravan).CountOfDoors = countOfDoors;
                         break;
-                    case SelraLin.KindCode.ot:
+                    case SelraLin.KindCode.CarTrailer:
                         (advertisement.Vehicle as ECWS.CarTrailer).Tonnage = tonage;
                         (advertisement.Vehicle as ECWS.CarTrailer).TotalWeight = totalWeight;
                         break;
-                    case SelraLin.KindCode.px:
+                    case SelraLin.KindCode.TruckTrailer:
                         (advertisement.Vehicle as ECWS.TruckTrailer).Tonnage = tonage;
                         (advertisement.Vehicle as ECWS.TruckTrailer).TotalWeight = totalWeight;
                         break;
-                    case SelraLin.KindCode.sp:
+                    case SelraLin.KindCode.SemiTrailer:
                         (advertisement.Vehicle as ECWS.SemiTrailer).Tonnage = tonage;
                         (advertisement.Vehicle as ECWS.SemiTrailer).TotalWeight = totalWeight;
                         break;
-                    case SelraLin.KindCode.skcestani:
+                    case SelraLin.KindCode.HouseCar:
                         (advertisement.Vehicle as ECWS.HouseCar).CountOfDoors = countOfDoors;
                         break;
-                    case SelraLin.KindCode.tp:
+                    case SelraLin.KindCode.LandRover:
                         (advertisement.Vehicle as ECWS.LandRover).CountOfDoors = countOfDoors;
                         break;
-                    case SelraLin.KindCode.vs:
+                    case SelraLin.KindCode.Machine:
                         (advertisement.Vehicle as ECWS.Machine).CountOfDoors = countOfDoors;
                         break;                    
-                    case SelraLin.KindCode.nv:
+                    case SelraLin.KindCode.Truck:
                         (advertisement.Vehicle as ECWS.Truck).Tonnage = tonage;
                         break;
-                    case SelraLin.KindCode.uz:
+                    case SelraLin.KindCode.UsefulCar:
                         (advertisement.Vehicle as ECWS.UsefulCar).CountOfDoors = countOfDoors;
                         break;
                 }

@@ -4,6 +4,7 @@ using System.Drawing;
 
 using Alvilix.Controls;
 using Alvilix.Common;
+using Alvilix.ECDatabase;
 
   using Alvilix.MivaLiaClient.Configuration;
 using Alvilix.MivaLiaClient.Resources;
@@ -215,7 +216,7 @@ namespace Alvilix.MivaLiaClient
 				!DatabaseUpdater.GetDBVersion(out DBCurrentVersion))
 			{
 				Program.LogMessage("Database is used by another application!", 
-				                   LogTraceListener.DetailLevels.General);
+				                   LogTraceListener.DetailLevels.Base);
 
 				MessageBox.Show(
 					String.Format(ASUtils.GetResourceStringWithCR(Resource.MessageBox_DatabaseIsUsedByAnotherAppliacation),
@@ -299,8 +300,7 @@ namespace Alvilix.MivaLiaClient
 
 				// The structure script is split into single statements and run as a batch on its
 				// own connection, before the data script, which relies on the new schema.
-				System.IO.TextReader scriptReader = new System.IO.StringReader(aScript.UpdateDBStructureScript);
-				FirebirdSql.Data.Isql.FbScript script = new FirebirdSql.Data.Isql.FbScript(scriptReader);
+				FirebirdSql.Data.Isql.FbScript script = new FirebirdSql.Data.Isql.FbScript(aScript.UpdateDBStructureScript);
 
 				script.Parse();
 
@@ -311,17 +311,15 @@ namespace Alvilix.MivaLiaClient
 							new FirebirdSql.Data.Isql.FbBatchExecution(connection);
 
 					//add statements
-					foreach (String statement in script.Results)
-						fb.SqlStatements.Add(statement);
+					fb.AppendSqlStatements(script);
 
 					fb.Execute();
 
 					Program.LogMessage(String.Format("Database created/updated successful to version {0}", aScript.ApplicationVersion),
-					                                  LogTraceListener.DetailLevels.General);
+					                                  LogTraceListener.DetailLevels.Base);
 				}
 
-				scriptReader = new System.IO.StringReader(aScript.UpdateDBDataScript);
-				script = new FirebirdSql.Data.Isql.FbScript(scriptReader);
+				script = new FirebirdSql.Data.Isql.FbScript(aScript.UpdateDBDataScript);
 				script.Parse();
 
 				using (FirebirdSql.Data.FirebirdClient.FbConnection connection =
@@ -331,13 +329,12 @@ namespace Alvilix.MivaLiaClient
 							new FirebirdSql.Data.Isql.FbBatchExecution(connection);
 
 					//add statements
-					foreach (String statement in script.Results)
-						fb.SqlStatements.Add(statement);
+					fb.AppendSqlStatements(script);
 
 					fb.Execute();
 
 					Program.LogMessage(String.Format("Default data for version {0} inserted into database successful", aScript.ApplicationVersion),
-					                   LogTraceListener.DetailLevels.General);
+					                   LogTraceListener.DetailLevels.Base);
 				}
 
 				// The version is written last. If any earlier step fails, the stored version stays
@@ -348,7 +345,7 @@ namespace Alvilix.MivaLiaClient
 					DbQuery.ExecuteNonQuery();
 					
 					Program.LogMessage(String.Format("Database updated to version {0}", aScript.ApplicationVersion),
-					                   LogTraceListener.DetailLevels.General);
+					                   LogTraceListener.DetailLevels.Base);
 				}
 				
 				return true;

@@ -88,6 +88,16 @@ namespace Alvilix.MivaLiaClient
         Failed
     }
 
+    /// <summary>
+    /// Pages of the vehicle card's tab control, by index.
+    /// </summary>
+    public enum TabPages
+    {
+        BasicInformation = 0,
+        PriceInformation = 1,
+        AdditionalOptions = 2
+    }
+
     public enum OrderDirection
     {
         /// <summary>

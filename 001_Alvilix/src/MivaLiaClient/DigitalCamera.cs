@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Alvilix.Common;
 
 using Alvilix.MivaLiaClient.Resources;
-using Alvilix.MivaLiaClient.MainForm.RegPanelContent;
 
 namespace Alvilix.MivaLiaClient
 {
@@ -44,6 +43,27 @@ namespace Alvilix.MivaLiaClient
 			
 			// This constructor always makes a USB camera.
 			mKind = CameraKind.USB;
+		}
+		
+		/// <summary>
+		/// A WIA camera: name and manufacturer come from the device properties. A device that can
+		/// not be connected leaves Device null, and ShowContent reports it as not connected.
+		/// </summary>
+		public DigitalCamera(WIA.DeviceInfo aDeviceInfo)
+		{
+			mKind = CameraKind.WIA;
+			mDeviceInfo = aDeviceInfo;
+			mName = Convert.ToString(aDeviceInfo.Properties["Name"].get_Value());
+			mManufacturer = Convert.ToString(aDeviceInfo.Properties["Manufacturer"].get_Value());
+			
+			try
+			{
+				mDevice = aDeviceInfo.Connect();
+			}
+			catch (System.Runtime.InteropServices.COMException ex)
+			{
+				Program.LogMessage(String.Format("WIA camera {0} can not be connected: {1}", mName, ex.Message), LogTraceListener.DetailLevels.Base);
+			}
 		}
 		
 		/// <summary>

@@ -43,7 +43,7 @@ namespace Alvilix.MivaLiaClient
 
             // This opens the configuration that belongs to the given executable path, not the
             // installer's own configuration.
-            Configuration config = ConfigurationManager.OpenExeConfiguration(aExeFilePath);
+            System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(aExeFilePath);
             ConfigurationSection configSection = config.GetSection(aSectionName);
             // Protecting only when not yet protected keeps a reinstall from encrypting an already
             // encrypted section again.

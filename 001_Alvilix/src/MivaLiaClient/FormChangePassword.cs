@@ -51,7 +51,7 @@ namespace Alvilix.MivaLiaClient
         /// </summary>
         void btnOK_Click(object sender, EventArgs e)
         {
-            Program.LogMessage("FormChangePassword btnOK clicked", LogTraceListener.DetailLevels.MethodEnterExit);
+            Program.LogMessage("FormChangePassword btnOK clicked", LogTraceListener.DetailLevels.Detail);
 
             string strErrorMessage;
             if (!ValidatePasswords(out strErrorMessage))
@@ -94,7 +94,7 @@ namespace Alvilix.MivaLiaClient
                 using (new BusyBox(this, Resource.BusyBoxState_UserLoggingOff, ColorTheme.Theme.BusyBoxColor))
                 {
                     mClientWS.CompanySession_Logoff();
-                    Program.LogMessage("User logouted successful", LogTraceListener.DetailLevels.BreadCrumbs);
+                    Program.LogMessage("User logouted successful", LogTraceListener.DetailLevels.Medium);
                 }
 
                 MessageBox.Show(Resource.MessageBox_PasswordChangedSuccessful, Resource.WindowCaption_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -107,7 +107,7 @@ namespace Alvilix.MivaLiaClient
             catch (SoapException ex)
             {  
 
-                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Error);
+                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Base);
 
                 // For these two fault codes, the detail flags decide the message. Several flags
                 // set to true show several message boxes, one after another.
@@ -175,7 +175,7 @@ namespace Alvilix.MivaLiaClient
 
         void btnStorno_Click(object sender, EventArgs e)
         {
-            Program.LogMessage("FormChangePassword btnStorno clicked", LogTraceListener.DetailLevels.MethodEnterExit);
+            Program.LogMessage("FormChangePassword btnStorno clicked", LogTraceListener.DetailLevels.Detail);
             this.Close();
         }
 

@@ -43,11 +43,11 @@ namespace Alvilix.MivaLiaClient
 
             switch (aColumnList)
             {
-                case ColumnList.NormalColumns:
+                case ColumnList.Normal:
                     mDataGridView = aFormVehicles.DataGridView;
                     this.Text += string.Format(" {0}", Resource.WindowCaption_FormColumnsForMainList);
                     break;
-                case ColumnList.ExportColumns:
+                case ColumnList.Export:
                     mDataGridView = aFormVehicles.FormExport.DataGridView;
                     this.Text += string.Format(" {0}", Resource.WindowCaption_FormColumnsForExport);
                     break;
@@ -57,7 +57,7 @@ namespace Alvilix.MivaLiaClient
         
         private void FormColumns_Load(object sender, System.EventArgs e)
         {
-            if (mColumnList == ColumnList.NormalColumns)
+            if (mColumnList == ColumnList.Normal)
             {
                 using (Alvilix.ECDatabase.DbGETCOLUMNSORDERBYNORMAL lDbGETCOLUMNSORDERBYNORMAL = new
                     Alvilix.ECDatabase.DbGETCOLUMNSORDERBYNORMAL(Program.DBConnectionParameters))
@@ -67,7 +67,7 @@ namespace Alvilix.MivaLiaClient
                 }
             }
             else
-                if (mColumnList == ColumnList.ExportColumns)
+                if (mColumnList == ColumnList.Export)
             {
                 using (Alvilix.ECDatabase.DbGETCOLUMNSORDERBYEXPORT lDbGETCOLUMNSORDERBYEXPORT = new
                     Alvilix.ECDatabase.DbGETCOLUMNSORDERBYEXPORT(Program.DBConnectionParameters))
@@ -94,25 +94,6 @@ namespace Alvilix.MivaLiaClient
             foreach (System.Data.DataRow dr in dtColumns.Rows)
             {
                 ciIndex = System.Convert.ToInt16(dr["ID"]);
-                switch (ciIndex)
-                {
-                    case (short)ColumnCode.REMOVED:
-                    case (short)ColumnCode.ISSPECIFICATION:
-                    case (short)ColumnCode.VERSIONID:
-                        continue;
-                }
-
-                if (ciIndex == (short)ColumnCode.VINBEFORE1980) continue;
-                if (ciIndex == (short)ColumnCode.FULLVIN) continue;
-                if (ciIndex == (short)ColumnCode.TRIM) continue;
-                if (ciIndex == (short)ColumnCode.PREVIOUSPRICEWITHDPH) continue;
-                if (ciIndex == (short)ColumnCode.STANDTIME) continue;
-
-                if (ciIndex == (short)ColumnCode.AIRCONDITION) continue;
-                if (ciIndex == (short)ColumnCode.FASTENINGISOFIX) continue;
-                if (ciIndex == (short)ColumnCode.INTERIOR) continue;
-                if (ciIndex == (short)ColumnCode.ENGINETYPE) continue;
-                if (ciIndex == (short)ColumnCode.TRANSMISSIONTYPE) continue;
 
                 lLVI = new ListViewItem();
                 lLVI.Text = "         ";
@@ -147,11 +128,11 @@ namespace Alvilix.MivaLiaClient
             lvi.Focused = true;
             switch (mColumnList)
             {
-                case ColumnList.ExportColumns:
-                    CommonMethods.SaveColumns(ColumnList.ExportColumns, mDataGridView);
+                case ColumnList.Export:
+                    CommonMethods.SaveColumns(ColumnList.Export, mDataGridView);
                     break;
-                case ColumnList.NormalColumns:
-                    CommonMethods.SaveColumns(ColumnList.NormalColumns, mDataGridView);
+                case ColumnList.Normal:
+                    CommonMethods.SaveColumns(ColumnList.Normal, mDataGridView);
                     break;
             }
         }
@@ -169,13 +150,13 @@ namespace Alvilix.MivaLiaClient
 
             switch (mColumnList)
             {
-                case ColumnList.ExportColumns:
+                case ColumnList.Export:
                     CommonMethods.UpdateExportColumn(lColumnID,
                         mDataGridView.Columns[ciArrayIndex].DisplayIndex,
                         mDataGridView.Columns[ciArrayIndex].Width,
                         lbVisible);
                     break;
-                case ColumnList.NormalColumns:
+                case ColumnList.Normal:
                     CommonMethods.UpdateNormalColumn(lColumnID,
                         mDataGridView.Columns[ciArrayIndex].DisplayIndex,
                         mDataGridView.Columns[ciArrayIndex].Width,
@@ -187,64 +168,64 @@ namespace Alvilix.MivaLiaClient
             KindCode lKindCode =
                 ASUtils.GetSelectedComboItem<KindCode>(mFormVehicles.toolStripComboKind.ComboBox);
             
-            if ((lColumnID == ColumnCode.TONAGE) && ((lKindCode != KindCode.LKW) && (lKindCode != KindCode.PKW_LKW) &&
-                (lKindCode != KindCode.PKW_LKW_TENTAUTO) && (lKindCode != KindCode.PKW_LKW_VAN) && (lKindCode != KindCode.PKW_LKW_BUS))) 
+            if ((lColumnID == ColumnCode.TONAGE) && ((lKindCode != KindCode.Truck) && (lKindCode != KindCode.All) &&
+                (lKindCode != KindCode.CarTrailer) && (lKindCode != KindCode.TruckTrailer) && (lKindCode != KindCode.SemiTrailer))) 
                 return;
 
-            if ((lColumnID == ColumnCode.TOTALWEIGHT) && ((lKindCode != KindCode.PKW_LKW) &&
-                (lKindCode != KindCode.PKW_LKW_TENTAUTO) && (lKindCode != KindCode.PKW_LKW_VAN) && (lKindCode != KindCode.PKW_LKW_BUS)))
+            if ((lColumnID == ColumnCode.TOTALWEIGHT) && ((lKindCode != KindCode.All) &&
+                (lKindCode != KindCode.CarTrailer) && (lKindCode != KindCode.TruckTrailer) && (lKindCode != KindCode.SemiTrailer)))
                 return;
 
             if ((lColumnID == ColumnCode.CURRENTPRICEWITHOUTDPH) ||
                 (lColumnID == ColumnCode.PREFERREDPRICEWITHOUTDPH))
             {
-                if ((lKindCode != KindCode.PKW_LKW) && (lKindCode != KindCode.PKW) && (lKindCode != KindCode.LKW) &&
-                    (lKindCode != KindCode.OSOBNIAUTO) && (lKindCode != KindCode.RV_SUV) &&
-                    (lKindCode != KindCode.PKW_LKW_VAN) && (lKindCode != KindCode.PKW_LKW_BUS)) 
+                if ((lKindCode != KindCode.All) && (lKindCode != KindCode.UsefulCar) && (lKindCode != KindCode.Truck) &&
+                    (lKindCode != KindCode.Bus) && (lKindCode != KindCode.Machine) &&
+                    (lKindCode != KindCode.TruckTrailer) && (lKindCode != KindCode.SemiTrailer)) 
                     return;
             }
 
-            if ((lColumnID == ColumnCode.COUNTOFDOORS) && ((lKindCode != KindCode.PKW_LKW) && (lKindCode != KindCode.OSOBNIAUTO) &&
-                (lKindCode != KindCode.MOTO) && (lKindCode != KindCode.QUAD) && (lKindCode != KindCode.PKW)))
+            if ((lColumnID == ColumnCode.COUNTOFDOORS) && ((lKindCode != KindCode.All) && (lKindCode != KindCode.Bus) &&
+                (lKindCode != KindCode.Car) && (lKindCode != KindCode.LandRover) && (lKindCode != KindCode.UsefulCar)))
                 return;
 
-            if ((lColumnID == ColumnCode.COUNTOFSEATS) && ((lKindCode != KindCode.PKW_LKW) && (lKindCode != KindCode.OSOBNIAUTO) &&
-                (lKindCode != KindCode.MOTO) && (lKindCode != KindCode.MOTO_JINA) && (lKindCode != KindCode.LKW) &&
-                (lKindCode != KindCode.MOTO_SCOOTER) && (lKindCode != KindCode.QUAD) && (lKindCode != KindCode.PKW)))
+            if ((lColumnID == ColumnCode.COUNTOFSEATS) && ((lKindCode != KindCode.All) && (lKindCode != KindCode.Bus) &&
+                (lKindCode != KindCode.Car) && (lKindCode != KindCode.HouseCar) && (lKindCode != KindCode.Truck) &&
+                (lKindCode != KindCode.Caravan) && (lKindCode != KindCode.LandRover) && (lKindCode != KindCode.UsefulCar)))
                 return;
 
-            if ((lColumnID == ColumnCode.BODY) && ((lKindCode != KindCode.PKW_LKW) && (lKindCode != KindCode.OSOBNIAUTO) &&
-                (lKindCode != KindCode.MOTO) && (lKindCode != KindCode.PKW_LKW_TENTAUTO) && (lKindCode != KindCode.MOTO_JINA) && (lKindCode != KindCode.LKW) &&
-                (lKindCode != KindCode.RV_SUV) && (lKindCode != KindCode.MOTO_QUAD) && (lKindCode != KindCode.PKW_LKW_VAN) && (lKindCode != KindCode.PKW_LKW_BUS) &&
-                (lKindCode != KindCode.QUAD) && (lKindCode != KindCode.PKW)))
+            if ((lColumnID == ColumnCode.BODY) && ((lKindCode != KindCode.All) && (lKindCode != KindCode.Bus) &&
+                (lKindCode != KindCode.Car) && (lKindCode != KindCode.CarTrailer) && (lKindCode != KindCode.HouseCar) && (lKindCode != KindCode.Truck) &&
+                (lKindCode != KindCode.Machine) && (lKindCode != KindCode.Motorbike) && (lKindCode != KindCode.TruckTrailer) && (lKindCode != KindCode.SemiTrailer) &&
+                (lKindCode != KindCode.LandRover) && (lKindCode != KindCode.UsefulCar)))
                 return;
 
             if ((lColumnID == ColumnCode.ENGINEPOWERKW) || (lColumnID == ColumnCode.ENGINEPOWERPS) || (lColumnID == ColumnCode.FUEL))
             {
-                if ((lKindCode != KindCode.PKW_LKW) && (lKindCode != KindCode.OSOBNIAUTO) &&
-                    (lKindCode != KindCode.MOTO) && (lKindCode != KindCode.MOTO_JINA) && (lKindCode != KindCode.LKW) &&
-                    (lKindCode != KindCode.RV_SUV) && (lKindCode != KindCode.MOTO_QUAD) &&
-                    (lKindCode != KindCode.QUAD) && (lKindCode != KindCode.PKW))
+                if ((lKindCode != KindCode.All) && (lKindCode != KindCode.Bus) &&
+                    (lKindCode != KindCode.Car) && (lKindCode != KindCode.HouseCar) && (lKindCode != KindCode.Truck) &&
+                    (lKindCode != KindCode.Machine) && (lKindCode != KindCode.Motorbike) &&
+                    (lKindCode != KindCode.LandRover) && (lKindCode != KindCode.UsefulCar))
                     return;
             }
 
-            if ((lColumnID == ColumnCode.SWEPTVOLUME) && ((lKindCode != KindCode.PKW_LKW) && (lKindCode != KindCode.OSOBNIAUTO) &&
-                (lKindCode != KindCode.MOTO) && (lKindCode != KindCode.MOTO_JINA) && (lKindCode != KindCode.LKW) &&
-                (lKindCode != KindCode.MOTO_QUAD) && (lKindCode != KindCode.QUAD) && (lKindCode != KindCode.PKW)))
+            if ((lColumnID == ColumnCode.SWEPTVOLUME) && ((lKindCode != KindCode.All) && (lKindCode != KindCode.Bus) &&
+                (lKindCode != KindCode.Car) && (lKindCode != KindCode.HouseCar) && (lKindCode != KindCode.Truck) &&
+                (lKindCode != KindCode.Motorbike) && (lKindCode != KindCode.LandRover) && (lKindCode != KindCode.UsefulCar)))
                 return;
 
 
             if ((lColumnID == ColumnCode.COLOR) || (lColumnID == ColumnCode.SERVICEBOOK)
                 || (lColumnID == ColumnCode.FIRSTOWNER))
             {
-                if ((lKindCode != KindCode.PKW_LKW) && (lKindCode != KindCode.OSOBNIAUTO) &&
-                    (lKindCode != KindCode.MOTO) && (lKindCode != KindCode.MOTO_JINA) && (lKindCode != KindCode.LKW) &&
-                    (lKindCode != KindCode.MOTO_SCOOTER) && (lKindCode != KindCode.MOTO_QUAD) &&
-                    (lKindCode != KindCode.QUAD) && (lKindCode != KindCode.PKW))
+                if ((lKindCode != KindCode.All) && (lKindCode != KindCode.Bus) &&
+                    (lKindCode != KindCode.Car) && (lKindCode != KindCode.HouseCar) && (lKindCode != KindCode.Truck) &&
+                    (lKindCode != KindCode.Caravan) && (lKindCode != KindCode.Motorbike) &&
+                    (lKindCode != KindCode.LandRover) && (lKindCode != KindCode.UsefulCar))
                     return;
             }
 
-            if ((lColumnID == ColumnCode.SPORT) && ((lKindCode != KindCode.PKW_LKW) && (lKindCode != KindCode.MOTO) && (lKindCode != KindCode.MOTO_QUAD)))
+            if ((lColumnID == ColumnCode.SPORT) && ((lKindCode != KindCode.All) && (lKindCode != KindCode.Car) && (lKindCode != KindCode.Motorbike)))
                 return;
 
 

@@ -299,6 +299,69 @@ namespace Alvilix.MivaLiaClient
     }
 
     /// <summary>
+    /// Reads the photos of a WIA camera as thumbnails into FlowLayoutPhotos.
+    /// </summary>
+    private void ReadWiaItems(Items aItems)
+    {
+      AddWiaThumbnails(aItems);
+
+      RenableButtonsAfterReadig();
+    }
+
+    /// <summary>
+    /// Walks the WIA item tree depth first, like GetItemsBySelectedPhotos, and adds a thumbnail
+    /// for every image item. The thumbnail carries the item's ItemID in Tag, by which
+    /// GetItemsBySelectedPhotos finds the item again.
+    /// </summary>
+    private void AddWiaThumbnails(Items aItems)
+    {
+      foreach (WIA.Item o in aItems)
+      {
+        if (this.mInterrupted)
+        {
+          return;
+        }
+
+        AddWiaThumbnails(o.Items);
+
+        // Item Flags: 1 marks an image item; folder items hold no picture.
+        if ((Convert.ToInt32(o.Properties["Item Flags"].get_Value()) & 1) == 0)
+        {
+          continue;
+        }
+
+        PictureBox photo = new PictureBox();
+
+        ImageFile imageFile = (ImageFile) o.Transfer(FormatID.wiaFormatJPEG);
+        using (MemoryStream stream = new MemoryStream((byte[]) imageFile.FileData.get_BinaryData()))
+        using (Image img = Image.FromStream(stream))
+        {
+          if (img.Height > img.Width)
+          {
+            photo.Image = img.GetThumbnailImage(
+              Const.CameraPhotoThumbnailImageSize.Height, 
+              Const.CameraPhotoThumbnailImageSize.Width, null, System.IntPtr.Zero);
+          }
+          else
+          {
+            photo.Image = img.GetThumbnailImage(
+              Const.CameraPhotoThumbnailImageSize.Width, 
+              Const.CameraPhotoThumbnailImageSize.Height, null, System.IntPtr.Zero);
+          }
+        }
+
+        this.toolTip.SetToolTip(photo, Convert.ToString(o.Properties["Item Name"].get_Value()));
+        photo.Tag = o.ItemID;
+
+        InitializePhotoPictureBox(photo);
+
+        this.flowLayoutPhotos.Controls.Add(photo);
+
+        lblTotal.Text = flowLayoutPhotos.Controls.Count.ToString();
+      }
+    }
+
+    /// <summary>
     /// Metoda povoluje tlačítka po dokončení čtení fotografií
     /// </summary>
     private void RenableButtonsAfterReadig()

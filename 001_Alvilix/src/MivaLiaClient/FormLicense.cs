@@ -12,6 +12,7 @@ using Alvilix.Controls;
 using Alvilix.MivaLiaClient.Configuration;
 using Alvilix.MivaLiaClient.ColorThemes;
 using Alvilix.MivaLiaClient.LicenseWS;
+using LicenseType = Alvilix.Common.LicenseType;
 using System.Xml;
 using System.Web.Services.Protocols;
 using System.Reflection;
@@ -95,8 +96,8 @@ namespace Alvilix.MivaLiaClient
                 {
                     MessageBox.Show(ASUtils.GetResourceStringWithCR(Resource.MessageBox_TemporaryLicenseFileReadingError),
                         Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    Program.LogMessage("Reading temporary license file failed!", LogTraceListener.DetailLevels.Minimal);
-                    Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Minimal);
+                    Program.LogMessage("Reading temporary license file failed!", LogTraceListener.DetailLevels.Base);
+                    Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Base);
                     // Zapinani prace s komponentami formulare
                     this.txtLicensedTo.Enabled = true;
                     this.ddlLicenseType.Enabled = true;
@@ -147,7 +148,7 @@ namespace Alvilix.MivaLiaClient
                     catch (LicenseException lex)
                     {
                         MessageBox.Show(lex.Message, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        Program.LogMessage(lex.Message, LogTraceListener.DetailLevels.Minimal);
+                        Program.LogMessage(lex.Message, LogTraceListener.DetailLevels.Base);
                     }
 
                     // Uloží licenční informace
@@ -167,8 +168,8 @@ namespace Alvilix.MivaLiaClient
                 catch (Exception ex)
                 {
                     MessageBox.Show(Resource.MessageBox_LicenseFileReadingError, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    Program.LogMessage("Reading license file failed!", LogTraceListener.DetailLevels.Minimal);
-                    Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Minimal);
+                    Program.LogMessage("Reading license file failed!", LogTraceListener.DetailLevels.Base);
+                    Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Base);
                     Application.Exit();
                 }
                 finally
@@ -210,7 +211,7 @@ namespace Alvilix.MivaLiaClient
 
         #region PROPERTIES
 
-        public static ApplicationName WSApplicationName
+        public static LicenseWS.ApplicationName WSApplicationName
         {
             get
             {
@@ -241,7 +242,7 @@ namespace Alvilix.MivaLiaClient
 
         private void btnSendEmail_Click(object sender, EventArgs e)
         {
-            Program.LogMessage("FormLicense - btnSendEmail clicked", LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("FormLicense - btnSendEmail clicked", LogTraceListener.DetailLevels.Detail);
 
             // Kontrola validace
             if (!ValidateForm()) return;
@@ -277,7 +278,7 @@ namespace Alvilix.MivaLiaClient
                 using (BusyBox lBusyBox = new BusyBox(Program.FormMain, Resource.BusyBoxState_SendingMessage, ColorTheme.Theme.BusyBoxColor))
                 {
                     // Send registration information
-                    Program.LogMessage("Sending e-mail license request...", LogTraceListener.DetailLevels.Minimal);
+                    Program.LogMessage("Sending e-mail license request...", LogTraceListener.DetailLevels.Base);
 
                     try
                     {
@@ -298,13 +299,13 @@ namespace Alvilix.MivaLiaClient
                 if (!SendingResult)
                 {
                     MessageBox.Show(Resource.MessageBox_SendingMessageError, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    Program.LogMessage("Error by sending e-mail license request", LogTraceListener.DetailLevels.Minimal);
+                    Program.LogMessage("Error by sending e-mail license request", LogTraceListener.DetailLevels.Base);
                 }
                 else
                 {
                     MessageBox.Show(Resource.MessageBox_MessageSentSuccessful, Resource.WindowCaption_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    Program.LogMessage("E-mail license request sent successful", LogTraceListener.DetailLevels.Minimal);
+                    Program.LogMessage("E-mail license request sent successful", LogTraceListener.DetailLevels.Base);
 
                     // Uložení temporary informací pro dopsání registrace
                     try
@@ -318,11 +319,11 @@ namespace Alvilix.MivaLiaClient
                         lSW.WriteLine(this.txtIC.TextString);
                         lSW.WriteLine(this.txtPhone.TextString);
                         lSW.Close();
-                        Program.LogMessage("Saving temporary registration info file successful!", LogTraceListener.DetailLevels.Minimal);
+                        Program.LogMessage("Saving temporary registration info file successful!", LogTraceListener.DetailLevels.Base);
                     }
                     catch
                     {
-                        Program.LogMessage("Saving temporary registration info file failed!", LogTraceListener.DetailLevels.Minimal);
+                        Program.LogMessage("Saving temporary registration info file failed!", LogTraceListener.DetailLevels.Base);
                     }
                 }
             }
@@ -344,7 +345,7 @@ namespace Alvilix.MivaLiaClient
                 using (BusyBox lBusyBox = new BusyBox(this, Resource.BusyBoxState_GettingLicense, ColorTheme.Theme.BusyBoxColor))
                 {
                     this.txtLicenseKey.TextString = mLicenseWS.GetLicense(this.txtRequestKey.Text, WSApplicationName,
-                        this.txtLicenseGUID.TextString, (LicenseType)this.ddlLicenseType.SelectedIndex ,
+                        this.txtLicenseGUID.TextString, (LicenseWS.LicenseType)this.ddlLicenseType.SelectedIndex ,
                         this.txtLicensedTo.TextString, this.txtContactPerson.TextString, this.txtEmail.TextString,
                         Convert.ToInt64(this.txtIC.TextString), this.txtPhone.TextString,
                         this.mVersion.ToString(4), Convert.ToInt16(Config.Version));
@@ -355,7 +356,7 @@ namespace Alvilix.MivaLiaClient
             }
             catch (SoapException ex)
             {
-                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Minimal);
+                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Base);
 
                 if (ex.Code.Name == "AlvilixLicenseWS")
                 {
@@ -408,7 +409,7 @@ namespace Alvilix.MivaLiaClient
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            Program.LogMessage("FormLicense - btnOK clicked", LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("FormLicense - btnOK clicked", LogTraceListener.DetailLevels.Detail);
 
             // Kontrola správného zadání licenčního klíče
             try
@@ -424,7 +425,7 @@ namespace Alvilix.MivaLiaClient
                 catch (LicenseException lex)
                 {
                     MessageBox.Show(lex.Message, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    Program.LogMessage("Wrong license format!", LogTraceListener.DetailLevels.Minimal);
+                    Program.LogMessage("Wrong license format!", LogTraceListener.DetailLevels.Base);
                     return;
                 }
 
@@ -449,7 +450,7 @@ namespace Alvilix.MivaLiaClient
             catch (Exception ex)
             {
                 MessageBox.Show(Resource.MessageBox_LicenseKeyDecodingFailed);
-                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Minimal);
+                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Base);
                 return;
             }
 
@@ -463,7 +464,7 @@ namespace Alvilix.MivaLiaClient
                 StreamWriter lSW = new StreamWriter(Program.LicenseFileFullName, false, Encoding.UTF8, 4096);
                 lSW.WriteLine(this.txtLicenseKey.TextString);
                 lSW.Close();
-                Program.LogMessage("Saving license file successful!", LogTraceListener.DetailLevels.Minimal);
+                Program.LogMessage("Saving license file successful!", LogTraceListener.DetailLevels.Base);
 
                 MessageBox.Show(Resource.MessageBox_LicenseFileSavedSuccessful,
                     Resource.WindowCaption_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -472,8 +473,8 @@ namespace Alvilix.MivaLiaClient
             }
             catch (Exception ex)
             {
-                Program.LogMessage("Saving license file failed!", LogTraceListener.DetailLevels.Minimal);
-                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Minimal);
+                Program.LogMessage("Saving license file failed!", LogTraceListener.DetailLevels.Base);
+                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Base);
 
                 MessageBox.Show(Resource.MessageBox_LicenseFileSavingUnexpectedError, Resource.WindowCaption_Error,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -641,7 +642,7 @@ namespace Alvilix.MivaLiaClient
 
         private void pictureBoxHelp_Click(object sender, EventArgs e)
         {
-            Program.LogMessage("FormLicense help image clicked", LogTraceListener.DetailLevels.Full);
+            Program.LogMessage("FormLicense help image clicked", LogTraceListener.DetailLevels.Detail);
             this.mFormMain.menuItemHelp_Click(sender, e);
         }
 

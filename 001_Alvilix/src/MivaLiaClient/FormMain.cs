@@ -46,6 +46,8 @@ namespace Alvilix.MivaLiaClient
             mUIContext = SynchronizationContext.Current;
 
             InitializeComponent();
+            // DockPanelSuite draws nothing without a theme (stubs/DockPanelTheme).
+            dockPanel.Theme = new Alvilix.Stubs.Docking.PlainTheme();
 
             ApplyColorTheme();
             menuMain.Renderer = menuRenderer.Renderer;
@@ -82,7 +84,7 @@ namespace Alvilix.MivaLiaClient
 
             if (File.Exists(Program.LicenseFileFullName) == false)
             {
-                Program.LogMessage("License file not exists!", LogTraceListener.DetailLevels.Basic);
+                Program.LogMessage("License file not exists!", LogTraceListener.DetailLevels.Base);
 
                 // The main form is hidden and the splash closed so the licence dialog is the only
                 // window; if it is not confirmed the application exits.
@@ -117,7 +119,7 @@ namespace Alvilix.MivaLiaClient
             {
                 if (lVersion > lInfo.Version)
                 {
-                    Program.LogMessage(String.Format("Version difference detected! Current: {0}, Licensed: {1}", lVersion.ToString(4), lInfo.Version.ToString(4)), LogTraceListener.DetailLevels.DetailedDebug);
+                    Program.LogMessage(String.Format("Version difference detected! Current: {0}, Licensed: {1}", lVersion.ToString(4), lInfo.Version.ToString(4)), LogTraceListener.DetailLevels.Detail);
 
                     SplashScreen.CloseForm();
 
@@ -191,7 +193,7 @@ namespace Alvilix.MivaLiaClient
                 lStreamReader.Close();
 
                 // vytvoření instance nové licence
-                LicenseManager lLicenseManager = new LicenseManager();
+                Alvilix.Common.LicenseManager lLicenseManager = new Alvilix.Common.LicenseManager();
 
                 // získání informací z licenčního klíče
                 lInfo = lLicenseManager.GetInformationsFromLicenseKey(licenseKey);
@@ -200,22 +202,22 @@ namespace Alvilix.MivaLiaClient
                 lLicenseManager.VerifyLicense(lInfo, Program.ApplicationName.ToString());
 
             }
-            catch (LicenseException ex)
+            catch (Alvilix.Common.LicenseException ex)
             {
                 // pokud nastane licenční výjimka
                 // zobrazit chybu licence
                 SplashScreen.CloseForm();
                 MessageBox.Show(ex.Message, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Basic);
+                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Base);
                 return null;
             }
             catch (Exception ex)
             {
                 SplashScreen.CloseForm();
                 MessageBox.Show(Resource.MessageBox_LicenseFileReadingError, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Program.LogMessage("Reading license file failed!", LogTraceListener.DetailLevels.Basic);
-                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Basic);
+                Program.LogMessage("Reading license file failed!", LogTraceListener.DetailLevels.Base);
+                Program.LogMessage(ex.Message, LogTraceListener.DetailLevels.Base);
 
                 return null;
             }
@@ -233,7 +235,7 @@ namespace Alvilix.MivaLiaClient
 
             // A Free licence disables the unlimited licence menu item and shows no licence type in
             // the caption.
-            if (lInfo.License != LicenseType.Free)
+            if (lInfo.License != LicenseType.None)
             {
                 menuItemUnlimitedLicense.Enabled = true;
                 Text = Program.ApplicationCaptionName + String.Format(" - {0}", Program.CodeListToText<LicenseType>(lInfo.License));
@@ -257,7 +259,7 @@ namespace Alvilix.MivaLiaClient
                 String lInfoString = String.Format("Database version {0}, updated {1}", lDb.VERSION.ToString(), lLastUpdate);
                 // Each call appends one line to SystemInformations, separated by CRLF.
                 Program.SystemInformations = Program.SystemInformations + String.Format("\r\n{0}", lInfoString);
-                Program.LogMessage(lInfoString, LogTraceListener.DetailLevels.Basic);
+                Program.LogMessage(lInfoString, LogTraceListener.DetailLevels.Base);
                 return true;
             }
         }
@@ -301,8 +303,8 @@ namespace Alvilix.MivaLiaClient
 
             if (Program.Settings.CheckForUpdates)
             {
-                mFormUpdates.UpdateDownloader.ApplicationUpdaterFilePath = @"C:\Program files\Alvilix\AlvilixUpdater\AlvilixUpdater.exe";
-                mFormUpdates.UpdateDownloader.ApplicationUpdaterLogLevel = LogTraceListener.DetailLevels.DetailedDebug.ToString();
+                mFormUpdates.UpdateDownloader.ApplicationUpdaterFilePath = FormUpdates.ApplicationUpdaterFilePath;
+                mFormUpdates.UpdateDownloader.ApplicationUpdaterLogLevel = LogTraceListener.DetailLevels.Detail.ToString();
                 mFormUpdates.UpdateDownloader.InfoWebSite = new Uri("http://www.vendor.example");
                 mFormUpdates.UpdateDownloader.CheckUpdates(new Uri(Config.SectionParameterSettings.Client.VersionListUrl), true);
             }
@@ -310,13 +312,13 @@ namespace Alvilix.MivaLiaClient
             Activate();
 
             int istr = Environment.OSVersion.Version.Major;
-            Program.LogMessage(istr.ToString(), LogTraceListener.DetailLevels.DetailedDebug);
-            Program.LogMessage(Environment.OSVersion.Version.Minor.ToString(), LogTraceListener.DetailLevels.DetailedDebug);
+            Program.LogMessage(istr.ToString(), LogTraceListener.DetailLevels.Detail);
+            Program.LogMessage(Environment.OSVersion.Version.Minor.ToString(), LogTraceListener.DetailLevels.Detail);
 
             // Only Windows version 5.0 matches; 5.1 and 6.x fall through to WIA initialisation.
             if (Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor < 1)
             {
-                Program.LogMessage("OS less than Win XP detected", LogTraceListener.DetailLevels.Basic);
+                Program.LogMessage("OS less than Win XP detected", LogTraceListener.DetailLevels.Base);
                 if (Program.Settings.AutomaticDetectDigitalCamera == true)
                 {
                     MessageBox.Show(Resource.MessageBox_DigitalCameraAutomaticDetectionIsSupportedForWinXPOrHigher.GetResourceStringWithCR(), Resource.WindowCaption_Warning,
@@ -407,6 +409,19 @@ namespace Alvilix.MivaLiaClient
 
         #region WIA
         /// <summary>
+        /// Registers the device connect and disconnect events of the WIA device manager with
+        /// manager_OnEvent and looks for the cameras that are connected already.
+        /// </summary>
+        private void InitializeWiaHandler()
+        {
+            mDeviceManager.RegisterEvent(WIA_EVENT_DEVICE_CONNECTED, "*");
+            mDeviceManager.RegisterEvent(WIA_EVENT_DEVICE_DISCONNECTED, "*");
+            mDeviceManager.OnEvent += new WIA._IDeviceManagerEvents_OnEventEventHandler(manager_OnEvent);
+
+            DetectDigitalCameras(false);
+        }
+
+        /// <summary>
         /// Výchozí bod při zapojení zařízení
         /// </summary>
         /// <param name="aEventID"></param>
@@ -469,7 +484,7 @@ namespace Alvilix.MivaLiaClient
                                 // lookup.
                                 string lDriveName = lBroadcastVolume1.dbcv_unitmask.GetDriveFromMask();
 
-                                Program.LogMessage(String.Format("USB disk {0} inserted", lDriveName), LogTraceListener.DetailLevels.Basic);
+                                Program.LogMessage(String.Format("USB disk {0} inserted", lDriveName), LogTraceListener.DetailLevels.Base);
                                 string lDCIMpath = String.Format("{0}:\\{1}", lDriveName, Program.Settings.DCIMFolderPath);
 
                                 // Pokud na disku neexistuje DCIM složka, uživatel vybere složku s fotografiemi sám
@@ -492,7 +507,7 @@ namespace Alvilix.MivaLiaClient
                                 }
                                 else
                                 {
-                                    Program.LogMessage(String.Format("USB Camera disk {0} connected", lDriveName), LogTraceListener.DetailLevels.Basic);
+                                    Program.LogMessage(String.Format("USB Camera disk {0} connected", lDriveName), LogTraceListener.DetailLevels.Base);
                                 }
                                 
                                 mUSBCameraManager.Add(new DigitalCamera(Resource.AppMessage_USBRemovableDisk + " ", lDriveName, lDCIMpath));
@@ -511,7 +526,7 @@ namespace Alvilix.MivaLiaClient
                             {
                                 Alvilix.Common.Win32.DEV_BROADCAST_VOLUME lBroadcastVolume2 = (Alvilix.Common.Win32.DEV_BROADCAST_VOLUME)Marshal.PtrToStructure(m.LParam, typeof(Alvilix.Common.Win32.DEV_BROADCAST_VOLUME));
                                 string lDriveName = lBroadcastVolume2.dbcv_unitmask.GetDriveFromMask();
-                                Program.LogMessage(String.Format("USB disk {0} removed", lDriveName), LogTraceListener.DetailLevels.Basic);
+                                Program.LogMessage(String.Format("USB disk {0} removed", lDriveName), LogTraceListener.DetailLevels.Base);
 
                                 foreach (DigitalCamera lDigitalCamera in mUSBCameraManager)
                                 {
@@ -524,7 +539,7 @@ namespace Alvilix.MivaLiaClient
                                         // because the loop breaks right after; a further MoveNext
                                         // would throw InvalidOperationException.
                                         mUSBCameraManager.Remove(lDigitalCamera);
-                                        Program.LogMessage(String.Format("USB Camera disk {0} disconnected", lDriveName), LogTraceListener.DetailLevels.Basic);
+                                        Program.LogMessage(String.Format("USB Camera disk {0} disconnected", lDriveName), LogTraceListener.DetailLevels.Base);
                                         mUSBCameraDisconnected = true;
                                         break;
                                     }
@@ -699,7 +714,7 @@ namespace Alvilix.MivaLiaClient
         #region menu events
         private void menuItemDatabaseBackup_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
             Alvilix.ECDatabase.Database.Backup();
         }
 
@@ -711,14 +726,14 @@ namespace Alvilix.MivaLiaClient
 
         private void menuItemServers_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             (new FormServers()).ShowDialog(this);
         }
 
         private void menuItemSendTip_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             FormSendTip lFrm = new FormSendTip();
             lFrm.ShowDialog(this);
@@ -726,7 +741,7 @@ namespace Alvilix.MivaLiaClient
 
         public void menuItemHelp_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             if (File.Exists(Program.HelpFilePath))
             {
@@ -746,21 +761,21 @@ namespace Alvilix.MivaLiaClient
 
         private void menuItemSettings_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             (new FormSettings()).ShowDialog(this);
         }
 
         private void menuItemExit_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             this.Close();
         }
 
         private void menuItemAlvilixWeb_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             using (Process lProcess = new Process())
             {
@@ -773,7 +788,7 @@ namespace Alvilix.MivaLiaClient
 
         private void menuItemMivaLiaHomePage_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             using (Process lProcess = new Process())
             {
@@ -784,20 +799,20 @@ namespace Alvilix.MivaLiaClient
 
         private void menuItemAbout_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             (new FormAbout()).ShowDialog(this);
         }
 
         private void menuItemCheckUpdates_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
             mFormUpdates.ShowDialog();
         }
 
         public void menuItemRegistration_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             FormUserRegistration lFrm = new FormUserRegistration(this);
             lFrm.ShowDialog(this);
@@ -805,7 +820,7 @@ namespace Alvilix.MivaLiaClient
 
         private void menuItemUnlimitedLicense_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             FormLicense frmLicense = new FormLicense(this, false, true);
             if (frmLicense.ShowDialog(this) == DialogResult.OK)
@@ -818,7 +833,7 @@ namespace Alvilix.MivaLiaClient
 
         private void menuItemBuy_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             using (Process lProcess = new Process())
             {
@@ -829,7 +844,7 @@ namespace Alvilix.MivaLiaClient
 
         private void menuItemPhorum_Click(object sender, EventArgs e)
         {
-            Program.LogMethodName(LogTraceListener.MethodState.Entry);
+            Program.LogMethodName(LogTraceListener.MethodState.Begin);
 
             using (Process lProcess = new Process())
             {

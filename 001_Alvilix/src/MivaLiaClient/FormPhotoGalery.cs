@@ -132,7 +132,7 @@ namespace Alvilix.MivaLiaClient
 
                         // A photo counts as old once it is more than PhotosDaysBack days past its
                         // time stamp.
-                        if (dt.AddDays(Program.Settings.PhotosDaysBack) < DateTime.Now)
+                        if (dt.AddDays((double)Program.Settings.PhotosDaysBack) < DateTime.Now)
                         {
                             totalPhotosSize += info.Length;
                             oldFilesList.Add(info.FullName);
@@ -175,7 +175,7 @@ namespace Alvilix.MivaLiaClient
                                     }
                                     catch (Exception ex)
                                     {
-                                        Program.LogMessage("Error during deleting old photo!", LogTraceListener.DetailLevels.Normal);
+                                        Program.LogMessage("Error during deleting old photo!", LogTraceListener.DetailLevels.Medium);
                                         Program.LogException(ex);
                                         MessageBox.Show(String.Format(Resource.MessageBox_FileDeletingUnexpectedError, item));
                                         continue;
@@ -287,7 +287,7 @@ namespace Alvilix.MivaLiaClient
                         catch (Exception ex)
                         {
                             Program.LogException(ex);
-                            Program.LogMessage("CarCursor.cur file probably not found!", LogTraceListener.DetailLevels.Normal);
+                            Program.LogMessage("CarCursor.cur file probably not found!", LogTraceListener.DetailLevels.Medium);
                         }
                     }
                     else

@@ -90,7 +90,7 @@ namespace Alvilix.MivaLiaClient
             // after it is gone. Only the exception message is shown while it is still up.
             using (BusyBox busyBox = new BusyBox(this, Resource.BusyBoxState_SendingMessage, ColorTheme.Theme.BusyBoxColor))
             {
-                Program.LogMessage("Sending e-mail message with user codelist...", LogTraceListener.DetailLevels.Normal);
+                Program.LogMessage("Sending e-mail message with user codelist...", LogTraceListener.DetailLevels.Medium);
 
                 try { sendOk = Program.ClientWS.SendMail(txtEmail.TextString, txtName.TextString, "support@vendor.example", 
                     Resource.AppMessage_EmailSubjectSendTip, body, "SEND_MAIL_KEY_PLACEHOLDER"); }
@@ -106,13 +106,13 @@ namespace Alvilix.MivaLiaClient
             {
                 //sending failed
                 MessageBox.Show(Resource.MessageBox_SendingMessageError, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Program.LogMessage("Error by sending e-mail message with user codelist", LogTraceListener.DetailLevels.Normal);
+                Program.LogMessage("Error by sending e-mail message with user codelist", LogTraceListener.DetailLevels.Medium);
                 return;
             }
 
             //OK
             MessageBox.Show(Resource.MessageBox_MessageSentSuccessful, Resource.WindowCaption_Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            Program.LogMessage("E-mail message with user codelist sent successful", LogTraceListener.DetailLevels.Normal);
+            Program.LogMessage("E-mail message with user codelist sent successful", LogTraceListener.DetailLevels.Medium);
         }
 
         /// <summary>

@@ -118,7 +118,7 @@ namespace Alvilix.MivaLiaClient {
                         ddlLogDetailLevel.SelectedItem = logDetailLevelText;
                     }
                 } else {
-                    Program.LogMessage("LogTraceListener.Listener is null !!!", LogTraceListener.DetailLevels.Error);
+                    Program.LogMessage("LogTraceListener.Listener is null !!!", LogTraceListener.DetailLevels.Base);
                 }
             }
         }

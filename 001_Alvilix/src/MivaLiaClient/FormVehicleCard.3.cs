@@ -34,10 +34,10 @@ namespace Alvilix.MivaLiaClient
             //dostupnost poli pro specialni vozidla
             switch (aKind)
             { 
-                case KindCode.KIND_TRUCK:
-                case KindCode.KIND_TRAILER:
-                case KindCode.KIND_TRACTOR:
-                case KindCode.KIND_BUSTRAILER:
+                case KindCode.Truck:
+                case KindCode.TruckTrailer:
+                case KindCode.SemiTrailer:
+                case KindCode.CarTrailer:
                     break;              
                 default:               
                     // Trucks reach the tonnage fields through this break, but this switch only
@@ -49,27 +49,27 @@ namespace Alvilix.MivaLiaClient
             //dostupnost technicke maximalni hmotnosti
             switch (aKind)
             {
-                case KindCode.KIND_TRAILER:
-                case KindCode.KIND_TRACTOR:
-                case KindCode.KIND_BUSTRAILER:
+                case KindCode.TruckTrailer:
+                case KindCode.SemiTrailer:
+                case KindCode.CarTrailer:
                     break;
                 default:
-                    // Trucks also land here, so only trailer, tractor and bus trailer ever show
+                    // Trucks also land here, so only truck trailer, semi-trailer and car trailer ever show
                     // total weight, via the final switch.
                     lblTotalWeight.Visible = txtTotalWeight.Visible = lblTotalWeightUnits.Visible = false;
                     break;
             }
 
             //dostupnost ceny bez DPH
-            if (aKind != KindCode.KIND_MOTORCYCLE &&
-                aKind != KindCode.KIND_TRUCK  &&
-                aKind != KindCode.KIND_CARAVAN &&
-                aKind != KindCode.KIND_OTHER &&
-                aKind != KindCode.KIND_TRAILER &&
-                aKind != KindCode.KIND_TRACTOR)
+            if (aKind != KindCode.UsefulCar &&
+                aKind != KindCode.Truck  &&
+                aKind != KindCode.Machine &&
+                aKind != KindCode.Bus &&
+                aKind != KindCode.TruckTrailer &&
+                aKind != KindCode.SemiTrailer)
             {
-                // Caravan and other are not in this list, so they skip the hiding here. The final
-                // switch still shows the fields for them explicitly, together with motorcycle,
+                // Machine and bus are not in this list, so they skip the hiding here. The final
+                // switch still shows the fields for them explicitly, together with useful car,
                 // truck and the trailer group.
                 lblPriceWithoutDPH.Visible = txtPriceWithoutDPH.Visible = lblWithoutDPH.Visible = false;
                 cbxPreferredPriceWithoutDPH.Visible = false;
@@ -78,19 +78,19 @@ namespace Alvilix.MivaLiaClient
             // dvere a sedadla
             switch (aKind)
             {                              
-                case KindCode.KIND_TENTTRAILER:
-                case KindCode.KIND_TRUCK:
+                case KindCode.Caravan:
+                case KindCode.Truck:
                     break;
                 default:
                 {
-                    // Tent trailer and truck never reach this branch, so their doors are not shown
-                    // here. The final switch hides doors for truck again, as it does for camper.
-                    if (aKind != KindCode.KIND_CARAVAN &&
-                        aKind !=KindCode.KIND_CAMPER   &&
-                        aKind !=KindCode.KIND_BIKE     &&   
-                        aKind !=KindCode.KIND_TRAILER  &&                       
-                        aKind !=KindCode.KIND_TRACTOR &&
-                        aKind !=KindCode.KIND_BUSTRAILER)
+                    // Caravan and truck never reach this branch, so their doors are not shown
+                    // here. The final switch hides doors for truck again, as it does for house car.
+                    if (aKind != KindCode.Machine &&
+                        aKind !=KindCode.HouseCar   &&
+                        aKind !=KindCode.Motorbike     &&   
+                        aKind !=KindCode.TruckTrailer  &&                       
+                        aKind !=KindCode.SemiTrailer &&
+                        aKind !=KindCode.CarTrailer)
                     {
                         lblCountOfDoors.Visible = txtCountOfDoors.Visible = true;
                     }                    
@@ -98,21 +98,21 @@ namespace Alvilix.MivaLiaClient
                 }
             }
 
-            // Camper passes this test and keeps the seat field. The final switch only relabels it
-            // as beds, and tent trailer likewise gets it relabelled as people.
-            if (aKind != KindCode.KIND_BIKE        && 
-                aKind != KindCode.KIND_CARAVAN     &&
-                aKind != KindCode.KIND_TRAILER     &&                
-                aKind != KindCode.KIND_TRACTOR     &&
-                aKind != KindCode.KIND_BUSTRAILER)
+            // House car passes this test and keeps the seat field. The final switch only relabels it
+            // as beds, and caravan likewise gets it relabelled as people.
+            if (aKind != KindCode.Motorbike        && 
+                aKind != KindCode.Machine     &&
+                aKind != KindCode.TruckTrailer     &&                
+                aKind != KindCode.SemiTrailer     &&
+                aKind != KindCode.CarTrailer)
             {               
                 lblCountOfSeats.Visible = txtCountOfSeats.Visible = true;
             }
             
             // typ karoserie
-            if (aKind != KindCode.KIND_TENTTRAILER)
+            if (aKind != KindCode.Caravan)
             {
-                // Tent trailer is the only kind excluded here, and the final switch hides body for
+                // Caravan is the only kind excluded here, and the final switch hides body for
                 // it again.
                 lblBody.Visible = comboBody.Visible = true;                
             }
@@ -120,15 +120,15 @@ namespace Alvilix.MivaLiaClient
             // typ paliva a motoru
             switch (aKind)
             {
-                case KindCode.KIND_TENTTRAILER:
-                case KindCode.KIND_TRACTOR:
-                case KindCode.KIND_BUSTRAILER:
+                case KindCode.Caravan:
+                case KindCode.SemiTrailer:
+                case KindCode.CarTrailer:
                     break;
                 default:
                 {
-                    // This covers trailer, which the case list above leaves out. As a result, no
+                    // This covers truck trailer, which the case list above leaves out. As a result, no
                     // trailer-like kind shows fuel or power.
-                    if (aKind != KindCode.KIND_TRAILER)
+                    if (aKind != KindCode.TruckTrailer)
                     {
                         lblFuel.Visible = comboFuels.Visible = true;
                         // Power is shown both in kW and PS, so the two inputs and their unit
@@ -142,17 +142,17 @@ namespace Alvilix.MivaLiaClient
             // objem motoru
             switch (aKind)
             {
-                case KindCode.KIND_TENTTRAILER:
-                case KindCode.KIND_BUSTRAILER:
+                case KindCode.Caravan:
+                case KindCode.CarTrailer:
                     break;
                 default:
                 {
-                    // Tent trailer and bus trailer are handled by the case list, and caravan,
-                    // trailer and tractor by this test. Together they are the kinds without a
+                    // Caravan and car trailer are handled by the case list, and machine,
+                    // truck trailer and semi-trailer by this test. Together they are the kinds without a
                     // swept volume field.
-                    if (aKind != KindCode.KIND_CARAVAN &&
-                        aKind != KindCode.KIND_TRAILER &&
-                        aKind != KindCode.KIND_TRACTOR)
+                    if (aKind != KindCode.Machine &&
+                        aKind != KindCode.TruckTrailer &&
+                        aKind != KindCode.SemiTrailer)
                     {
                         lblSweptVolume.Visible = txtSweptVolume.Visible = lblccm.Visible = true;
                     }                    
@@ -161,13 +161,13 @@ namespace Alvilix.MivaLiaClient
             }
 
             // barva vozidla
-            if (aKind != KindCode.KIND_CARAVAN       &&
-                aKind != KindCode.KIND_TRAILER       &&
-                aKind != KindCode.KIND_TRACTOR       &&
-                aKind != KindCode.KIND_BUSTRAILER)
+            if (aKind != KindCode.Machine       &&
+                aKind != KindCode.TruckTrailer       &&
+                aKind != KindCode.SemiTrailer       &&
+                aKind != KindCode.CarTrailer)
             {
                 // Equipment, service book, metallic and first-owner checkboxes follow the colour
-                // group and share its exclusions. The final switch hides them again for caravan
+                // group and share its exclusions. The final switch hides them again for machine
                 // and the trailer group.
                 lblColor.Visible = comboColors.Visible = true;
                 cbxMetalic.Visible = true;
@@ -176,18 +176,18 @@ namespace Alvilix.MivaLiaClient
                 btnEditEquipment.Visible = txtEquipment.Visible = true;
             }
 
-            // Sport is hidden for every kind except car and bike here, and the final switch
+            // Sport is hidden for every kind except car and motorbike here, and the final switch
             // re-shows it only for those two.
             switch (aKind)
             {
-                case KindCode.KIND_CAR:
-                case KindCode.KIND_BIKE:
+                case KindCode.Car:
+                case KindCode.Motorbike:
                     break;
                 default:
                     cbxSport.Visible = false;
                     break;
             }                    
-            // The width is reset before the final switch so that the caravan width of 220 does not
+            // The width is reset before the final switch so that the machine width of 220 does not
             // carry over to a later call for another kind.
             comboBody.DropDownWidth = 160;  
 
@@ -195,16 +195,16 @@ namespace Alvilix.MivaLiaClient
             // both phases.
             switch (aKind)
             {           
-                case KindCode.KIND_OTHER:                    
+                case KindCode.Bus:                    
                     lblPriceWithoutDPH.Visible = txtPriceWithoutDPH.Visible = lblWithoutDPH.Visible = true;
                     cbxPreferredPriceWithoutDPH.Visible = true;
                     break;  
-                case KindCode.KIND_CAR:
+                case KindCode.Car:
                     cbxSport.Visible = true;
                     break;
                 // The seat label was reset to the seats text at the start, so this relabel and the
-                // camper one apply only to the current kind.
-                case KindCode.KIND_TENTTRAILER:
+                // house car one apply only to the current kind.
+                case KindCode.Caravan:
                     lblBody.Visible = comboBody.Visible = false;
                     lblFuel.Visible = comboFuels.Visible = false;
                     lblPowerEngine.Visible = txtPowerEngineKw.Visible = lblkW.Visible = txtPowerEnginePs.Visible = lblPS.Visible = false;
@@ -212,15 +212,15 @@ namespace Alvilix.MivaLiaClient
                     lblCountOfDoors.Visible = txtCountOfDoors.Visible = false;
                     lblCountOfSeats.Text = string.Format("{0}:", Resources.Resource.CountOfPeople);
                     break;
-                // Camper keeps seats visible from the earlier block, and here they are relabelled
+                // House car keeps seats visible from the earlier block, and here they are relabelled
                 // to beds.
-                case KindCode.KIND_CAMPER:
+                case KindCode.HouseCar:
                     lblCountOfDoors.Visible = txtCountOfDoors.Visible = false;  
                     lblCountOfSeats.Text = string.Format("{0}:", Resources.Resource.CountOfBeds);
                     break;
-                // Caravan drops equipment, colour and owner flags but keeps body, shown with a
+                // Machine drops equipment, colour and owner flags but keeps body, shown with a
                 // wider dropdown of 220 against the default 160.
-                case KindCode.KIND_CARAVAN:
+                case KindCode.Machine:
                     btnEditEquipment.Visible = txtEquipment.Visible = false;
                     comboBody.DropDownWidth = 220;        
                     lblSweptVolume.Visible = txtSweptVolume.Visible = lblccm.Visible = false;
@@ -233,11 +233,11 @@ namespace Alvilix.MivaLiaClient
                     lblPriceWithoutDPH.Visible = txtPriceWithoutDPH.Visible = lblWithoutDPH.Visible = true;
                     cbxPreferredPriceWithoutDPH.Visible = true;
                     break;
-                case KindCode.KIND_MOTORCYCLE:
+                case KindCode.UsefulCar:
                     lblPriceWithoutDPH.Visible = txtPriceWithoutDPH.Visible = lblWithoutDPH.Visible = true;
                     cbxPreferredPriceWithoutDPH.Visible = true;
                     break;
-                case KindCode.KIND_TRUCK:
+                case KindCode.Truck:
                     txtCountOfDoors.Visible = lblCountOfDoors.Visible = false;
                     txtTonage.Visible = lblTonage.Visible = lblTonageUnits.Visible = true; 
                     lblPriceWithoutDPH.Visible = txtPriceWithoutDPH.Visible = lblWithoutDPH.Visible = true;
@@ -245,9 +245,9 @@ namespace Alvilix.MivaLiaClient
                     break;
                 // These three kinds are treated as unpowered loads. Engine, doors, seats and
                 // colour are hidden, while tonnage, total weight and price without VAT are shown.
-                case KindCode.KIND_TRAILER:
-                case KindCode.KIND_BUSTRAILER:
-                case KindCode.KIND_TRACTOR:
+                case KindCode.TruckTrailer:
+                case KindCode.CarTrailer:
+                case KindCode.SemiTrailer:
                     lblFuel.Visible = comboFuels.Visible = false;
                     lblPowerEngine.Visible = txtPowerEngineKw.Visible = lblkW.Visible = txtPowerEnginePs.Visible = lblPS.Visible = false;
                     lblSweptVolume.Visible = txtSweptVolume.Visible = lblccm.Visible = false;
@@ -263,9 +263,9 @@ namespace Alvilix.MivaLiaClient
                     cbxPreferredPriceWithoutDPH.Visible = true;                    
                     lblTotalWeight.Visible = txtTotalWeight.Visible = lblTotalWeightUnits.Visible = true;
                     break;              
-                // Bike hides doors and seats here even though the earlier seat block already
-                // excluded it. Sport stays visible for bikes.
-                case KindCode.KIND_BIKE:
+                // Motorbike hides doors and seats here even though the earlier seat block already
+                // excluded it. Sport stays visible for motorbikes.
+                case KindCode.Motorbike:
                     txtCountOfDoors.Visible = lblCountOfDoors.Visible = false;
                     txtCountOfSeats.Visible = lblCountOfSeats.Visible = false;
                     cbxSport.Visible = true;

@@ -9,7 +9,6 @@ using Alvilix.Data;
 using Alvilix.ECDatabase;
 using MivaLia.SelraLin.Advertisements;
 using MivaLia.SelraLin.MotoStructures;
-using Alvilix.ECDataExport;
 using ICSharpCode.SharpZipLib.Zip;
 using Alvilix.Controls.Vista;
 using Alvilix.Controls;
@@ -192,7 +191,7 @@ namespace Alvilix.MivaLiaClient
 			if (mFormVehicles.ActiveAdvertisement.Vehicle.STKLimitation != null )
 				if (mFormVehicles.ActiveAdvertisement.Vehicle.STKLimitation.Value.Month != ASUtils.GetSelectedComboItemValue(comboSTKMonths))
 					return true;
-			if (mFormVehicles.ActiveAdvertisement.Vehicle.STKLimitation == null && ASUtils.GetSelectedComboItem<MonthCode>(comboSTKMonths) != MonthCode.Undefined)
+			if (mFormVehicles.ActiveAdvertisement.Vehicle.STKLimitation == null && ASUtils.GetSelectedComboItem<MonthCode>(comboSTKMonths) != MonthCode.None)
 				return true;
 			if (mFormVehicles.ActiveAdvertisement.Vehicle.SweptVolume != DBDataConvert.ToUInt32Nullable(txtSweptVolume.TextString))
 				return true;
@@ -217,7 +216,7 @@ namespace Alvilix.MivaLiaClient
 				if (mFormVehicles.ActiveAdvertisement.Vehicle.Start.Value.Month != ASUtils.GetSelectedComboItemValue(comboStartMonths))
 					return true;
 			// With no stored start date, picking any month counts as a change.
-			if (mFormVehicles.ActiveAdvertisement.Vehicle.Start == null && ASUtils.GetSelectedComboItem<MonthCode>(comboStartMonths) != MonthCode.Undefined)
+			if (mFormVehicles.ActiveAdvertisement.Vehicle.Start == null && ASUtils.GetSelectedComboItem<MonthCode>(comboStartMonths) != MonthCode.None)
 				return true;
 			return false;
 		}

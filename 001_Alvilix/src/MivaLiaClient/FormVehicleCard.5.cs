@@ -7,19 +7,13 @@ using System.Windows.Forms;
 using AxShockwaveFlashObjects;
 using MivaLia.SelraLin;
 using MivaLia.SelraLin.Advertisements;
-using MivaLia.SelraLin.ECPrice;
 using MivaLia.SelraLin.MotoStructures;
 using ICSharpCode.SharpZipLib.Zip;
 using Alvilix.Common;
 using Alvilix.Controls;
-using Alvilix.CountryTranslator;
-using Alvilix.CurrencyConverter;
 using Alvilix.ECDatabase;
 using Alvilix.MivaLiaClient.ColorThemes;
-using Alvilix.MivaLiaClient.Db;
-using Alvilix.MivaLiaClient.Forms;
 using Alvilix.MivaLiaClient.Resources;
-using Alvilix.Web.RemoteConfig;
 using PictureBox = System.Windows.Forms.PictureBox;
 using Timer = System.Windows.Forms.Timer;
 using Type = System.Type;
@@ -67,10 +61,10 @@ namespace Alvilix.MivaLiaClient
           case KindCode.SemiTrailer:
             mFormVehicles.ActiveAdvertisement.Vehicle = new SemiTrailer();
             break;
-          case KindCode.House_Car:
+          case KindCode.HouseCar:
             mFormVehicles.ActiveAdvertisement.Vehicle = new HouseCar();
             break;
-          case KindCode.Land_Rover:
+          case KindCode.LandRover:
             mFormVehicles.ActiveAdvertisement.Vehicle = new LandRover();
             break;
           case KindCode.Machine:
@@ -143,10 +137,10 @@ namespace Alvilix.MivaLiaClient
             (mFormVehicles.ActiveAdvertisement.Vehicle as SemiTrailer).Tonnage = vTonnage;
             (mFormVehicles.ActiveAdvertisement.Vehicle as SemiTrailer).TotalWeight = vTotalWeight;
             break;
-          case KindCode.House_Car:
+          case KindCode.HouseCar:
             (mFormVehicles.ActiveAdvertisement.Vehicle as HouseCar).CountOfDoors = vCountOfDoors;
             break;
-          case KindCode.Land_Rover:
+          case KindCode.LandRover:
             (mFormVehicles.ActiveAdvertisement.Vehicle as LandRover).CountOfDoors = vCountOfDoors;
             break;
           case KindCode.Machine:
@@ -243,7 +237,7 @@ namespace Alvilix.MivaLiaClient
     /// </summary>
     public void DeleteAdvertisement()
     {
-      Program.LogMethodName(LogTraceListener.MethodState.Enter);
+      Program.LogMethodName(LogTraceListener.MethodState.Begin);
       if (MessageBox.Show(Resource.MessageBox_DoYouReallyWantDeleteRecord,
                           Resource.WindowCaption_Question,
                           MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -251,8 +245,8 @@ namespace Alvilix.MivaLiaClient
         using (BusyBox vBusyBox = new BusyBox(this.ParentForm, Resource.BusyBoxState_DeletingRecord, ColorTheme.Theme.BusyBoxColor))
         {
           Program.LogMessage(string.Format("Deleting advertisement ID={0}", this.mFormVehicles.ActiveAdvertisement.ID));
-          if (this.mFormVehicles.ActiveAdvertisement.Status == Status.ToExportActive ||
-              this.mFormVehicles.ActiveAdvertisement.Status == Status.ToExportByClient)
+          if (this.mFormVehicles.ActiveAdvertisement.Status == Status.Exported ||
+              this.mFormVehicles.ActiveAdvertisement.Status == Status.Edited)
           {
             using (DbCHANGESTATUS vDbCHANGESTATUS = new DbCHANGESTATUS(Program.DBConnectionParameters))
             {
@@ -311,7 +305,7 @@ namespace Alvilix.MivaLiaClient
           mDgvVehicles.Rows.Remove(mDgvVehicles.SelectedRows[0]);
         }
       }
-      Program.LogMethodName(LogTraceListener.MethodState.Exit);
+      Program.LogMethodName(LogTraceListener.MethodState.End);
     }
 
     #endregion

@@ -23,7 +23,7 @@ namespace Alvilix.MivaLiaClient
         {
             // Motorbikes get their own tab caption and state label; every other kind shares the
             // generic vehicle wording.
-            if (mFormVehicles.ActiveAdvertisement.Vehicle.Kind.Code == KindCode.Motorbikes)
+            if (mFormVehicles.ActiveAdvertisement.Vehicle.Kind.Code == KindCode.Motorbike)
             {
                 TabText = Resource.MotorbikeCard;
                 lblState.Text = string.Format("{0}:", Resource.MotorbikeState);
@@ -65,33 +65,33 @@ namespace Alvilix.MivaLiaClient
             {
                 // The cast with "as" relies on Kind.Code matching the runtime type of Vehicle. If
                 // they disagree, the cast yields null and the property access throws.
-                case KindCode.Buses : txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Bus).CountOfDoors.ToString();
+                case KindCode.Bus : txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Bus).CountOfDoors.ToString();
                     break;
-                case KindCode.Cars: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Car).CountOfDoors.ToString();
+                case KindCode.Car: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Car).CountOfDoors.ToString();
                     break;
-                case KindCode.Caravans: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Caravan).CountOfDoors.ToString();
+                case KindCode.Caravan: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Caravan).CountOfDoors.ToString();
                     break;
-                case KindCode.CarTrailers: 
+                case KindCode.CarTrailer: 
                     txtTonage.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as CarTrailer).Tonnage.ToString();
                     txtTotalWeight.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as CarTrailer).TotalWeight.ToString();
                     break;
-                case KindCode.TruckTrailers: 
+                case KindCode.TruckTrailer: 
                     txtTonage.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as TruckTrailer).Tonnage.ToString();
                     txtTotalWeight.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as TruckTrailer).TotalWeight.ToString();
                     break;
-                case KindCode.SemiTrailers: 
+                case KindCode.SemiTrailer: 
                     txtTonage.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as SemiTrailer).Tonnage.ToString();
                     txtTotalWeight.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as SemiTrailer).TotalWeight.ToString();
                     break;
-                case KindCode.HouseCars: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as HouseCar).CountOfDoors.ToString();
+                case KindCode.HouseCar: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as HouseCar).CountOfDoors.ToString();
                     break;
-                case KindCode.LandRovers: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as LandRover).CountOfDoors.ToString();
+                case KindCode.LandRover: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as LandRover).CountOfDoors.ToString();
                     break;
-                case KindCode.Machines: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Machine).CountOfDoors.ToString();
+                case KindCode.Machine: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Machine).CountOfDoors.ToString();
                     break;
-                case KindCode.Trucks: txtTonage.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Truck).Tonnage.ToString();
+                case KindCode.Truck: txtTonage.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as Truck).Tonnage.ToString();
                     break;
-                case KindCode.UsefulCars: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as UsefulCar).CountOfDoors.ToString();
+                case KindCode.UsefulCar: txtCountOfDoors.TextString = (mFormVehicles.ActiveAdvertisement.Vehicle as UsefulCar).CountOfDoors.ToString();
                     break;
             }
             txtCountOfSeats.TextString = mFormVehicles.ActiveAdvertisement.Vehicle.CountOfSeats.ToString();
@@ -231,29 +231,29 @@ namespace Alvilix.MivaLiaClient
                 // one. Kinds not listed here leave the vehicle unchanged.
                 switch (aKind)
                 {
-                    case KindCode.Buses: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewBus();
+                    case KindCode.Bus: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewBus();
                         break;
-                    case KindCode.Cars: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCar();
+                    case KindCode.Car: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCar();
                         break;
-                    case KindCode.Caravans: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCaravan();
+                    case KindCode.Caravan: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCaravan();
                         break;
-                    case KindCode.CarTrailers: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCarTrailer();
+                    case KindCode.CarTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCarTrailer();
                         break;
-                    case KindCode.TruckTrailers: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewTruckTrailer();
+                    case KindCode.TruckTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewTruckTrailer();
                         break;
-                    case KindCode.SemiTrailers: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewSemiTrailer();
+                    case KindCode.SemiTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewSemiTrailer();
                         break;
-                    case KindCode.HouseCars: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewHouseCar();
+                    case KindCode.HouseCar: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewHouseCar();
                         break;
-                    case KindCode.LandRovers: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewLandRover();
+                    case KindCode.LandRover: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewLandRover();
                         break;
-                    case KindCode.Machines: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewMachine();
+                    case KindCode.Machine: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewMachine();
                         break;
-                    case KindCode.Motorbikes: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewMotorbike();
+                    case KindCode.Motorbike: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewMotorbike();
                         break;
-                    case KindCode.Trucks: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewTruck();
+                    case KindCode.Truck: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewTruck();
                         break;
-                    case KindCode.UsefulCars: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewUsefulCar();
+                    case KindCode.UsefulCar: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewUsefulCar();
                         break;
                 }
                 // The advertisement is prepared and validated before the save, so the record

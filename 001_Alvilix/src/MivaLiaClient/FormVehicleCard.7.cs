@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MivaLia.SelraLin;
+using MivaLia.SelraLin.Advertisements;
 using System.Data;
 using Alvilix.Common;
-using Alvilix.DBFramework;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -13,11 +13,7 @@ using Alvilix.MivaLiaClient.Resources;
 using Alvilix.MivaLiaClient.Properties;
 using Alvilix.Controls;
 using Alvilix.Controls.Vista;
-using Alvilix.Controls.Helpers;
-using Wia;
 using Alvilix.ECDatabase;
-using Alvilix.MivaLiaClient.Suggest;
-using Alvilix.MivaLiaClient.Images;
 using System.Xml.Schema;
 
 
@@ -40,13 +36,13 @@ namespace Alvilix.MivaLiaClient
                 case KindCode.Caravan:
                     mFormEquipment = mFormEquipmentCaravan;
                     break;
-                case KindCode.CuttedCar:
+                case KindCode.CarTrailer:
                     mFormEquipment = mFormEquipmentCarTrailer;
                     break;
-                case KindCode.CuttedTruck:
+                case KindCode.TruckTrailer:
                     mFormEquipment = mFormEquipmentTruckTrailer;
                     break;
-                case KindCode.Trailer:
+                case KindCode.SemiTrailer:
                     mFormEquipment = mFormEquipmentSemiTrailer;
                     break;
                 case KindCode.HouseCar:
@@ -64,7 +60,7 @@ namespace Alvilix.MivaLiaClient
                 case KindCode.Truck:
                     mFormEquipment = mFormEquipmentTruck;
                     break;
-                case KindCode.UtilityCar:
+                case KindCode.UsefulCar:
                     mFormEquipment = mFormEquipmentUsefulCar;
                     break;
             }
@@ -260,7 +256,7 @@ namespace Alvilix.MivaLiaClient
         {
             if (flowLayoutCarPhotos.Controls.Count == 0)
             {
-                flowLayoutCarPhotos.BackgroundImage = Resources.BackgroundTextBehindImages;
+                flowLayoutCarPhotos.BackgroundImage = Properties.Resources.BackgroundTextBehindImages;
             }
         }
         
@@ -269,7 +265,7 @@ namespace Alvilix.MivaLiaClient
             #region check vehicle status
             // Exported and sold records are read-only for photos, so the whole drop is refused
             // before anything is copied.
-            if (mFormVehicles.ActiveAdvertisement.Status == Status.Exported || mFormVehicles.ActiveAdvertisement.Status == Status.Sold)
+            if (mFormVehicles.ActiveAdvertisement.Status == Status.Exported || mFormVehicles.ActiveAdvertisement.Status == Status.SoldOut)
             {
                 MessageBox.Show(ASUtils.GetResourceStringWithCR(Resource.MessageBox_PhotoCantBeInsertedIntoExportedOrSaledRecord), 
                     Resource.WindowCaption_Warning,

@@ -30,7 +30,7 @@ namespace Alvilix.MivaLiaClient
                 // When the kind filter is set to ALL, the models are narrowed by the active
                 // advertisement's own kind. With no active advertisement, KIND is left unset on
                 // the query.
-                if (selectedKind == KindCode.ALL)
+                if (selectedKind == KindCode.All)
                 {
                     if (mFormVehicles.ActiveAdvertisement != null)
                     {
@@ -120,7 +120,7 @@ namespace Alvilix.MivaLiaClient
 			if (mFormVehicles.ActiveAdvertisement != null)
 			{
 				// je to motocykl?
-				if (mFormVehicles.ActiveAdvertisement.Vehicle.Kind.Code == KindCode.MOTORCYCLE)
+				if (mFormVehicles.ActiveAdvertisement.Vehicle.Kind.Code == KindCode.Motorbike)
 				{
 					// druh je ulozen pred textem. find ">"
 					int numIndex = bodyName.IndexOf(">");
@@ -151,7 +151,7 @@ namespace Alvilix.MivaLiaClient
 
 		private void comboBody_DropDown(object sender, EventArgs e)
 		{
-			if (mFormVehicles.ActiveAdvertisement != null && mFormVehicles.ActiveAdvertisement.Vehicle.Kind.Code == KindCode.MOTORCYCLE)
+			if (mFormVehicles.ActiveAdvertisement != null && mFormVehicles.ActiveAdvertisement.Vehicle.Kind.Code == KindCode.Motorbike)
 			{
 				foreach (ComboBoxItem comboItem in comboBody.Items)
 				{
@@ -209,7 +209,7 @@ namespace Alvilix.MivaLiaClient
 
 			// The SPECIAL colour takes its text from the free-text box. The metallic flag is
 			// always written together with the colour text.
-			if (ASUtils.GetSelectedComboItem<ColorCode>(comboColors) == ColorCode.SPECIAL)
+			if (ASUtils.GetSelectedComboItem<ColorCode>(comboColors) == ColorCode.Special)
 			{
 				txtSpecialColor.Visible = true;
 				txtSpecialColor.Focus();

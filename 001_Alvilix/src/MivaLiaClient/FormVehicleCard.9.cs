@@ -401,8 +401,7 @@ namespace Alvilix.MivaLiaClient
             #endregion
             //TabBasicInfo
             #region Body
-            if (ASUtils.GetSelectedComboItem<BodyCode>(comboBody) == BodyCode.None &&
-                KindCode.D_Documentation != lActiveKindCode)
+            if (ASUtils.GetSelectedComboItem<BodyCode>(comboBody) == BodyCode.None)
             {
                 comboBody.ComboBoxColor = ColorTheme.Theme.InvalidColor;
                 toolTipBalloon.SetToolTip(comboBody, MivaLiaClient.Resources.Resource.ValidationError_EmptyBody);

@@ -424,9 +424,9 @@ namespace Alvilix.MivaLiaClient {
     }
 
     private void DeletePhotos() {
-      // Photos of an advertisement in Pending or Error status are left unchanged, and the user is
+      // Photos of an exported advertisement are left unchanged, and the user is
       // not asked.
-      if ((mFormVehicles.ActiveAdvertisement.Status == Status.Pending) || (mFormVehicles.ActiveAdvertisement.Status == Status.Error)) return;
+      if (mFormVehicles.ActiveAdvertisement.Status == Status.Exported) return;
 
       if (MessageBox.Show(
         string.Format("{0}", Resource.MessageBox_DoYouReallyWantDeletePhotosFromVehicleCard.Replace("{0}", mSelected.Count.ToString())),

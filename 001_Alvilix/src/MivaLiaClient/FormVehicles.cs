@@ -14,7 +14,7 @@ using MivaLia.SelraLin.Advertisements;
 using MivaLia.SelraLin.MotoStructures;
 using WeifenLuo.WinFormsUI.Docking;
 using Alvilix.Data;
-using MivaLia.SelraLin.MotoStructures.AbstractStructures;
+using Color = System.Drawing.Color;
 
 namespace Alvilix.MivaLiaClient
 {
@@ -520,10 +520,10 @@ namespace Alvilix.MivaLiaClient
 			int zIdVehicle = Convert.ToInt32(dgvVehicles.SelectedRows[0].Cells[Convert.ToInt32(ColumnCode.ID)].Value);
 			KindCode zKind = (KindCode)dgvVehicles.SelectedRows[0].Cells[Convert.ToInt16(ColumnCode.IDKINDOUT)].Value;
 
-			// The card's lists are refilled only after a kind change. For Traktor they are
+			// The card's lists are refilled only after a kind change. For All they are
 			// refilled on every row change, using each row's own IDKINDOUT kind rather than the
 			// combo's.
-			if (mKindChanged || ASUtils.GetSelectedComboItem<KindCode>(toolStripComboKind.ComboBox) == KindCode.Traktor)
+			if (mKindChanged || ASUtils.GetSelectedComboItem<KindCode>(toolStripComboKind.ComboBox) == KindCode.All)
 			{
 				mFormVehicleCard.FillCategoriesByKind(zKind);
 				mFormVehicleCard.FillBodiesByKind(zKind);
@@ -784,7 +784,7 @@ namespace Alvilix.MivaLiaClient
 				// applies to the selected kind.
 				KindCode zKind = ASUtils.GetSelectedComboItem<KindCode>(toolStripComboKind.ComboBox);
 
-				if (mColumns.FindColumn(ColumnCode.TONAGE).Visible && (zKind == KindCode.Truck_Lorry || zKind == KindCode.Traktor || zKind == KindCode.TruckTrailer || zKind == KindCode.CarTrailer || zKind == KindCode.SemiTrailer))
+				if (mColumns.FindColumn(ColumnCode.TONAGE).Visible && (zKind == KindCode.Truck || zKind == KindCode.All || zKind == KindCode.TruckTrailer || zKind == KindCode.CarTrailer || zKind == KindCode.SemiTrailer))
 				{
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.TONAGE)].Visible = true;
                 }
@@ -793,7 +793,7 @@ namespace Alvilix.MivaLiaClient
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.TONAGE)].Visible = false;
 				}
 
-				if (mColumns.FindColumn(ColumnCode.TOTALWEIGHT).Visible && (zKind == KindCode.Traktor || zKind == KindCode.TruckTrailer || zKind == KindCode.CarTrailer || zKind == KindCode.SemiTrailer))
+				if (mColumns.FindColumn(ColumnCode.TOTALWEIGHT).Visible && (zKind == KindCode.All || zKind == KindCode.TruckTrailer || zKind == KindCode.CarTrailer || zKind == KindCode.SemiTrailer))
 				{
                     dgvVehicles.Columns[Convert.ToInt32(ColumnCode.TOTALWEIGHT)].Visible = true;
 				}
@@ -804,7 +804,7 @@ namespace Alvilix.MivaLiaClient
 
                 // In the grouped blocks a column is touched only when the user has it on; a column
                 // the user switched off keeps whatever visibility it already has.
-                if (zKind == KindCode.Traktor || zKind == KindCode.UsefulCar || zKind == KindCode.Truck_Lorry || zKind == KindCode.MiniVanBus || zKind == KindCode.Machine || zKind == KindCode.TruckTrailer || zKind == KindCode.SemiTrailer)
+                if (zKind == KindCode.All || zKind == KindCode.UsefulCar || zKind == KindCode.Truck || zKind == KindCode.Bus || zKind == KindCode.Machine || zKind == KindCode.TruckTrailer || zKind == KindCode.SemiTrailer)
                 {
                     if (mColumns.FindColumn(ColumnCode.CURRENTPRICEWITHOUTDPH).Visible)
                         dgvVehicles.Columns[Convert.ToInt32(ColumnCode.CURRENTPRICEWITHOUTDPH)].Visible = true;
@@ -819,7 +819,7 @@ namespace Alvilix.MivaLiaClient
                         dgvVehicles.Columns[Convert.ToInt32(ColumnCode.PREFERREDPRICEWITHOUTDPH)].Visible = false;
                 }
 
-				if (mColumns.FindColumn(ColumnCode.COUNTOFDOORS).Visible && (zKind == KindCode.Traktor || zKind == KindCode.MiniVanBus || zKind == KindCode.Car || zKind == KindCode.LandRover || zKind == KindCode.UsefulCar))
+				if (mColumns.FindColumn(ColumnCode.COUNTOFDOORS).Visible && (zKind == KindCode.All || zKind == KindCode.Bus || zKind == KindCode.Car || zKind == KindCode.LandRover || zKind == KindCode.UsefulCar))
 				{
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.COUNTOFDOORS)].Visible = true;
 				}
@@ -828,7 +828,7 @@ namespace Alvilix.MivaLiaClient
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.COUNTOFDOORS)].Visible = false;
 				}
 
-				if (mColumns.FindColumn(ColumnCode.COUNTOFSEATS).Visible && (zKind == KindCode.Traktor || zKind == KindCode.MiniVanBus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck_Lorry || zKind == KindCode.Caravan_Camper || zKind == KindCode.LandRover || zKind == KindCode.UsefulCar))
+				if (mColumns.FindColumn(ColumnCode.COUNTOFSEATS).Visible && (zKind == KindCode.All || zKind == KindCode.Bus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck || zKind == KindCode.Caravan || zKind == KindCode.LandRover || zKind == KindCode.UsefulCar))
 				{
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.COUNTOFSEATS)].Visible = true;
 				}
@@ -837,7 +837,7 @@ namespace Alvilix.MivaLiaClient
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.COUNTOFSEATS)].Visible = false;
 				}
 				
-				if (mColumns.FindColumn(ColumnCode.BODY).Visible && (zKind == KindCode.Traktor || zKind == KindCode.MiniVanBus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck_Lorry || zKind == KindCode.CarTrailer || zKind == KindCode.LandRover || zKind == KindCode.Machine || zKind == KindCode.Motorbike || zKind == KindCode.SemiTrailer || zKind == KindCode.TruckTrailer || zKind == KindCode.UsefulCar))
+				if (mColumns.FindColumn(ColumnCode.BODY).Visible && (zKind == KindCode.All || zKind == KindCode.Bus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck || zKind == KindCode.CarTrailer || zKind == KindCode.LandRover || zKind == KindCode.Machine || zKind == KindCode.Motorbike || zKind == KindCode.SemiTrailer || zKind == KindCode.TruckTrailer || zKind == KindCode.UsefulCar))
 				{
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.BODY)].Visible = true;
 				}
@@ -846,7 +846,7 @@ namespace Alvilix.MivaLiaClient
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.BODY)].Visible = false;
 				}
 
-				if (zKind == KindCode.Traktor || zKind == KindCode.MiniVanBus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck_Lorry || zKind == KindCode.LandRover || zKind == KindCode.Machine || zKind == KindCode.Motorbike || zKind == KindCode.UsefulCar)
+				if (zKind == KindCode.All || zKind == KindCode.Bus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck || zKind == KindCode.LandRover || zKind == KindCode.Machine || zKind == KindCode.Motorbike || zKind == KindCode.UsefulCar)
 				{
                     if (mColumns.FindColumn(ColumnCode.FUEL).Visible)
                         dgvVehicles.Columns[Convert.ToInt32(ColumnCode.FUEL)].Visible = true;
@@ -865,7 +865,7 @@ namespace Alvilix.MivaLiaClient
                         dgvVehicles.Columns[Convert.ToInt32(ColumnCode.ENGINEPOWERPS)].Visible = false;
 				}
 				
-				if (mColumns.FindColumn(ColumnCode.SWEPTVOLUME).Visible && (zKind == KindCode.Traktor || zKind == KindCode.MiniVanBus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck_Lorry || zKind == KindCode.LandRover || zKind == KindCode.Motorbike || zKind == KindCode.UsefulCar))
+				if (mColumns.FindColumn(ColumnCode.SWEPTVOLUME).Visible && (zKind == KindCode.All || zKind == KindCode.Bus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck || zKind == KindCode.LandRover || zKind == KindCode.Motorbike || zKind == KindCode.UsefulCar))
 				{
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.SWEPTVOLUME)].Visible = true;
 				}
@@ -874,7 +874,7 @@ namespace Alvilix.MivaLiaClient
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.SWEPTVOLUME)].Visible = false;
 				}
 
-				if (zKind == KindCode.Traktor || zKind == KindCode.MiniVanBus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck_Lorry || zKind == KindCode.LandRover || zKind == KindCode.Caravan_Camper || zKind == KindCode.Motorbike || zKind == KindCode.UsefulCar)
+				if (zKind == KindCode.All || zKind == KindCode.Bus || zKind == KindCode.Car || zKind == KindCode.HouseCar || zKind == KindCode.Truck || zKind == KindCode.LandRover || zKind == KindCode.Caravan || zKind == KindCode.Motorbike || zKind == KindCode.UsefulCar)
 				{
 					if (mColumns.FindColumn(ColumnCode.COLOR).Visible)
 						dgvVehicles.Columns[Convert.ToInt32(ColumnCode.COLOR)].Visible = true;
@@ -893,7 +893,7 @@ namespace Alvilix.MivaLiaClient
 						dgvVehicles.Columns[Convert.ToInt32(ColumnCode.FIRSTOWNER)].Visible = false;
 				}
 
-				if (mColumns.FindColumn(ColumnCode.SPORT).Visible && (zKind == KindCode.Traktor || zKind == KindCode.Car || zKind == KindCode.Motorbike))
+				if (mColumns.FindColumn(ColumnCode.SPORT).Visible && (zKind == KindCode.All || zKind == KindCode.Car || zKind == KindCode.Motorbike))
 				{
 					dgvVehicles.Columns[Convert.ToInt32(ColumnCode.SPORT)].Visible = true;
 				}
@@ -928,7 +928,7 @@ namespace Alvilix.MivaLiaClient
 		private void dgvVehicles_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
 		{
 			// The column layout is saved on every width change.
-			CommonMethods.SaveColumns(ColumnList.Columns_FormVehicles, dgvVehicles);
+			CommonMethods.SaveColumns(ColumnList.Normal, dgvVehicles);
 		}
 
 		#region Properties
@@ -983,7 +983,7 @@ namespace Alvilix.MivaLiaClient
         #region toolstripbuttons
         private void toolStripExport_Click(object sender, EventArgs e)
 		{
-			Program.LogMessage("FormMain toolStripExport clicked", LogTraceListener.DetailLevels.ButtonClicks);
+			Program.LogMessage("FormMain toolStripExport clicked", LogTraceListener.DetailLevels.Medium);
 			if (mActiveAdvertisement != null)
 			{
 				// On Yes the export is abandoned so the user can fix the record. On No the export
@@ -1014,7 +1014,7 @@ namespace Alvilix.MivaLiaClient
 
 		private void toolStripAddRecord_Click(object sender, EventArgs e)
 		{
-			Program.LogMessage("FormMain toolStripAddRecord clicked", LogTraceListener.DetailLevels.ButtonClicks);
+			Program.LogMessage("FormMain toolStripAddRecord clicked", LogTraceListener.DetailLevels.Medium);
 			#region Ulozeni aktualnich dat, pokud existuje aktivni inzerat => tj. tvori se novy
 
 			if (mActiveAdvertisement != null)
@@ -1039,17 +1039,17 @@ namespace Alvilix.MivaLiaClient
 			mActiveAdvertisement.Valid = false;
 			mActiveAdvertisement.Status = Status.New;
 
-			// There is no case for Traktor; adding records is disabled while that kind is
+			// There is no case for All; adding records is disabled while that kind is
 			// selected.
 			switch ((KindCode)((ComboBoxItem)toolStripComboKind.SelectedItem).Value)
 			{
-				case KindCode.MiniVanBus:
+				case KindCode.Bus:
 					mActiveAdvertisement.Vehicle = new Bus();
 					break;
 				case KindCode.Car:
 					mActiveAdvertisement.Vehicle = new Car();
 					break;
-				case KindCode.Caravan_Camper:
+				case KindCode.Caravan:
 					mActiveAdvertisement.Vehicle = new Caravan();
 					break;
 				case KindCode.CarTrailer:
@@ -1073,7 +1073,7 @@ namespace Alvilix.MivaLiaClient
 				case KindCode.Motorbike:
 					mActiveAdvertisement.Vehicle = new Motorbike();
 					break;
-				case KindCode.Truck_Lorry:
+				case KindCode.Truck:
 					mActiveAdvertisement.Vehicle = new Truck();
 					break;
 				case KindCode.UsefulCar:
@@ -1107,14 +1107,14 @@ namespace Alvilix.MivaLiaClient
 
 		private void toolStripDeleteRecord_Click(object sender, EventArgs e)
 		{
-			Program.LogMessage("FormMain toolStripDeleteRecord clicked", LogTraceListener.DetailLevels.ButtonClicks);
+			Program.LogMessage("FormMain toolStripDeleteRecord clicked", LogTraceListener.DetailLevels.Medium);
 
 			mFormVehicleCard.DeleteAdvertisement();
 		}
 
 		private void toolStripAddPhotoToGalery_Click(object sender, EventArgs e)
 		{
-			Program.LogMessage("FormMain toolStripAddPhotoToGalery clicked", LogTraceListener.DetailLevels.ButtonClicks);
+			Program.LogMessage("FormMain toolStripAddPhotoToGalery clicked", LogTraceListener.DetailLevels.Medium);
             if (openFileDialogPhotogalery.ShowDialog() == DialogResult.OK)
             {
                 using (BusyBox bba = new BusyBox(Program.FormMain,Resources.Resource.BusyBoxState_CopyingAndReadingPhotos,ColorTheme.Theme.BusyBoxColor))
@@ -1185,7 +1185,7 @@ namespace Alvilix.MivaLiaClient
 			mKindChanged = true;
 			mActiveAdvertisement = null;
 
-			if (((ComboBoxItem)toolStripComboKind.ComboBox.SelectedItem).Value == (uint)KindCode.Traktor)
+			if (((ComboBoxItem)toolStripComboKind.ComboBox.SelectedItem).Value == (uint)KindCode.All)
 			{
 				toolStripAddRecord.Enabled = false;
 			}
@@ -1378,7 +1378,7 @@ namespace Alvilix.MivaLiaClient
 
 		private void contextMenuItemEditColumns_Click(object sender, EventArgs e)
 		{
-			FormColumns zFormColumns = new FormColumns(ColumnList.Columns_FormVehicles, this);
+			FormColumns zFormColumns = new FormColumns(ColumnList.Normal, this);
 			zFormColumns.ShowDialog(this);
 		} 
 

@@ -205,40 +205,40 @@ namespace Alvilix.MivaLiaClient
             // then throws.
             switch (kind.Code)
             {
-                case KindCode.Czn:
+                case KindCode.Car:
                     v = new Car();
                     break;
-                case KindCode.Bik:
+                case KindCode.Bus:
                     v = new Bus();
                     break;
-                case KindCode.Car:
+                case KindCode.Caravan:
                     v = new Caravan();
                     break;
-                case KindCode.Tcv:
+                case KindCode.CarTrailer:
                     v = new CarTrailer();
                     break;
-                case KindCode.Ufu:
+                case KindCode.HouseCar:
                     v = new HouseCar();
                     break;
-                case KindCode.Lan:
+                case KindCode.LandRover:
                     v = new LandRover();
                     break;
-                case KindCode.Stj:
+                case KindCode.Machine:
                     v = new Machine();
                     break;
-                case KindCode.Mtk:
+                case KindCode.Motorbike:
                     v = new Motorbike();
                     break;
-                case KindCode.Siv:
+                case KindCode.SemiTrailer:
                     v = new SemiTrailer();
                     break;
-                case KindCode.Nak:
+                case KindCode.Truck:
                     v = new Truck();
                     break;
-                case KindCode.Trv:
+                case KindCode.TruckTrailer:
                     v = new TruckTrailer();
                     break;
-                case KindCode.Ddk:
+                case KindCode.UsefulCar:
                     v = new UsefulCar();
                     break;
             }

@@ -162,10 +162,10 @@ namespace Alvilix.MivaLiaClient
 
             RememberPassword = false;
 
-            PresetedCountry = CountryCode.CzechRepublic;
+            PresetedCountry = CountryCode.CZ;
             PresetedCurrency = CurrencyCode.CZK;
-            PresetedDistanceUnit = DistanceUnitCode.Kilometer;
-            PresetedFuel = FuelCode.Petrol;
+            PresetedDistanceUnit = DistanceUnitCode.km;
+            PresetedFuel = FuelCode.Benzine;
 
             ShowOldPhotosDialog = true;
             TestingData = false;
@@ -174,7 +174,7 @@ namespace Alvilix.MivaLiaClient
             RememberSelectedKind = true;
             SelectedKind = KindCode.Car;
 
-            Program.LogMessage("Default settings loaded successful", DetailLevels.Low);
+            Program.LogMessage("Default settings loaded successful", DetailLevels.Base);
         }
 
         #region Dock panel state
@@ -195,7 +195,7 @@ namespace Alvilix.MivaLiaClient
                 DockPanelStateXml = reader.ReadToEnd();
             }
 
-            Program.LogMessage("DockPanel state saved successful", DetailLevels.High);
+            Program.LogMessage("DockPanel state saved successful", DetailLevels.Detail);
         }
 
         /// <summary>
@@ -221,7 +221,7 @@ namespace Alvilix.MivaLiaClient
             }
             catch (InvalidOperationException)
             {
-                Program.LogMessage("DockPanel state loading failed!", DetailLevels.High);
+                Program.LogMessage("DockPanel state loading failed!", DetailLevels.Detail);
 
                 stream = new MemoryStream();
                 buffer = ASUtils.ConvertStringToByteArray(DefaultDockPanelStateXml);
@@ -233,6 +233,7 @@ namespace Alvilix.MivaLiaClient
                 try
                 {
                     Program.FormMain.DockPanel = new DockPanel();
+                    Program.FormMain.DockPanel.Theme = new Alvilix.Stubs.Docking.PlainTheme();
                     Program.FormMain.DockPanel.Parent = Program.FormMain;
                     Program.FormMain.DockPanel.DocumentStyle = DocumentStyle.DockingSdi;
                     Program.FormMain.DockPanel.AllowEndUserDocking = false;
@@ -242,7 +243,7 @@ namespace Alvilix.MivaLiaClient
                 }
                 catch (InvalidOperationException)
                 {
-                    Program.LogMessage("DockPanel state second attempt loading failed!", DetailLevels.High);
+                    Program.LogMessage("DockPanel state second attempt loading failed!", DetailLevels.Detail);
                 }
                 finally
                 {
@@ -251,7 +252,7 @@ namespace Alvilix.MivaLiaClient
                 }
             }
 
-            Program.LogMessage("DockPanel state loaded successful", DetailLevels.High);
+            Program.LogMessage("DockPanel state loaded successful", DetailLevels.Detail);
         }
 
         #endregion
@@ -286,7 +287,7 @@ namespace Alvilix.MivaLiaClient
                     LogTraceListener.Listener.Detail = Program.Settings.LogDetailLevel;
                 }
 
-                Program.LogMessage("Setting file loaded successful", DetailLevels.Low);
+                Program.LogMessage("Setting file loaded successful", DetailLevels.Base);
             }
             catch (Exception ex)
             {
@@ -351,13 +352,13 @@ namespace Alvilix.MivaLiaClient
                 IFormatter formatter = new SoapFormatter();
                 formatter.Serialize(stream, aSettings);
 
-                Program.LogMessage("Setting file saved successfull", DetailLevels.Low);
+                Program.LogMessage("Setting file saved successfull", DetailLevels.Base);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(Resource.ErrorMessage_SavingSettingsFileFailed, Resource.WindowCaption_Error,
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                Program.LogMessage("Saving setting file failed!", DetailLevels.Low);
+                Program.LogMessage("Saving setting file failed!", DetailLevels.Base);
                 LogTraceListener.LogException(ex);
             }
             finally

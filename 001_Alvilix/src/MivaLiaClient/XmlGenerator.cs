@@ -199,60 +199,59 @@ namespace Alvilix.MivaLiaClient
             string actElementName = "Activity";
             if ((aActivities & Activity.Agrobazar) == Activity.Agrobazar)
             {
-                // The ID is taken from the ECWS Activity value. The display text is taken from the
-                // matching MivaLia.SelraLin.Activity value, so the two enums must stay
-                // aligned.
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Agrobazar), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Agrobazar)));
+                // The ID and the display text are both taken from the MivaLia.SelraLin.Activity
+                // code list; the ECWS enum numbers its members differently.
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Agrobazar), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Agrobazar)));
             }
 
             if ((aActivities & Activity.Autobazar) == Activity.Autobazar)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Autobazar), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Autobazar)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Autobazar), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Autobazar)));
             }
 
             if ((aActivities & Activity.Autopujcovna) == Activity.Autopujcovna)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Autopujcovna), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Autopujcovna)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Autopujcovna), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Autopujcovna)));
             }
 
             if ((aActivities & Activity.Autosalon) == Activity.Autosalon)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Autosalon), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Autosalon)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Autosalon), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Autosalon)));
             }
 
             if ((aActivities & Activity.LeasingCompany) == Activity.LeasingCompany)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.LeasingCompany), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.LeasingCompany)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.LeasingCompany), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.LeasingCompany)));
             }
 
             if ((aActivities & Activity.Motobazar) == Activity.Motobazar)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Motobazar), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Motobazar)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Motobazar), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Motobazar)));
             }
 
             if ((aActivities & Activity.Motosalon) == Activity.Motosalon)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Motosalon), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Motosalon)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Motosalon), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Motosalon)));
             }
 
             if ((aActivities & Activity.Servis) == Activity.Servis)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Servis), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Servis)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Servis), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Servis)));
             }
 
             if ((aActivities & Activity.Truckbazar) == Activity.Truckbazar)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Truckbazar), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Truckbazar)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Truckbazar), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Truckbazar)));
             }
 
             if ((aActivities & Activity.Trucksalon) == Activity.Trucksalon)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Trucksalon), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Trucksalon)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Trucksalon), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Trucksalon)));
             }
 
             if ((aActivities & Activity.Vrakoviste) == Activity.Vrakoviste)
             {
-                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(Activity.Vrakoviste), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Vrakoviste)));
+                element.AppendChild(CreateCodeElement(actElementName, Convert.ToInt16(MivaLia.SelraLin.Activity.Vrakoviste), Program.CodeListToText<MivaLia.SelraLin.Activity>(MivaLia.SelraLin.Activity.Vrakoviste)));
             }
 
             return element;

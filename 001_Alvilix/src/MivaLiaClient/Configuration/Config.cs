@@ -46,7 +46,7 @@ namespace Alvilix.MivaLiaClient.Configuration
 			//configure ConnectionString with application enviroment
 			ecDBConnectionString = ecDBConnectionString.Replace("Database=",
 								"Database=" + 
-								new System.IO.FileInfo(System.Windows.Forms.Application.ExecutablePath).DirectoryName + "\\");
+								new System.IO.FileInfo(System.Windows.Forms.Application.ExecutablePath).DirectoryName + System.IO.Path.DirectorySeparatorChar);
 		}
 		
 		/// <summary>
@@ -85,7 +85,7 @@ namespace Alvilix.MivaLiaClient.Configuration
 						mExportCountryID = DbSP.P_IDCULTURE;
 				}
 				
-				Program.LogMessage("Activating current export country successful", LogTraceListener.DetailLevels.General);
+				Program.LogMessage("Activating current export country successful", LogTraceListener.DetailLevels.Base);
 				return true;
 			}
 			catch (Exception ex)
@@ -97,7 +97,7 @@ namespace Alvilix.MivaLiaClient.Configuration
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Warning);
 				
-				Program.LogMessage("Error during activating current export country!", LogTraceListener.DetailLevels.General);
+				Program.LogMessage("Error during activating current export country!", LogTraceListener.DetailLevels.Base);
 				Program.LogException(ex);
 				
 				return false;

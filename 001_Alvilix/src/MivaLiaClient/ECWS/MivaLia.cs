@@ -8,7 +8,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class CompanyHeader : SoapHeader {
@@ -27,7 +27,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class CarServer {
@@ -267,7 +267,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class Address {
@@ -352,7 +352,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [SoapIncludeAttribute(typeof(Currency))]
     [SoapIncludeAttribute(typeof(Category))]
     [SoapIncludeAttribute(typeof(Body))]
@@ -395,7 +395,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class City : BaseCodeItem {
@@ -403,7 +403,23 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Region : BaseCodeItem {
+    }
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Town : BaseCodeItem {
+    }
+    
+    [System.SerializableAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class FinancingPossibility : BaseCodeItem {
@@ -422,7 +438,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class Currency : BaseCodeItem {
@@ -441,7 +457,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class Category : BaseCodeItem {
@@ -460,7 +476,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class Body : BaseCodeItem {
@@ -479,7 +495,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class DistanceUnit : BaseCodeItem {
@@ -498,7 +514,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class Fuel : BaseCodeItem {
@@ -517,7 +533,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class Country : BaseCodeItem {
@@ -536,7 +552,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class Color : BaseCodeItem {
@@ -555,7 +571,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class Kind : BaseCodeItem {
@@ -574,7 +590,7 @@ namespace Alvilix.MivaLiaClient.ECWS {
     
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
-    [SoapTypeAttribute(Namespace="http://mivalia.example/")]
+    [SoapTypeAttribute(Namespace="http://mivalia.alvilix.cz/")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public partial class State : BaseCodeItem {

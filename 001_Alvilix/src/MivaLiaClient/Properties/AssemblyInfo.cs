@@ -1,0 +1,13 @@
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+[assembly: AssemblyTitle("MivaLia")]
+[assembly: AssemblyDescription("MivaLia client: vehicle advertisements of a car dealer")]
+[assembly: AssemblyCompany("Alvilix")]
+[assembly: AssemblyProduct("MivaLia")]
+[assembly: AssemblyCopyright("Alvilix")]
+[assembly: ComVisible(false)]
+
+// DatabaseUpdater runs every database script whose version is not above this one.
+[assembly: AssemblyVersion("1.1.0.0")]
+[assembly: AssemblyFileVersion("1.1.0.0")]
