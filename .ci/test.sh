@@ -5,6 +5,16 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build Alvilix.slnx -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+# The MivaLia server stand-in on 127.0.0.1:8088 for the tests that talk to the server.
+server_dir=$(mktemp -d)
+export MIVALIA_SERVER_MAIL=/tmp/MivaLiaServer/mail
+if ! (exec 3<>/dev/tcp/127.0.0.1/8088) 2>/dev/null; then
+  mono bin/MivaLiaServer/MivaLiaServer.exe --port 8088 --data "$server_dir/data" --mail "$server_dir/mail" > "$server_dir/server.log" 2>&1 &
+  server_pid=$!
+  MIVALIA_SERVER_MAIL="$server_dir/mail"
+  trap 'kill $server_pid 2>/dev/null' EXIT
+  for _ in $(seq 1 60); do (exec 3<>/dev/tcp/127.0.0.1/8088) 2>/dev/null && break; sleep 0.5; done
+fi
 xvfb-run -a mono "$runner" bin/Alvilix.Tests/Alvilix.Tests.dll -noappdomain -xml bin/test-results.xml
 status=$?
 [ -f bin/test-results.xml ] || { echo "0 passed, 1 failed"; exit 1; }

@@ -367,7 +367,9 @@ namespace Alvilix.MivaLiaClient
                 }
 
 
-                company.Activities = (Alvilix.MivaLiaClient.ECWS.Activity)getCompany.ACTIVITIES;
+                // The database keeps the code list's flags (SelraLin.Activity); the server's enum
+                // numbers the same activities differently, so they cross by name.
+                company.Activities = (Alvilix.MivaLiaClient.ECWS.Activity)Enum.Parse(typeof(Alvilix.MivaLiaClient.ECWS.Activity), ((SelraLin.Activity)getCompany.ACTIVITIES).ToString());
                 company.Address = new Alvilix.MivaLiaClient.ECWS.Address();
                 company.Address.City = new Alvilix.MivaLiaClient.ECWS.City();
                 company.Address.City.ID = getCompany.CITY;
