@@ -15,8 +15,14 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/8088) 2>/dev/null; then
   trap 'kill $server_pid 2>/dev/null' EXIT
   for _ in $(seq 1 60); do (exec 3<>/dev/tcp/127.0.0.1/8088) 2>/dev/null && break; sleep 0.5; done
 fi
-xvfb-run -a mono "$runner" bin/Alvilix.Tests/Alvilix.Tests.dll -noappdomain -xml bin/test-results.xml
+# The client tests (ClientFixture) read Alvilix.Tests.dll.config, so the runner gives the assembly its own
+# app domain; their database lies next to the running exe, so a copy of the runner per run gives a fresh one.
+# Extra arguments go to the runner (e.g. -class Alvilix.Tests.StartTests).
+runner_dir=$(mktemp -d)
+cp "$(dirname "$runner")"/* "$runner_dir"/
+xvfb-run -a mono "$runner_dir/xunit.console.exe" bin/Alvilix.Tests/Alvilix.Tests.dll -noshadow -xml bin/test-results.xml "$@"
 status=$?
+rm -rf "$runner_dir"
 [ -f bin/test-results.xml ] || { echo "0 passed, 1 failed"; exit 1; }
 python3 - <<'PY'
 import xml.etree.ElementTree as ET

@@ -210,11 +210,11 @@ namespace Alvilix.Common
             }
 
             /// <summary>
-            /// Seconds since 1970-01-01 UTC.
+            /// Milliseconds since 1970-01-01 UTC.
             /// </summary>
             public static long ToUnixTime(DateTime aDateTime)
             {
-                return (long)(aDateTime.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+                return (long)(aDateTime.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
             }
 
             /// <summary>

@@ -17,9 +17,8 @@ namespace Alvilix.ECDatabase {
 			// The file name carries the local date as eight digits, for example ECBackup followed
 			// by yyyyMMdd and ".fbk". Backups taken on the same day therefore share one name.
 			String archiveName = String.Format("{0}{1}.fbk", "ECBackup", DateTime.Now.ToString("yyyyMMdd"));
-			// The path is joined with a single backslash. DatabaseBackupPath is expected to have
-			// no trailing separator, or the path gets a doubled one.
-			String backupPath = String.Format("{0}\\{1}", Program.DatabaseBackupPath, archiveName);
+			// The path goes to gbak, another program, so it is joined with this system's separator.
+			String backupPath = System.IO.Path.Combine(Program.DatabaseBackupPath, archiveName);
 			Database.BackupToFile(backupPath);
 			}
 
@@ -30,18 +29,18 @@ namespace Alvilix.ECDatabase {
 				ColorTheme.Theme.BusyBoxColor
 				)) {
 				using (System.Diagnostics.Process process = new System.Diagnostics.Process()) {
-					process.StartInfo.FileName = "gbak.exe";
-					// The -b switch runs gbak in backup mode, reading DatabaseFilePath and writing
-					// to the given file. Both paths are quoted so that folders with spaces
-					// survive.
+					process.StartInfo.FileName = "gbak";
+					// The -b switch runs gbak in backup mode, reading DatabaseFilePath through the
+					// local server (forward slashes) and writing to the given file. Both paths are
+					// quoted so that folders with spaces survive.
 					process.StartInfo.Arguments = String.Format(
-						"-b -user {0} -password {1} \"{2}\" \"{3}\"",
+						"-b -user {0} -password {1} \"localhost:{2}\" \"{3}\"",
 						"SYSDBA",
 						"masterkey",
-						Program.DatabaseFilePath,
+						Program.DatabaseFilePath.Replace('\\', '/'),
 						aFileFullName);
 					// UseShellExecute must be false for stream redirection. With it false,
-					// gbak.exe is found through the working directory and PATH.
+					// gbak is found through the working directory and PATH.
 					process.StartInfo.UseShellExecute = false;
 					process.StartInfo.CreateNoWindow = true;
 					process.StartInfo.RedirectStandardOutput = true;
@@ -51,8 +50,10 @@ namespace Alvilix.ECDatabase {
 					process.EnableRaisingEvents = true;
 					process.Start();
 					// Standard error is read asynchronously. Completion is reported from
-					// Process_ErrorDataReceived, not by this method.
+					// Process_ErrorDataReceived; the process is kept until gbak and its error
+					// stream have ended.
 					process.BeginErrorReadLine();
+					process.WaitForExit();
 					}
 				}
 			}

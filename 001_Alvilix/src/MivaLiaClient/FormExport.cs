@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Web.Services.Protocols;
@@ -244,6 +245,12 @@ namespace Alvilix.MivaLiaClient
             DataGridViewRow lXmlRow = dgvExport.Rows[dgvExport.Rows.Add()];
             lXmlRow.Tag = 0;
             SetRowText(lXmlRow, Resource.AppMessage_ExportExportSummary);
+            // The export summary has no validity: its image cell stays blank.
+            foreach (DataGridViewColumn lColumn in dgvExport.Columns)
+            {
+                if (lColumn is DataGridViewImageColumn)
+                    lXmlRow.Cells[lColumn.Index].Value = new Bitmap(1, 1);
+            }
             mXmlProgressCell = ProgressCell(lXmlRow);
             mXmlProgressCell.ProgressValue = 0;
 

@@ -249,8 +249,8 @@ namespace Alvilix.MivaLiaClient
 
             DialogResult lMessageResult;
 
-            // Otestuje připojení k internetu
-            if (ASUtils.InternetConnected())
+            // Tests the connection to the company server the mail is sent through (its URL from the settings)
+            if (ASUtils.ServerConnected(new Uri(Program.ClientWS.Url)))
             {
                 // Do you really want to send request?
                 string lMessage = Resource.AppMessage_DoYouReallyWantSendLicenseKeyRequest;

@@ -720,8 +720,16 @@ namespace Alvilix.MivaLiaClient
 
         private void menuItemImportTipCars_Click(object sender, EventArgs e)
         {
-            ParserEC lParser = new ParserEC(@"inzerce.xml");
-            lParser.Parse();
+            try
+            {
+                ParserEC lParser = new ParserEC(@"inzerce.xml");
+                lParser.Parse();
+            }
+            catch (System.Xml.XmlException ex)
+            {
+                Program.LogException(ex);
+                MessageBox.Show(ex.Message, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void menuItemServers_Click(object sender, EventArgs e)

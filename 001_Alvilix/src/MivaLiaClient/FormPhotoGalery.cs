@@ -211,7 +211,7 @@ namespace Alvilix.MivaLiaClient
 
             // This name is parsed back in LoadPhotogaleryImages, so the "Photo_" prefix, the
             // ".jpg" extension and the time unit must match that parsing.
-            string imageFileFullName = String.Format("{0}\\{1}", Program.PhotogaleryPath, String.Format("{0}{1}.jpg", "Photo_",ASUtils.ToUnixTime(DateTime.Now)));
+            string imageFileFullName = Path.Combine(Program.PhotogaleryPath, String.Format("{0}{1}.jpg", "Photo_",ASUtils.ToUnixTime(DateTime.Now)));
             // Pixels are read again from aFileName, while aOriginalImage only decides the
             // orientation.
             ASUtils.ResizeImage(Image.FromFile(aFileName), imageSize, compressionLevel, ImageFormat.Jpeg, imageFileFullName);
@@ -312,8 +312,17 @@ namespace Alvilix.MivaLiaClient
                         // With no argument, MakeTransparent takes the lower-left pixel colour as
                         // the transparent colour.
                         temp.MakeTransparent();
-                        // The cursor hotspot sits 3 px in from the top-left corner.
-                        mCursor = ASUtils.CreateCursor(temp, 3, 3);
+                        // The cursor hotspot sits 3 px in from the top-left corner. It is built
+                        // through user32, which exists only on Windows; elsewhere, as for a
+                        // missing CarCursor.cur above, the drag goes on without it.
+                        try
+                        {
+                            mCursor = ASUtils.CreateCursor(temp, 3, 3);
+                        }
+                        catch (Exception ex)
+                        {
+                            Program.LogException(ex);
+                        }
                         temp.Dispose();
                     }
                     // A drag starts only when the pressed photo is part of the selection.

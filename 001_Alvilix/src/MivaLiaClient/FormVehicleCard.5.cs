@@ -278,13 +278,14 @@ namespace Alvilix.MivaLiaClient
             }
 
 
-            // Disposing a control detaches it from its parent, which shrinks mSelected and the
-            // panel's Controls, so the loops always take item 0. This keeps going only as long as
-            // every dispose really removes an item. The picture boxes are disposed before the
-            // files are deleted, so the images no longer hold those files.
+            // Disposing a control detaches it from the panel's Controls, so that loop always
+            // takes item 0; mSelected is a plain list and drops each box itself. The picture
+            // boxes are disposed before the files are deleted, so the images no longer hold
+            // those files.
             while (mSelected.Count > 0)
             {
               mSelected[0].Dispose();
+              mSelected.RemoveAt(0);
             }
 
             // Every child of flowLayoutCarPhotos is expected to be a PictureBox; any other control

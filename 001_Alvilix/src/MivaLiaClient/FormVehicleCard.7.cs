@@ -309,9 +309,9 @@ namespace Alvilix.MivaLiaClient
                     // For advertisement 42 and a dropped file car.jpg this gives
                     // A_42_car_small.jpg for the thumbnail; the next line strips _small to get
                     // A_42_car.jpg for the full-size copy.
-                    string photoDestFileName = string.Format("{0}\\A_{1}_{2}", Program.ExportPhotosPath,
+                    string photoDestFileName = Path.Combine(Program.ExportPhotosPath, string.Format("A_{0}_{1}",
                         mFormVehicles.ActiveAdvertisement.ID,
-                        fi.Name).Replace(".jpg","_small.jpg");
+                        fi.Name)).Replace(".jpg","_small.jpg");
                     string photoDestFullFileName = photoDestFileName.Replace("_small", string.Empty);
                     // An existing full-size file counts as a duplicate, so the same file name can
                     // be dropped onto one advertisement only once.

@@ -441,8 +441,18 @@ namespace Alvilix.MivaLiaClient
 			return zSplitted[1];
 		}
 
+		/// <summary>
+		/// A demo licence whose period has run out (CommonMethods.VerifyDemoLicence) keeps its
+		/// vehicles but may no longer add, copy or delete them; the limit is told once.
+		/// </summary>
 		public void CheckDemoVehiclesCountLimit()
 		{
+			if (mDemoLimitShowed || Program.LicenseInformation.License != LicenseType.Demo || CommonMethods.VerifyDemoLicence())
+				return;
+
+			mDemoLimitShowed = true;
+			toolStripAddRecord.Enabled = toolStripDeleteRecord.Enabled = false;
+			MessageBox.Show(ASUtils.GetResourceStringWithCR(Resources.Resource.MessageBox_DemoLicenseLimit), Resources.Resource.WindowCaption_Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		public void DatabindDataGridView()
@@ -466,6 +476,10 @@ namespace Alvilix.MivaLiaClient
 				DataTable zDataTable = zGetVehicles.ExecuteDataTable();
 
 				dgvVehicles.DataSource = zDataTable;
+				// Mono's grid adds bound rows without raising RowsAdded, so they are announced here
+				// (colours, card, delete button, kind count); running it twice does no harm.
+				if (dgvVehicles.Rows.Count > 0)
+					dgvVehicles_RowsAdded(dgvVehicles, new DataGridViewRowsAddedEventArgs(0, dgvVehicles.Rows.Count));
 			}
 		}
 

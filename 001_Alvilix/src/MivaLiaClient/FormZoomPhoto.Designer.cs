@@ -60,6 +60,7 @@ namespace Alvilix.MivaLiaClient
             this.Name = "FormZoomPhoto";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Shown += new System.EventHandler(this.FormZoomPhoto_Shown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormZoomPhoto_KeyDown);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormZoomPhoto_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxPhoto)).EndInit();

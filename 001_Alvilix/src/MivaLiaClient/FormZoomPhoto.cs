@@ -92,6 +92,15 @@ namespace Alvilix.MivaLiaClient
         }
 
         #region GUI events
+        private void FormZoomPhoto_Shown(object sender, EventArgs e)
+        {
+            // A photo that could not be read has been reported already; there is nothing to show.
+            if (pictureBoxPhoto.Image == null)
+            {
+                Close();
+            }
+        }
+
         private void pictureBoxPhoto_Click(object sender, EventArgs e)
         {
             Close();

@@ -31,14 +31,22 @@ namespace Alvilix.MivaLiaClient
             this.xml.Load(aFileFullName);
         }
 
+        /// <summary>
+        /// Each parsed listing is stored through the vehicle card's insert, as a vehicle added by
+        /// hand, so it shows in the vehicle list.
+        /// </summary>
         public void Parse()
         {
-            ParseAdvertisements();
+            foreach (Advertisement ad in ParseAdvertisements())
+            {
+                Program.FormMain.FormVehicles.ActiveAdvertisement = ad;
+                Program.FormMain.FormVehicleCard.SaveNewRecord();
+            }
         }
 
         /// <summary>
         /// A listing that fails its checks returns null and is skipped, so one bad listing does not
-        /// stop the others. The finished list is returned, but Parse does not use it.
+        /// stop the others.
         /// </summary>
         private List<Advertisement> ParseAdvertisements()
         {

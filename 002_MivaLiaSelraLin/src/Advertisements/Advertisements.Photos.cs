@@ -77,14 +77,14 @@ namespace MivaLia.SelraLin.Advertisements
         }
 
         /// <summary>
-        /// Joins the path and name with a backslash. For example path "C:\exp" and name "1.jpg"
-        /// give "C:\exp\1.jpg". An empty path yields a leading "\".
+        /// Joins the path and name with the system's separator. For example path "C:\exp" and
+        /// name "1.jpg" give "C:\exp\1.jpg".
         /// </summary>
         public String FullFileName
         {
             get
             {
-                return String.Format("{0}\\{1}", mExportPhotosPath, FileName);
+                return System.IO.Path.Combine(mExportPhotosPath, FileName);
             }
         }
 

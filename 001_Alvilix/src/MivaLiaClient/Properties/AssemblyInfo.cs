@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 [assembly: AssemblyTitle("MivaLia")]
@@ -7,6 +8,9 @@ using System.Runtime.InteropServices;
 [assembly: AssemblyProduct("MivaLia")]
 [assembly: AssemblyCopyright("Alvilix")]
 [assembly: ComVisible(false)]
+
+// The tests reach the internal classes (Config, the Db* wrappers).
+[assembly: InternalsVisibleTo("Alvilix.Tests")]
 
 // DatabaseUpdater runs every database script whose version is not above this one.
 [assembly: AssemblyVersion("1.1.0.0")]

@@ -432,11 +432,15 @@ BEGIN
   DO SUSPEND;
 END^
 
--- A KIND left unset (null) or All lists the make's models of every kind.
+-- A KIND left unset (null) or All lists the make's models of every kind. The list starts with
+-- the model "not given" (-1), which the card selects when no model is chosen.
 CREATE PROCEDURE GETMODELSBYMANUFACTURE (MANUFACTURE INTEGER, KIND INTEGER)
 RETURNS (ID INTEGER, NAME VARCHAR(100))
 AS
 BEGIN
+  ID = -1;
+  NAME = '';
+  SUSPEND;
   FOR SELECT ID, NAME FROM MODEL
       WHERE MANUFACTURE = :MANUFACTURE AND (:KIND IS NULL OR :KIND = 8 OR KIND = :KIND)
       ORDER BY NAME
@@ -865,7 +869,8 @@ BEGIN
   DO SUSPEND;
 END^
 
--- All vehicles kept (not deleted), the sold ones, and those waiting for export.
+-- All vehicles kept (not deleted), the sold ones, and those waiting for export (new or edited
+-- and valid: the card counts a vehicle in or out as its validity changes).
 CREATE PROCEDURE GETVEHICLESCOUNT
 RETURNS (COUNTOFALLVEHICLES INTEGER, COUNTOFSOLDOUTEDVEHICLES INTEGER,
   COUNTOFVEHICLESTOEXPORT INTEGER)
@@ -873,7 +878,7 @@ AS
 BEGIN
   SELECT COUNT(*),
          COALESCE(SUM(IIF(STATUS = 1, 1, 0)), 0),
-         COALESCE(SUM(IIF(STATUS IN (4, 5), 1, 0)), 0)
+         COALESCE(SUM(IIF(STATUS IN (4, 5) AND VALID = 1, 1, 0)), 0)
   FROM VEHICLE WHERE STATUS <> 2
   INTO :COUNTOFALLVEHICLES, :COUNTOFSOLDOUTEDVEHICLES, :COUNTOFVEHICLESTOEXPORT;
 END^
