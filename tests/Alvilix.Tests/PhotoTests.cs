@@ -59,7 +59,7 @@ namespace Alvilix.Tests
             string lSource = NewImage("car.jpg", 1200, 900);
             string[] lBefore = Directory.GetFiles(Program.PhotogaleryPath);
 
-            Dialogs(() => Click(Program.FormMain.FormVehicles, "toolStripAddPhotoToGalery"), aFile: lSource);
+            OpenFile(Program.FormMain.FormVehicles, "toolStripAddPhotoToGalery", "openFileDialogPhotogalery", lSource);
 
             string lStored = Assert.Single(Directory.GetFiles(Program.PhotogaleryPath).Except(lBefore));
             mGalleryFiles.Add(lStored);
@@ -76,7 +76,7 @@ namespace Alvilix.Tests
             File.WriteAllText(lSource, "not a picture");
             string[] lBefore = Directory.GetFiles(Program.PhotogaleryPath);
 
-            List<string> lShown = Dialogs(() => Click(Program.FormMain.FormVehicles, "toolStripAddPhotoToGalery"), aFile: lSource);
+            List<string> lShown = OpenFile(Program.FormMain.FormVehicles, "toolStripAddPhotoToGalery", "openFileDialogPhotogalery", lSource);
 
             Assert.Equal(new[] { string.Format(Resource.MessageBox_FileCopyingToPhotogaleryUnexpectedError, lSource) }, lShown);
             Assert.Equal(lBefore, Directory.GetFiles(Program.PhotogaleryPath));
@@ -272,7 +272,7 @@ namespace Alvilix.Tests
             int lID = NewVehicle();
             string lSource = NewVideo("clip.flv");
 
-            Dialogs(() => Click(Card, "btnInsertVideo"), aFile: lSource);
+            OpenFile(Card, "btnInsertVideo", "openFileDialogVideo", lSource);
 
             Video lVideo = mClient.Run(() => Program.FormMain.FormVehicles.ActiveAdvertisement.Videos.Cast<Video>().Single());
             Assert.Equal(File.ReadAllBytes(lSource), File.ReadAllBytes(lVideo.FullFileName));
@@ -292,7 +292,7 @@ namespace Alvilix.Tests
             int lID = NewVehicle();
             string lSource = NewVideo("clip.mp4");
 
-            List<string> lShown = Dialogs(() => Click(Card, "btnInsertVideo"), aFile: lSource);
+            List<string> lShown = OpenFile(Card, "btnInsertVideo", "openFileDialogVideo", lSource);
 
             Assert.Equal(new[] { Resource.MessageBox_ConvertionFinishedSuccessful }, lShown);
             Video lVideo = mClient.Run(() => Program.FormMain.FormVehicles.ActiveAdvertisement.Videos.Cast<Video>().Single());
@@ -497,6 +497,15 @@ namespace Alvilix.Tests
         }
 
         /// <summary>
+        /// Clicks the button that opens the file dialog, browses to aFile's folder and opens aFile.
+        /// </summary>
+        private List<string> OpenFile(object aForm, string aButton, string aDialog, string aFile)
+        {
+            mClient.Run(() => ((FileDialog)aForm.GetType().GetField(aDialog, cAll).GetValue(aForm)).InitialDirectory = Path.GetDirectoryName(aFile));
+            return Dialogs(() => Click(aForm, aButton), aFile);
+        }
+
+        /// <summary>
         /// Runs aAction on the client's UI thread. Its message boxes are answered Yes (their texts
         /// returned), a file dialog gets aFile typed in and opened, and other dialogs go to aOther.
         /// </summary>
@@ -505,6 +514,7 @@ namespace Alvilix.Tests
             List<string> lTexts = new List<string>();
             mClient.Run(() =>
             {
+                int lFileDialogTicks = 0;
                 using (Timer lTimer = new Timer { Interval = 100 })
                 {
                     lTimer.Tick += delegate
@@ -516,7 +526,9 @@ namespace Alvilix.Tests
                                 lTexts.Add((string)lForm.GetType().GetField("msgbox_text", cAll).GetValue(lForm));
                                 lForm.DialogResult = DialogResult.Yes;
                             }
-                            else if (lForm.GetType().Name == "DialogForm" && aFile != null)
+                            // The file dialog is left to list its folder first: Mono's dialog hangs when
+                            // closed while it is still making the thumbnails.
+                            else if (lForm.GetType().Name == "DialogForm" && aFile != null && ++lFileDialogTicks > 10)
                             {
                                 List<Control> lControls = AllControls(lForm);
                                 lControls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = aFile;

@@ -48,6 +48,8 @@ namespace Alvilix.MivaLiaClient
             InitializeComponent();
             // DockPanelSuite draws nothing without a theme (stubs/DockPanelTheme).
             dockPanel.Theme = new Alvilix.Stubs.Docking.PlainTheme();
+            // On Mono the MDI client area of IsMdiContainer paints over the dock panel otherwise.
+            dockPanel.BringToFront();
 
             ApplyColorTheme();
             menuMain.Renderer = menuRenderer.Renderer;

@@ -509,6 +509,8 @@ namespace Alvilix.MivaLiaClient
 					// The handler is detached while the previous row is re-selected, so that this
 					// selection change does not re-enter the handler and validate again.
 					dgvVehicles.SelectionChanged -= new EventHandler(dgvVehicles_SelectionChanged);
+					// Mono's grid adds a row selected in code to the selection instead of replacing it.
+					dgvVehicles.ClearSelection();
 					dgvVehicles.Rows[mPreviousSelectedRowIndex].Selected = true;
 					mUserChangeRowSelection = false;
 					dgvVehicles.SelectionChanged += new EventHandler(dgvVehicles_SelectionChanged);
@@ -723,6 +725,7 @@ namespace Alvilix.MivaLiaClient
 			else
 			{
 				mActiveAdvertisement = null;
+				dgvVehicles.ClearSelection();
 				dgvVehicles.Rows[0].Selected = true;
 			}
 
@@ -1115,6 +1118,7 @@ namespace Alvilix.MivaLiaClient
 
             mFormVehicleCard.SaveNewRecord();
 			//oznaci novy zaznam
+			dgvVehicles.ClearSelection();
 			dgvVehicles.Rows[dgvVehicles.Rows.Count - 1].Selected = true;
 			CheckDemoVehiclesCountLimit();
 		}
@@ -1355,6 +1359,7 @@ namespace Alvilix.MivaLiaClient
 					}
 				}
 
+				dgvVehicles.ClearSelection();
 				dgvVehicles.Rows[dgvVehicles.Rows.Count - 1].Selected = true;
 			}
 		}

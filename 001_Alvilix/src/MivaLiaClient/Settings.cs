@@ -235,6 +235,7 @@ namespace Alvilix.MivaLiaClient
                     Program.FormMain.DockPanel = new DockPanel();
                     Program.FormMain.DockPanel.Theme = new Alvilix.Stubs.Docking.PlainTheme();
                     Program.FormMain.DockPanel.Parent = Program.FormMain;
+                    Program.FormMain.DockPanel.BringToFront();
                     Program.FormMain.DockPanel.DocumentStyle = DocumentStyle.DockingSdi;
                     Program.FormMain.DockPanel.AllowEndUserDocking = false;
                     Program.FormMain.DockPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

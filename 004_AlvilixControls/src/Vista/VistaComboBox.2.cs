@@ -374,6 +374,7 @@ namespace Alvilix.Controls.Vista
       // The interceptor is built after base.OnHandleCreated so Handle is valid. Each new handle
       // gets a fresh interceptor and freshly read rectangles.
       mWMIntercept = new VistaComboBox_InterceptWindowMessages(this);      
+      memGraphics.CreateDoubleBuffer(this.CreateGraphics(), this.ClientRectangle.Width, this.ClientRectangle.Height);
     }
 
     /// <summary>
@@ -396,8 +397,13 @@ namespace Alvilix.Controls.Vista
     {
       // The buffer is rebuilt at the new client size before invalidating, so the following paint
       // draws into a buffer of matching size.
-      memGraphics.CreateDoubleBuffer(this.CreateGraphics(), this.ClientRectangle.Width, this.ClientRectangle.Height);
-      this.Invalidate();      
+      // CreateGraphics would create the window before its parents have one (Mono then detaches
+      // it), so a control without a handle gets its buffer in OnHandleCreated.
+      if (IsHandleCreated)
+      {
+        memGraphics.CreateDoubleBuffer(this.CreateGraphics(), this.ClientRectangle.Width, this.ClientRectangle.Height);
+        this.Invalidate();
+      }
       
       base.OnResize (e);
     }
