@@ -19,7 +19,7 @@ fi
 # app domain; their database lies next to the running exe, so a copy of the runner per run gives a fresh one.
 # Extra arguments go to the runner (e.g. -class Alvilix.Tests.StartTests).
 runner_dir=$(mktemp -d)
-cp "$(dirname "$runner")"/* "$runner_dir"/
+cp "$(dirname "$runner")"/xunit.* "$runner_dir"/
 xvfb-run -a mono "$runner_dir/xunit.console.exe" bin/Alvilix.Tests/Alvilix.Tests.dll -noshadow -xml bin/test-results.xml "$@"
 status=$?
 rm -rf "$runner_dir"

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -9,21 +12,50 @@ using Alvilix.MivaLiaClient;
 using Alvilix.MivaLiaClient.Configuration;
 using Xunit;
 
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>Lets the C# compiler emit a module initializer on net48.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace Alvilix.Tests
 {
     /// <summary>
     /// What the client has behind the licence gate, set up once per test run through the client's
-    /// own code: configuration (App.config), log and settings in a fresh user data folder, a fresh
-    /// database made by DatabaseUpdater.DoUpdates, the active export country, a demo licence (an
-    /// object, never a key) and the shown main window with its docked forms. The forms live on
-    /// the fixture's own UI thread with its message loop: tests touch them through Run.
+    /// own code: configuration (App.config), log and settings file in a fresh user data folder, a
+    /// fresh database made by DatabaseUpdater.DoUpdates, the active export country, a demo licence
+    /// (an object, never a key) and the shown main window with its docked forms. The forms live on
+    /// one UI thread with a message loop: tests touch them through Run.
     /// </summary>
     public sealed class ClientFixture : IDisposable
     {
         private const BindingFlags cPrivate = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        private readonly Thread mUIThread;
-        private Control mInvoker;
+        private static Thread mUIThread;
+        private static Control mInvoker;
+
+        /// <summary>
+        /// Mono sends every WinForms synchronization-context post (BackgroundWorker, WebClient,
+        /// AsyncOperation) to the thread that made the process's first control. The UI thread is
+        /// therefore started when the test assembly loads, before any test makes a control.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void StartUIThread()
+        {
+            ManualResetEvent lReady = new ManualResetEvent(false);
+            mUIThread = new Thread(() =>
+            {
+                mInvoker = new Control();
+                mInvoker.CreateControl();
+                lReady.Set();
+                Application.Run();
+            });
+            mUIThread.SetApartmentState(ApartmentState.STA);
+            mUIThread.IsBackground = true;
+            mUIThread.Start();
+            lReady.WaitOne();
+        }
 
         public ClientFixture()
         {
@@ -32,30 +64,28 @@ namespace Alvilix.Tests
             Directory.CreateDirectory(UserDataDir);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", UserDataDir);
 
-            Exception lError = null;
-            ManualResetEvent lStarted = new ManualResetEvent(false);
-            mUIThread = new Thread(() =>
-            {
-                try { Start(); }
-                catch (Exception ex) { lError = ex; }
-                lStarted.Set();
-                if (lError == null)
-                    Application.Run();
-            });
-            mUIThread.SetApartmentState(ApartmentState.STA);
-            mUIThread.IsBackground = true;
-            mUIThread.Start();
-            lStarted.WaitOne();
-            if (lError != null)
-                throw new InvalidOperationException("The client could not be set up: " + lError.Message, lError);
+            MessageBoxes = new List<string>();
+            MessageBoxAnswer = DialogResult.OK;
+            try { Run(Start); }
+            catch (Exception ex) { throw new InvalidOperationException("The client could not be set up: " + ex.Message, ex); }
         }
 
         /// <summary>The fresh folder that stands for the user's data folder (settings file, log).</summary>
         public string UserDataDir { get; private set; }
 
         /// <summary>
+        /// The message boxes the client showed, as "caption: text", oldest first. Each was answered
+        /// with MessageBoxAnswer within a tenth of a second.
+        /// </summary>
+        public List<string> MessageBoxes { get; private set; }
+
+        /// <summary>The button pressed on the client's message boxes (OK; Yes or No for questions).</summary>
+        public DialogResult MessageBoxAnswer { get; set; }
+
+        /// <summary>
         /// Runs aAction on the UI thread of the client's forms and waits for it; an exception is
-        /// thrown again here. Modal dialogs opened there block until closed (e.g. by a timer).
+        /// thrown again here. A modal dialog opened there blocks until it is closed (message boxes
+        /// are answered, see MessageBoxes; other dialogs by the test, e.g. with a Forms timer).
         /// </summary>
         public void Run(Action aAction)
         {
@@ -81,8 +111,12 @@ namespace Alvilix.Tests
         /// </summary>
         private void Start()
         {
-            mInvoker = new Control();
-            mInvoker.CreateControl();
+            System.Windows.Forms.Timer lAnswerer = new System.Windows.Forms.Timer { Interval = 100 };
+            lAnswerer.Tick += (s, e) => AnswerMessageBoxes();
+            lAnswerer.Start();
+            // Program.Main's handler: logs and shows the "unexpected error" message box.
+            Application.ThreadException += (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
+                typeof(Program).GetMethod("Application_ThreadException", cPrivate));
 
             Config.LoadConfiguration();
             LogTraceListener.InitializeLog(new DailyLogWriter(Program.AppUserDataDir, "MivaLia_", ".log"));
@@ -125,21 +159,31 @@ namespace Alvilix.Tests
 
             // Shown without its Load handler (the licence gate); FormMain_Shown docks the forms.
             lFormMain.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), lFormMain, "FormMain_Load");
+            if (Environment.GetEnvironmentVariable("EXP") == "1") lFormMain.ShowInTaskbar = true;
             lFormMain.Show();
             Application.DoEvents();
         }
 
+        private void AnswerMessageBoxes()
+        {
+            foreach (Form lForm in Application.OpenForms.Cast<Form>().ToList())
+            {
+                FieldInfo lText = lForm.GetType().GetField("msgbox_text", cPrivate);
+                if (lText == null || !lForm.Visible)
+                    continue;
+                MessageBoxes.Add(lForm.Text + ": " + lText.GetValue(lForm));
+                lForm.DialogResult = MessageBoxAnswer;
+            }
+        }
+
         /// <summary>
-        /// Ends the UI thread's message loop (its forms close as on exit) and removes the user
-        /// data folder. The database stays until the next run.
+        /// Closes the main window as on exit (settings saved, log closed) and removes the user data
+        /// folder. The database stays until the next run.
         /// </summary>
         public void Dispose()
         {
-            if (mInvoker != null && mUIThread.IsAlive)
-            {
-                mInvoker.BeginInvoke(new MethodInvoker(Application.ExitThread));
-                mUIThread.Join(10000);
-            }
+            try { Run(() => Program.FormMain.Close()); }
+            catch (Exception) { }
             try { Directory.Delete(UserDataDir, true); }
             catch (IOException) { }
         }

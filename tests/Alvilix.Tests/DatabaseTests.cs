@@ -293,7 +293,8 @@ namespace Alvilix.Tests
             }
             using (DbGETMODELSBYMANUFACTURE lQuery = new DbGETMODELSBYMANUFACTURE(Program.DBConnectionParameters) { MANUFACTURE = lMake, KIND = KindCode.Car })
             {
-                DataRow lRow = lQuery.ExecuteDataTable().Rows[0];
+                // The list starts with the model "not given" (-1).
+                DataRow lRow = lQuery.ExecuteDataTable().Rows.Cast<DataRow>().First(r => Convert.ToInt32(r["ID"]) > 0);
                 lModel = Convert.ToInt32(lRow["ID"]);
                 aModel = lRow["NAME"].ToString();
             }

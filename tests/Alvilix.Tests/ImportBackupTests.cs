@@ -49,7 +49,7 @@ namespace Alvilix.Tests
         {
             List<string> lShown = Import(Advertisement("Car", "IMPBROKEN00000001", "Škoda", "Fabia", "").Replace("</VIN>", ""));
 
-            Assert.Single(lShown);
+            Assert.StartsWith(Resource.WindowCaption_Error + ": ", Assert.Single(lShown));
             Assert.Empty(Query("SELECT VIN FROM VEHICLE WHERE VIN = @VIN", "IMPBROKEN00000001"));
         }
 
@@ -87,7 +87,7 @@ namespace Alvilix.Tests
 
         /// <summary>
         /// Writes aXml as "inzerce.xml" into a fresh working folder and imports it from the menu;
-        /// returns the texts of the message boxes it showed.
+        /// returns the message boxes it showed (answered by the fixture).
         /// </summary>
         private List<string> Import(string aXml)
         {
@@ -95,21 +95,18 @@ namespace Alvilix.Tests
             Directory.CreateDirectory(lFolder);
             File.WriteAllText(Path.Combine(lFolder, "inzerce.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + aXml);
             string lWorkingFolder = Environment.CurrentDirectory;
-            List<string> lShown = new List<string>();
+            int lBoxes = mClient.MessageBoxes.Count;
             try
             {
                 Environment.CurrentDirectory = lFolder;
-                using (new BoxCloser(lShown))
-                {
-                    mClient.Run(() => Field<ToolStripMenuItem>(Program.FormMain, "menuItemImport").PerformClick());
-                }
+                mClient.Run(() => Field<ToolStripMenuItem>(Program.FormMain, "menuItemImport").PerformClick());
             }
             finally
             {
                 Environment.CurrentDirectory = lWorkingFolder;
                 Directory.Delete(lFolder, true);
             }
-            return lShown;
+            return mClient.MessageBoxes.Skip(lBoxes).ToList();
         }
 
         /// <summary>
@@ -157,9 +154,9 @@ namespace Alvilix.Tests
         }
 
         /// <summary>
-        /// Answers every message box with OK while it lives, whichever thread shows it (the backup
-        /// shows its result from gbak's error stream reader while the UI thread waits for gbak),
-        /// and collects their texts.
+        /// Answers every message box with OK from a thread of its own and collects their texts: the
+        /// backup shows its result from gbak's error stream reader while the UI thread (and the
+        /// fixture's answering timer) waits for gbak.
         /// </summary>
         private sealed class BoxCloser : IDisposable
         {

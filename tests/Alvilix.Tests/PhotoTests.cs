@@ -400,7 +400,12 @@ namespace Alvilix.Tests
         /// </summary>
         private int NewVehicle()
         {
-            Dialogs(() => Click(Program.FormMain.FormVehicles, "toolStripAddRecord"));
+            Dialogs(() =>
+            {
+                // Saving the previous vehicle writes dates in the user's language, as the client's UI thread has it.
+                System.Threading.Thread.CurrentThread.CurrentCulture = Program.Settings.Language;
+                Click(Program.FormMain.FormVehicles, "toolStripAddRecord");
+            });
             mVehicles.Add(mClient.Run(() => Program.FormMain.FormVehicles.ActiveAdvertisement.ID));
             return mVehicles[mVehicles.Count - 1];
         }

@@ -41,9 +41,9 @@ namespace Alvilix.Tests
             string lUserName = NewUserName();
             List<string> lShown = Register(lUserName, "info@autotest.example; prodej@autotest.example");
 
+            Assert.Contains(mClient.Run(() => Resource.MessageBox_RegistrationSuccessful), lShown);
             mClient.Run(() =>
             {
-                Assert.Contains(Resource.MessageBox_RegistrationSuccessful, lShown);
                 ECWS.Company lStored = CommonMethods.GetCompany();
                 Assert.Equal(lUserName, lStored.UserName);
                 Assert.Equal("+420 601 123 456;222 333 444", lStored.Phones);
@@ -110,25 +110,40 @@ namespace Alvilix.Tests
 
             List<string> lShown = ChangePassword(cPassword, "newpass2");
 
+            Assert.Contains(mClient.Run(() => Resource.MessageBox_PasswordChangedSuccessful), lShown);
             mClient.Run(() =>
             {
-                Assert.Contains(Resource.MessageBox_PasswordChangedSuccessful, lShown);
                 ECWS.Company lStored = CommonMethods.GetCompany();
                 Assert.Equal(Hash("newpass2"), lStored.Password);
                 // The server takes the new hash and no longer the old one.
                 Program.ClientWS.CompanyLogin_Login(lStored, out Program.ServerDateTime);
-                long lSession = Program.ClientWS.CompanyHeaderValue.SessionID;
                 Program.ClientWS.CompanySession_Logoff();
                 lStored.Password = Hash(cPassword);
-                Assert.Throws<SoapException>(() => Program.ClientWS.CompanyLogin_Login(lStored, out Program.ServerDateTime));
-
-                // The session ended by the logoff is unknown to the server from then on.
-                Program.ClientWS.CompanyHeaderValue.SessionID = lSession;
-                SoapException lRefusal = Assert.Throws<SoapException>(() => Program.ClientWS.CompanySession_GetCompanyBySessionID(lSession));
-                Assert.Equal(ServerFault.CompanySessionCode, lRefusal.Code.Name);
-                Assert.Equal(new[] { Resource.MessageBox_ReadingRegistrationDataUnexpectedError },
-                    Dialogs(() => ServerFault.Show(Program.FormMain, lRefusal, Resource.MessageBox_ReadingRegistrationDataUnexpectedError)));
+                SoapException lRefusal = Assert.Throws<SoapException>(() => Program.ClientWS.CompanyLogin_Login(lStored, out Program.ServerDateTime));
+                Assert.True(ServerFault.HasDetailFlag(lRefusal, "WrongPassword"));
             });
+        }
+
+        [Fact]
+        public void UnknownSession_IsRefusedWithTheSessionFault_ShownAsUnexpected()
+        {
+            Register(NewUserName(), "info@autotest.example");
+
+            SoapException lRefusal = mClient.Run(() =>
+            {
+                ECWS.Company lCompany = CommonMethods.GetCompany();
+                Program.ClientWS.CompanyLogin_Login(lCompany, out Program.ServerDateTime);
+                long lSession = Program.ClientWS.CompanyHeaderValue.SessionID;
+                Program.ClientWS.CompanySession_Logoff();
+                // The header still names the session the logoff ended.
+                Assert.Equal(lSession, Program.ClientWS.CompanyHeaderValue.SessionID);
+                return Assert.Throws<SoapException>(() => Program.ClientWS.CompanySession_GetCompanyBySessionID(lSession));
+            });
+
+            Assert.Equal(ServerFault.CompanySessionCode, lRefusal.Code.Name);
+            Assert.False(ServerFault.HasDetailFlag(lRefusal, "WrongPassword") || ServerFault.HasDetailFlag(lRefusal, "UserBlocked"));
+            Assert.Equal(new[] { mClient.Run(() => Resource.MessageBox_ReadingRegistrationDataUnexpectedError) },
+                Shown(() => ServerFault.Show(Program.FormMain, lRefusal, Resource.MessageBox_ReadingRegistrationDataUnexpectedError)));
         }
 
         [Fact]
@@ -138,20 +153,18 @@ namespace Alvilix.Tests
 
             List<string> lShown = ChangePassword("wrongpw", "newpass2");
 
-            mClient.Run(() =>
-            {
-                Assert.Equal(new[] { ASUtils.GetResourceStringWithCR(Resource.MessageBox_WrongOldPassword) }, lShown);
-                Assert.Equal(Hash(cPassword), CommonMethods.GetCompany().Password);
-            });
+            Assert.Equal(new[] { mClient.Run(() => ASUtils.GetResourceStringWithCR(Resource.MessageBox_WrongOldPassword)) }, lShown);
+            Assert.Equal(Hash(cPassword), mClient.Run(() => CommonMethods.GetCompany().Password));
         }
 
         [Fact]
         public void SendTip_CopiesTheListAndSendsItThroughTheServer()
         {
             string lValue = "Tatra" + DateTime.Now.Ticks;
-            mClient.Run(() =>
+            FormSendTip lForm = mClient.Run(() => new FormSendTip());
+            try
             {
-                using (FormSendTip lForm = new FormSendTip())
+                mClient.Run(() =>
                 {
                     lForm.Show();
                     Field<VistaComboBox>(lForm, "comboCodelist").SelectedIndex = 0;
@@ -160,14 +173,18 @@ namespace Alvilix.Tests
                     Field<VistaButton>(lForm, "btnAddToList").PerformClick();
                     Field<VistaTextBox>(lForm, "txtName").TextString = "Jan Novak";
                     Field<VistaTextBox>(lForm, "txtEmail").TextString = "jan@autotest.example";
+                });
 
-                    Assert.Equal(new[] { Resource.MessageBox_CopyingToClipboardSuccessful },
-                        Dialogs(() => Field<VistaButton>(lForm, "btnCopyToClipboard").PerformClick()));
-                    Assert.Contains(lValue, Clipboard.GetText());
-                    Assert.Equal(new[] { Resource.MessageBox_MessageSentSuccessful },
-                        Dialogs(() => Field<VistaButton>(lForm, "btnSend").PerformClick()));
-                }
-            });
+                Assert.Equal(new[] { mClient.Run(() => Resource.MessageBox_CopyingToClipboardSuccessful) },
+                    Shown(() => Field<VistaButton>(lForm, "btnCopyToClipboard").PerformClick()));
+                Assert.Contains(lValue, mClient.Run(() => Clipboard.GetText()));
+                Assert.Equal(new[] { mClient.Run(() => Resource.MessageBox_MessageSentSuccessful) },
+                    Shown(() => Field<VistaButton>(lForm, "btnSend").PerformClick()));
+            }
+            finally
+            {
+                mClient.Run(() => lForm.Dispose());
+            }
 
             string lMail = FindMail(lValue);
             Assert.Contains("To: support@vendor.example", lMail);
@@ -182,30 +199,31 @@ namespace Alvilix.Tests
             Assert.False(File.Exists(lTemporaryRegFile));
             string lLicensedTo = "Licence test " + DateTime.Now.Ticks;
             string lRequestKey = null;
+            FormLicense lForm = mClient.Run(() => new FormLicense(Program.FormMain, false, true));
             try
             {
                 mClient.Run(() =>
                 {
-                    using (FormLicense lForm = new FormLicense(Program.FormMain, false, true))
-                    {
-                        lForm.Show();
-                        Field<RadioButton>(lForm, "rbtEmail").Checked = true;
-                        Field<VistaTextBox>(lForm, "txtLicenseGUID").TextString = "INV-2026-001";
-                        Field<VistaTextBox>(lForm, "txtLicensedTo").TextString = lLicensedTo;
-                        Field<VistaTextBox>(lForm, "txtEmail").TextString = "jan@autotest.example";
-                        Field<VistaTextBox>(lForm, "txtContactPerson").TextString = "Jan Novak";
-                        Field<VistaTextBox>(lForm, "txtIC").TextString = "25596641";
-                        Field<VistaTextBox>(lForm, "txtPhone").TextString = "601123456";
-                        lRequestKey = Field<TextBox>(lForm, "txtRequestKey").Text;
-
-                        // The question is answered Yes; then the result.
-                        List<string> lShown = Dialogs(() => Field<VistaButton>(lForm, "btnSendEmail").PerformClick());
-                        Assert.Equal(new[] { Resource.AppMessage_DoYouReallyWantSendLicenseKeyRequest, Resource.MessageBox_MessageSentSuccessful }, lShown);
-                    }
+                    lForm.Show();
+                    Field<RadioButton>(lForm, "rbtEmail").Checked = true;
+                    Field<VistaTextBox>(lForm, "txtLicenseGUID").TextString = "INV-2026-001";
+                    Field<VistaTextBox>(lForm, "txtLicensedTo").TextString = lLicensedTo;
+                    Field<VistaTextBox>(lForm, "txtEmail").TextString = "jan@autotest.example";
+                    Field<VistaTextBox>(lForm, "txtContactPerson").TextString = "Jan Novak";
+                    Field<VistaTextBox>(lForm, "txtIC").TextString = "25596641";
+                    Field<VistaTextBox>(lForm, "txtPhone").TextString = "601123456";
+                    lRequestKey = Field<TextBox>(lForm, "txtRequestKey").Text;
                 });
+
+                // The question is answered Yes; then the result.
+                mClient.MessageBoxAnswer = DialogResult.Yes;
+                Assert.Equal(mClient.Run(() => new[] { Resource.AppMessage_DoYouReallyWantSendLicenseKeyRequest, Resource.MessageBox_MessageSentSuccessful }),
+                    Shown(() => Field<VistaButton>(lForm, "btnSendEmail").PerformClick()));
             }
             finally
             {
+                mClient.MessageBoxAnswer = DialogResult.OK;
+                mClient.Run(() => lForm.Dispose());
                 File.Delete(lTemporaryRegFile);
             }
 
@@ -273,10 +291,10 @@ namespace Alvilix.Tests
                 lDelete.ExecuteNonQuery();
             }
 
-            List<string> lShown = null;
-            mClient.Run(() =>
+            FormUserRegistration lForm = mClient.Run(() => new FormUserRegistration(Program.FormMain));
+            try
             {
-                using (FormUserRegistration lForm = new FormUserRegistration(Program.FormMain))
+                mClient.Run(() =>
                 {
                     lForm.Show();
                     Assert.True(lForm.IsNewRegistration);
@@ -298,10 +316,13 @@ namespace Alvilix.Tests
                     Field<VistaTextBox>(lForm, "txtPassword").TextString = cPassword;
                     Field<VistaTextBox>(lForm, "txtVerifyPassword").TextString = cPassword;
                     Field<CheckBox>(lForm, "chkServiceConditions").Checked = true;
-                    lShown = Dialogs(() => Field<Button>(lForm, "btnRegister").PerformClick());
-                }
-            });
-            return lShown;
+                });
+                return Shown(() => Field<Button>(lForm, "btnRegister").PerformClick());
+            }
+            finally
+            {
+                mClient.Run(() => lForm.Dispose());
+            }
         }
 
         /// <summary>
@@ -310,40 +331,33 @@ namespace Alvilix.Tests
         /// </summary>
         private List<string> ChangePassword(string aOldPassword, string aNewPassword)
         {
-            return mClient.Run(() =>
+            FormChangePassword lForm = mClient.Run(() => new FormChangePassword(Program.ClientWS, CommonMethods.GetCompany()));
+            try
             {
-                using (FormChangePassword lForm = new FormChangePassword(Program.ClientWS, CommonMethods.GetCompany()))
+                mClient.Run(() =>
                 {
                     lForm.Show();
                     Field<VistaTextBox>(lForm, "txtOldPassword").TextString = aOldPassword;
                     Field<VistaTextBox>(lForm, "txtPassword").TextString = aNewPassword;
                     Field<VistaTextBox>(lForm, "txtVerifyPassword").TextString = aNewPassword;
-                    return Dialogs(() => Field<Button>(lForm, "btnOK").PerformClick());
-                }
-            });
+                });
+                return Shown(() => Field<Button>(lForm, "btnOK").PerformClick());
+            }
+            finally
+            {
+                mClient.Run(() => lForm.Dispose());
+            }
         }
 
         /// <summary>
-        /// Runs aAction on the UI thread while a timer answers every message box it opens with Yes
-        /// (OK); returns the boxes' texts in order.
+        /// Runs aAction on the UI thread; returns the texts of the message boxes it showed (the
+        /// fixture answers them).
         /// </summary>
-        private static List<string> Dialogs(Action aAction)
+        private List<string> Shown(Action aAction)
         {
-            List<string> lTexts = new List<string>();
-            using (Timer lTimer = new Timer { Interval = 100 })
-            {
-                lTimer.Tick += delegate
-                {
-                    foreach (Form lBox in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                    {
-                        lTexts.Add((string)lBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lBox));
-                        lBox.DialogResult = DialogResult.Yes;
-                    }
-                };
-                lTimer.Start();
-                aAction();
-            }
-            return lTexts;
+            int lBefore = mClient.MessageBoxes.Count;
+            mClient.Run(aAction);
+            return mClient.MessageBoxes.Skip(lBefore).Select(m => m.Substring(m.IndexOf(": ", StringComparison.Ordinal) + 2)).ToList();
         }
 
         private static T Field<T>(object aForm, string aName)

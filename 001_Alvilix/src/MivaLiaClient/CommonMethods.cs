@@ -335,7 +335,8 @@ namespace Alvilix.MivaLiaClient
                         break;
 
                     case SelraLin.ColumnList.Normal:
-                        CommonMethods.UpdateNormalColumn((ColumnCode)column.Index, column.DisplayIndex, column.Width, column.Visible);
+                        // The list hides some columns for some kinds; the user's own choice is kept.
+                        CommonMethods.UpdateNormalColumn((ColumnCode)column.Index, column.DisplayIndex, column.Width, Program.FormVehicles.Columns.FindColumn((ColumnCode)column.Index).Visible);
                         break;
                 }
             }

@@ -126,6 +126,11 @@ namespace Alvilix.MivaLiaClient
             lvwColumns.Items.Insert(ciSelectedIndex + aShiftDistance, lvi);
             lvi.Selected = true;
             lvi.Focused = true;
+            // Mono's grid sorts two columns given the same display index in no fixed order, but
+            // takes any index: there every column, in the list's order, is put after all the others.
+            if (System.Type.GetType("Mono.Runtime") != null)
+                foreach (ListViewItem lItem in lvwColumns.Items)
+                    mDataGridView.Columns[System.Convert.ToInt16(lItem.Tag)].DisplayIndex = mDataGridView.Columns.Count + lItem.Index;
             switch (mColumnList)
             {
                 case ColumnList.Export:

@@ -515,8 +515,9 @@ namespace Alvilix.MivaLiaClient
                 QueueUpload(lOperation);
             }
 
-            // The XML describes every advertisement with all its photos and videos at their places on the server.
-            XmlGenerator lXmlGenerator = new XmlGenerator(mAdvertisements);
+            // The XML describes every advertisement that stays on the server, with all its photos and videos at
+            // their places there; the deleted ones leave by DeleteAdvertisement.
+            XmlGenerator lXmlGenerator = new XmlGenerator(Array.FindAll(mAdvertisements, a => a.Status != ECWS.Status.Deleted));
             lXmlGenerator.CompanyPhotosFolderOnServer = mClientWS.CompanySession_GetCompanyPhotosFolderPath(mCompany);
             lXmlGenerator.CompanyVideosFolderOnServer = mClientWS.CompanySession_GetCompanyVideosFolderPath(mCompany);
             lXmlGenerator.CompanyLogoFolderOnServer = mClientWS.CompanySession_GetCompanyLogoFolderPath(mCompany);
@@ -603,7 +604,9 @@ namespace Alvilix.MivaLiaClient
 
             DataGridViewProgressCell lCell = GetProgressCell(lOperation);
             Exception lError = e.Error;
-            if (lError == null && mInterrupted)
+            // A stopped upload (Interrupt, or another upload's error) is not done; Mono reports the
+            // stop as soon as it is asked for, before the worker has ended and with no hashes yet.
+            if (lError == null && (mInterrupted || e.Cancelled))
             {
                 lError = new OperationCanceledException(Resource.AppMessage_ExportNotBegins);
             }

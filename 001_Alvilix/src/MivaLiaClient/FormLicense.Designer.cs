@@ -430,7 +430,8 @@ namespace Alvilix.MivaLiaClient
             // toolTipBalloon
             // 
             this.toolTipBalloon.AutomaticDelay = 0;
-            this.toolTipBalloon.AutoPopDelay = 0;
+            // Mono's ToolTip throws from its timer when a tip is shown with an AutoPopDelay of 0.
+            this.toolTipBalloon.AutoPopDelay = 5000;
             this.toolTipBalloon.InitialDelay = 0;
             this.toolTipBalloon.IsBalloon = true;
             this.toolTipBalloon.ReshowDelay = 0;

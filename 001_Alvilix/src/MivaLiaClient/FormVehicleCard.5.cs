@@ -229,11 +229,11 @@ namespace Alvilix.MivaLiaClient
     }
 
     /// <summary>
-    /// Asks for confirmation and then deletes the active advertisement. A listing waiting for
-    /// export (ToExportActive or ToExportByClient) only gets its status changed to Deleted, and its
+    /// Asks for confirmation and then deletes the active advertisement. A listing already on the
+    /// server (Exported, or Edited after an export) only gets its status changed to Deleted, and its
     /// row and media files stay on disk. Any other listing is removed from the database together
     /// with its photo and video files. In both cases the active advertisement is cleared and the
-    /// selected grid row is removed, so a row must be selected when this runs.
+    /// list is read again without it.
     /// </summary>
     public void DeleteAdvertisement()
     {
@@ -300,10 +300,11 @@ namespace Alvilix.MivaLiaClient
             CommonMethods.DeleteAllAdvertisementPhotoFiles(this.mFormVehicles.ActiveAdvertisement);
             CommonMethods.DeleteAllAdvertisementVideoFiles(this.mFormVehicles.ActiveAdvertisement);
           }
-          // This must be cleared before the grid row is removed, so handlers reacting to the
+          // This must be cleared before the list is read again, so handlers reacting to the
           // selection change don't see a deleted listing.
           mFormVehicles.ActiveAdvertisement = null;
-          mDgvVehicles.Rows.Remove(mDgvVehicles.SelectedRows[0]);
+          // The list is read again (on Mono, Rows.Remove drops a grid row but not its data).
+          mFormVehicles.DatabindDataGridView();
         }
       }
       Program.LogMethodName(LogTraceListener.MethodState.End);

@@ -1537,7 +1537,7 @@ namespace Alvilix.MivaLiaClient
             // toolTipBalloon
             // 
             this.toolTipBalloon.AutomaticDelay = 0;
-            this.toolTipBalloon.AutoPopDelay = 0;
+            this.toolTipBalloon.AutoPopDelay = 5000;
             this.toolTipBalloon.InitialDelay = 0;
             this.toolTipBalloon.IsBalloon = true;
             this.toolTipBalloon.ReshowDelay = 0;

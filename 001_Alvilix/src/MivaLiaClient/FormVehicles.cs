@@ -217,12 +217,15 @@ namespace Alvilix.MivaLiaClient
 			//nastavi poradi sloupcu, ktere uzivatel pouzil naposledy
 			using (DbGETCOLUMNSORDERBYNORMAL zColumnsByORD = new DbGETCOLUMNSORDERBYNORMAL(Program.DBConnectionParameters))
 			{
+				// Mono's grid sorts two columns given the same display index in no fixed order, but
+				// takes any index: there each column, in ORD order, is put after all the others.
+				int zMonoOffset = Type.GetType("Mono.Runtime") != null ? dgvVehicles.Columns.Count : 0;
 				foreach (DataRow zRow in zColumnsByORD.ExecuteDataTable().Rows)
 				{
 					// This runs after every column exists. DisplayIndex changes only the on-screen
 					// order; Cells[(int)ColumnCode] still follows the order the columns were added
 					// in.
-					dgvVehicles.Columns[(int)Convert.ToInt16(zRow["ID"])].DisplayIndex = (int)Convert.ToInt16(zRow["ORD"]);
+					dgvVehicles.Columns[(int)Convert.ToInt16(zRow["ID"])].DisplayIndex = (int)Convert.ToInt16(zRow["ORD"]) + zMonoOffset;
 				}
 			}
 
@@ -245,13 +248,13 @@ namespace Alvilix.MivaLiaClient
 			UpdateCell(ColumnCode.IDSTATUS, Convert.ToUInt32(aStatus));
 			mFormVehicleCard.RenableControls(aEnableControls);
 
-			// A sold record is saved and its row removed. The removal raises RowsRemoved, which
-			// clears the active advertisement, selects row 0 and reloads all counts from the
-			// database.
+			// A sold record is saved and the list read again without it, which clears the active
+			// advertisement, selects row 0 and reloads all counts from the database.
 			if (aStatus == Status.SoldOut)
 			{
 				mFormVehicleCard.Save(mActiveAdvertisement.Vehicle.Kind.Code);
-				dgvVehicles.Rows.Remove(dgvVehicles.SelectedRows[0]);
+				// The list is read again (on Mono, Rows.Remove drops a grid row but not its data).
+				DatabindDataGridView();
 			}
 		}
 
@@ -493,8 +496,10 @@ namespace Alvilix.MivaLiaClient
 		{
             // Re-selecting the same row raises this event again, and that case is ignored. Row 0
             // is the exception, because 0 is also the starting value of mPreviousSelectedRowIndex,
-            // so the first selection of row 0 still loads its record.
-            if (dgvVehicles.SelectedRows.Count > 0 && mPreviousSelectedRowIndex == dgvVehicles.SelectedRows[0].Index && mPreviousSelectedRowIndex != 0)
+            // so the first selection of row 0 still loads its record. A change that leaves no row
+            // selected is ignored as well: Mono's grid clears the selection before it selects the
+            // clicked row, and the card's record can be neither validated nor saved without its row.
+            if (dgvVehicles.SelectedRows.Count == 0 || (mPreviousSelectedRowIndex == dgvVehicles.SelectedRows[0].Index && mPreviousSelectedRowIndex != 0))
             {
                 return;
             }
@@ -1580,7 +1585,8 @@ namespace Alvilix.MivaLiaClient
 			dataGridViewCellStyle3.SelectionBackColor = Color.MidnightBlue;
 			dataGridViewCellStyle3.SelectionForeColor = Color.White;
 			this.dgvVehicles.RowsDefaultCellStyle = dataGridViewCellStyle3;
-			this.dgvVehicles.RowTemplate.Height = 17;
+			// 18 is the least height at which Mono draws a cell's text in the default font.
+			this.dgvVehicles.RowTemplate.Height = 18;
 			this.dgvVehicles.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			this.dgvVehicles.StandardTab = true;
 			this.dgvVehicles.CellMouseDown += new DataGridViewCellMouseEventHandler(this.dgvVehicles_CellMouseDown);

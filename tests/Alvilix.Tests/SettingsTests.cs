@@ -1,0 +1,166 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Alvilix.Common;
+using Alvilix.Controls.Vista;
+using Alvilix.MivaLiaClient;
+using MivaLia.SelraLin;
+using Xunit;
+
+namespace Alvilix.Tests
+{
+    /// <summary>
+    /// Settings (issue 12): FormSettings writes the settings file, and a restart of Settings reads
+    /// it back. Each test works on its own Settings object and puts the client's one back after.
+    /// </summary>
+    [Collection("Client")]
+    public class SettingsTests : IDisposable
+    {
+        private const BindingFlags cAll = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly ClientFixture mClient;
+        private readonly Settings mClientSettings;
+        private readonly string mFile;
+
+        public SettingsTests(ClientFixture aClient)
+        {
+            mClient = aClient;
+            mClientSettings = Program.Settings;
+            mFile = Path.Combine(Program.AppUserDataDir, Program.SettingsFileName);
+            mClient.Run(() =>
+            {
+                Program.Settings = new Settings();
+                Program.Settings.LoadDefaultSettings();
+            });
+        }
+
+        /// <summary>
+        /// The client's settings and culture come back, and the file this test wrote goes.
+        /// </summary>
+        public void Dispose()
+        {
+            mClient.Run(() =>
+            {
+                Program.Settings = mClientSettings;
+                LogTraceListener.Listener.Detail = mClientSettings.LogDetailLevel;
+                Application.CurrentCulture = mClientSettings.Language;
+                MessageLocalization.CurrentCultureName = Application.CurrentCulture.ToString();
+                Thread.CurrentThread.CurrentUICulture = Application.CurrentCulture;
+            });
+            File.Delete(mFile);
+        }
+
+        [Fact]
+        public void SavedInTheForm_AreUsedAfterARestart()
+        {
+            // A culture folder next to the program, as a translation brings it, makes a language.
+            string lEnglish = Path.Combine(Program.ApplicationPath, "en");
+            bool lNewFolder = !Directory.Exists(lEnglish);
+            Directory.CreateDirectory(lEnglish);
+            try
+            {
+                mClient.Run(() =>
+                {
+                    using (FormSettings lForm = new FormSettings())
+                    {
+                        lForm.Show(Program.FormMain);
+                        ComboBox lLanguages = Get<ComboBox>(lForm, "ddlLanguage");
+                        Assert.Equal(new[] { "English", new CultureInfo("cs-CZ").NativeName }.OrderBy(n => n), lLanguages.Items.Cast<string>().OrderBy(n => n));
+                        Assert.Equal(CurrencyCode.CZK, Get<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+
+                        lLanguages.SelectedItem = "English";
+                        ASUtils.SelectComboBoxItem(CurrencyCode.EUR, Get<ComboBox>(lForm, "comboCurrency"));
+                        ASUtils.SelectComboBoxItem(FuelCode.Diesel, Get<ComboBox>(lForm, "comboFuel"));
+                        Get<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value = 30;
+                        Get<CheckBox>(lForm, "cbxTestingData").Checked = true;
+                        Get<CheckBox>(lForm, "cbxAutomaticShowDigitalCameraContent").Checked = false;
+                        Get<VistaTextBox>(lForm, "txtDCIMFolder").TextString = @"\FOTO";
+                        Click(lForm, "btnSave");
+                    }
+                });
+            }
+            finally
+            {
+                if (lNewFolder)
+                    Directory.Delete(lEnglish);
+            }
+
+            mClient.Run(() =>
+            {
+                Settings lSaved = Program.Settings;
+                // What Program.Main does at the next start.
+                (new Settings()).LoadSettings(Program.SettingsFileName);
+
+                Assert.NotSame(lSaved, Program.Settings);
+                Assert.Equal("en", Program.Settings.Language.Name);
+                Assert.Equal("en", Thread.CurrentThread.CurrentUICulture.Name);
+                Assert.Equal(CurrencyCode.EUR, Program.Settings.PresetedCurrency);
+                Assert.Equal(FuelCode.Diesel, Program.Settings.PresetedFuel);
+                Assert.Equal(30m, Program.Settings.PhotosDaysBack);
+                Assert.True(Program.Settings.TestingData);
+                Assert.False(Program.Settings.AutomaticShowDigitalCameraContent);
+                Assert.Equal(@"\FOTO", Program.Settings.DCIMFolderPath);
+                Assert.Equal(lSaved.PresetedCountry, Program.Settings.PresetedCountry);
+                Assert.Equal(lSaved.LogDetailLevel, Program.Settings.LogDetailLevel);
+            });
+        }
+
+        [Fact]
+        public void Defaults_RestoreTheDefaultValues_AndCancelLeavesTheFile()
+        {
+            mClient.Run(() =>
+            {
+                Program.Settings.PresetedCurrency = CurrencyCode.GBP;
+                Program.Settings.PhotosDaysBack = 30m;
+                Program.Settings.DCIMFolderPath = @"\FOTO";
+                Program.Settings.AutomaticDetectDigitalCamera = false;
+                Settings.SaveSettings(Program.SettingsFileName, Program.Settings);
+            });
+            byte[] lFile = File.ReadAllBytes(mFile);
+
+            mClient.Run(() =>
+            {
+                using (FormSettings lForm = new FormSettings())
+                {
+                    lForm.Show(Program.FormMain);
+                    Assert.Equal(CurrencyCode.GBP, Get<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+
+                    Click(lForm, "btnDefault");
+
+                    Assert.Equal(CurrencyCode.CZK, Get<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+                    Assert.Equal(90m, Get<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value);
+                    Assert.Equal(@"\DCIM", Get<VistaTextBox>(lForm, "txtDCIMFolder").TextString);
+                    Assert.True(Get<CheckBox>(lForm, "cbxAutomaticDetectDigitalCamera").Checked);
+                    Assert.Equal(CurrencyCode.CZK, Program.Settings.PresetedCurrency);
+                    Assert.Equal(90m, Program.Settings.PhotosDaysBack);
+
+                    Click(lForm, "btnStorno");
+                    Assert.False(lForm.Visible);
+                }
+            });
+
+            Assert.Equal(lFile, File.ReadAllBytes(mFile));
+            mClient.Run(() =>
+            {
+                (new Settings()).LoadSettings(Program.SettingsFileName);
+                Assert.Equal(CurrencyCode.GBP, Program.Settings.PresetedCurrency);
+                Assert.Equal(30m, Program.Settings.PhotosDaysBack);
+                Assert.False(Program.Settings.AutomaticDetectDigitalCamera);
+            });
+        }
+
+        private static T Get<T>(object aTarget, string aField)
+        {
+            return (T)aTarget.GetType().GetField(aField, cAll).GetValue(aTarget);
+        }
+
+        private static void Click(object aForm, string aButton)
+        {
+            Control lButton = Get<Control>(aForm, aButton);
+            lButton.GetType().GetMethod("OnClick", cAll).Invoke(lButton, new object[] { EventArgs.Empty });
+        }
+    }
+}
