@@ -3,6 +3,9 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# One run at a time on this machine: runs share the server stand-in's port.
+exec 9>/tmp/alvilix-tests.lock
+flock 9
 dotnet build Alvilix.slnx -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 # The MivaLia server stand-in on 127.0.0.1:8088 for the tests that talk to the server.
@@ -20,7 +23,7 @@ fi
 # Extra arguments go to the runner (e.g. -class Alvilix.Tests.StartTests).
 runner_dir=$(mktemp -d)
 cp "$(dirname "$runner")"/xunit.* "$runner_dir"/
-xvfb-run -a mono "$runner_dir/xunit.console.exe" bin/Alvilix.Tests/Alvilix.Tests.dll -noshadow -xml bin/test-results.xml "$@"
+xvfb-run -a mono "$runner_dir/xunit.console.exe" bin/Alvilix.Tests/Alvilix.Tests.dll -noshadow -parallel none -xml bin/test-results.xml "$@"
 status=$?
 rm -rf "$runner_dir"
 [ -f bin/test-results.xml ] || { echo "0 passed, 1 failed"; exit 1; }

@@ -289,11 +289,12 @@ namespace Alvilix.Controls
             // 
             // UpdateDownloader
             // 
+            // The size comes before the anchored children, so they keep their distances to its edges.
+            this.Size = new System.Drawing.Size(460, 260);
             this.Controls.Add(this.txtInfo);
             this.Controls.Add(this.btnInstallUpdate);
             this.Controls.Add(this.linkInfoWebSite);
             this.Name = "UpdateDownloader";
-            this.Size = new System.Drawing.Size(460, 260);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

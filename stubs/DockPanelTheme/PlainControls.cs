@@ -143,6 +143,8 @@ namespace Alvilix.Stubs.Docking
         public PlainAutoHideStrip(DockPanel aPanel) : base(aPanel)
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+            // The panel reorders its dock windows (and lays itself out) after the strip's own layout.
+            aPanel.Layout += (aSender, aArgs) => OnLayout(aArgs);
         }
 
         protected override int MeasureHeight()

@@ -19,8 +19,8 @@ namespace Alvilix.Tests
     /// <summary>
     /// Digital camera (issue 11): a camera of the WIA stand-in (a folder of JPEG files named in
     /// MIVALIA_WIA_CAMERA_DIR) and a USB disk with a DCIM folder, which enters FormMain the way its
-    /// device-arrival branch leaves it (Linux sends no WM_DEVICECHANGE). The dialogs are answered
-    /// by a timer on the client's UI thread.
+    /// device-arrival branch leaves it (Linux sends no WM_DEVICECHANGE). The camera dialogs are
+    /// answered by a timer on the client's UI thread, the message boxes by the fixture.
     /// </summary>
     [Collection("Client")]
     public class CameraTests : IDisposable
@@ -29,8 +29,8 @@ namespace Alvilix.Tests
         private const string cCameraSetting = "MIVALIA_WIA_CAMERA_DIR";
         private readonly ClientFixture mClient;
         private readonly string mDir = Path.Combine(Path.GetTempPath(), "alvilix-camera-" + Guid.NewGuid().ToString("N"));
-        private readonly List<string> mShown = new List<string>();
         private readonly HashSet<string> mGalleryBefore;
+        private readonly int mMessagesBefore;
         private Timer mTimer;
         private Exception mTimerError;
 
@@ -39,6 +39,7 @@ namespace Alvilix.Tests
             mClient = aClient;
             Directory.CreateDirectory(mDir);
             mGalleryBefore = mClient.Run(() => new HashSet<string>(GalleryFiles()));
+            mMessagesBefore = mClient.Run(() => mClient.MessageBoxes.Count);
         }
 
         /// <summary>
@@ -89,7 +90,7 @@ namespace Alvilix.Tests
             mClient.Run(() => Get<ToolStripMenuItem>(Program.FormMain, "contextMenuItemDownloadPhotosFromDigitalCamera").PerformClick());
             WaitForDownload();
 
-            Assert.Equal(new[] { Resource.MessageBox_DownloadingFromDigitalCameraSuccessful }, mShown);
+            Assert.Equal(new[] { Information(Resource.MessageBox_DownloadingFromDigitalCameraSuccessful) }, Shown());
             List<string> lNew = mClient.Run(() => NewGalleryFiles());
             Assert.Equal(3, lNew.Count);
             foreach (string lFile in lNew)
@@ -136,7 +137,7 @@ namespace Alvilix.Tests
             WaitForDownload();
 
             Assert.Equal(new[] { "PowerShot", Resource.AppMessage_USBRemovableDisk + " E" }, lOffered);
-            Assert.Equal(new[] { Resource.MessageBox_DownloadingFromDigitalCameraSuccessful }, mShown);
+            Assert.Equal(new[] { Information(Resource.MessageBox_DownloadingFromDigitalCameraSuccessful) }, Shown());
             string lStored = Assert.Single(mClient.Run(() => NewGalleryFiles()));
             using (Bitmap lImage = new Bitmap(lStored))
                 Assert.InRange(lImage.GetPixel(lImage.Width / 2, lImage.Height / 2).G, 150, 255);
@@ -167,7 +168,7 @@ namespace Alvilix.Tests
             mClient.Run(() => Program.FormMain.SelectedDigitalCamera.ShowContent());
             WaitForDownload();
 
-            Assert.Equal(new[] { Resource.MessageBox_DownloadingInterrupted }, mShown);
+            Assert.Equal(new[] { Information(Resource.MessageBox_DownloadingInterrupted) }, Shown());
             Assert.InRange(lDownloaded, 1, 5);
             Assert.Equal(lDownloaded, mClient.Run(() => NewGalleryFiles()).Count);
         }
@@ -243,10 +244,10 @@ namespace Alvilix.Tests
         }
 
         /// <summary>
-        /// From now on a timer on the UI thread answers the message boxes with OK (keeping their
-        /// texts) and passes every other open form to aOther.
+        /// From now on a timer on the UI thread passes every open form to aHandler (the fixture
+        /// answers the message boxes).
         /// </summary>
-        private void Answer(Action<Form> aOther)
+        private void Answer(Action<Form> aHandler)
         {
             mClient.Run(() =>
             {
@@ -256,20 +257,7 @@ namespace Alvilix.Tests
                     try
                     {
                         foreach (Form lForm in Application.OpenForms.Cast<Form>().ToArray())
-                        {
-                            if (lForm.GetType().Name == "MessageBoxForm")
-                            {
-                                if (lForm.DialogResult == DialogResult.None)
-                                {
-                                    mShown.Add((string)lForm.GetType().GetField("msgbox_text", cAll).GetValue(lForm));
-                                    lForm.DialogResult = DialogResult.OK;
-                                }
-                            }
-                            else
-                            {
-                                aOther(lForm);
-                            }
-                        }
+                            aHandler(lForm);
                     }
                     catch (Exception ex)
                     {
@@ -284,16 +272,27 @@ namespace Alvilix.Tests
             });
         }
 
+        /// <summary>The message boxes shown since the test began, as "caption: text".</summary>
+        private string[] Shown()
+        {
+            return mClient.Run(() => mClient.MessageBoxes.Skip(mMessagesBefore).ToArray());
+        }
+
+        private static string Information(string aText)
+        {
+            return Resource.WindowCaption_Information + ": " + aText;
+        }
+
         /// <summary>Waits until the download window has shown its closing message and closed.</summary>
         private void WaitForDownload()
         {
             DateTime lEnd = DateTime.Now.AddSeconds(60);
-            while (!mClient.Run(() => mShown.Count > 0 && !Application.OpenForms.OfType<FormDigitalCameraDownload>().Any()))
+            while (!mClient.Run(() => mClient.MessageBoxes.Count > mMessagesBefore && !Application.OpenForms.OfType<FormDigitalCameraDownload>().Any()))
             {
                 if (mTimerError != null)
                     throw new InvalidOperationException("Answering the dialogs failed: " + mTimerError.Message, mTimerError);
                 if (DateTime.Now > lEnd)
-                    throw new TimeoutException("The download did not finish; messages: " + string.Join(" | ", mClient.Run(() => mShown.ToArray())));
+                    throw new TimeoutException("The download did not finish; messages: " + string.Join(" | ", Shown()));
                 Thread.Sleep(100);
             }
         }

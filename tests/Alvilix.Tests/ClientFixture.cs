@@ -159,7 +159,6 @@ namespace Alvilix.Tests
 
             // Shown without its Load handler (the licence gate); FormMain_Shown docks the forms.
             lFormMain.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), lFormMain, "FormMain_Load");
-            if (Environment.GetEnvironmentVariable("EXP") == "1") lFormMain.ShowInTaskbar = true;
             lFormMain.Show();
             Application.DoEvents();
         }

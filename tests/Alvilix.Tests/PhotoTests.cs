@@ -28,7 +28,7 @@ namespace Alvilix.Tests
         private readonly ClientFixture mClient;
         private readonly string mDir = Path.Combine(Path.GetTempPath(), "alvilix-photos-" + Guid.NewGuid().ToString("N"));
         private readonly List<string> mGalleryFiles = new List<string>();
-        private readonly List<int> mVehicles = new List<int>();
+        private readonly string[] mExportFiles = ExportFiles();
 
         public PhotoTests(ClientFixture aClient)
         {
@@ -37,7 +37,7 @@ namespace Alvilix.Tests
         }
 
         /// <summary>
-        /// Takes this test's photos out of the gallery and deletes its files there and on the card.
+        /// Takes this test's photos out of the gallery and deletes its files there and its vehicles' files.
         /// </summary>
         public void Dispose()
         {
@@ -46,7 +46,7 @@ namespace Alvilix.Tests
                 foreach (PictureBox lBox in Gallery.Photos.Where(p => mGalleryFiles.Contains(((FileInfo)p.Tag).FullName)).ToList())
                     Gallery.LayoutPanel.Controls.Remove(lBox);
             });
-            foreach (string lFile in mGalleryFiles.Concat(mVehicles.SelectMany(v => Directory.GetFiles(Program.ExportPhotosPath, string.Format("A_{0}_*", v)))))
+            foreach (string lFile in mGalleryFiles.Concat(ExportFiles().Except(mExportFiles)))
                 File.Delete(lFile);
             Directory.Delete(mDir, true);
         }
@@ -108,6 +108,7 @@ namespace Alvilix.Tests
                 List<string> lListed = lGallery.Photos.Select(p => ((FileInfo)p.Tag).FullName).ToList();
                 Assert.Contains(lNew, lListed);
                 Assert.DoesNotContain(lOld, lListed);
+                Assert.Equal(lListed.Count.ToString(), Program.FormMain.toolStripStatusPhotogaleryCount.Text);
                 lGallery.Dispose();
             });
         }
@@ -254,12 +255,14 @@ namespace Alvilix.Tests
         {
             NewVehicle();
             DropOnCard(AddToGallery(1));
-            string lFullName = null;
+            FormZoomPhoto lZoom = null;
+            Size lShownSize = Size.Empty;
 
             Dialogs(() => Call(Card, "PictureBox_MouseDoubleClick", CardBoxes()[0], LeftClick()),
-                aOther: f => { lFullName = ((FormZoomPhoto)f).Photo != null ? ((FormZoomPhoto)f).FileFullName : null; f.Close(); });
+                aOther: f => { lZoom = (FormZoomPhoto)f; lShownSize = lZoom.Photo.Size; f.Close(); });
 
-            Assert.Equal(mClient.Run(() => CardPhotosOnScreen()[0].FullFileName), lFullName);
+            Assert.Equal(mClient.Run(() => CardPhotosOnScreen()[0].FullFileName), lZoom.FileFullName);
+            Assert.Equal(new Size(640, 480), lShownSize);
         }
 
         #endregion
@@ -341,6 +344,14 @@ namespace Alvilix.Tests
             return lFile;
         }
 
+        /// <summary>
+        /// The card's photo and video files in the export folders (machine-wide: only the test's own go).
+        /// </summary>
+        private static string[] ExportFiles()
+        {
+            return Directory.GetFiles(Program.ExportPhotosPath, "A_*").Concat(Directory.GetFiles(Program.ExportVideosPath, "A_*")).ToArray();
+        }
+
         private static long UnixMilliseconds(DateTime aTime)
         {
             return (long)(aTime.ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalMilliseconds;
@@ -404,10 +415,11 @@ namespace Alvilix.Tests
             {
                 // Saving the previous vehicle writes dates in the user's language, as the client's UI thread has it.
                 System.Threading.Thread.CurrentThread.CurrentCulture = Program.Settings.Language;
+                ComboBox lKinds = Program.FormMain.FormVehicles.toolStripComboKind.ComboBox;
+                lKinds.SelectedItem = lKinds.Items.Cast<ComboBoxItem>().Single(i => i.Value == (int)MivaLia.SelraLin.KindCode.Car);
                 Click(Program.FormMain.FormVehicles, "toolStripAddRecord");
             });
-            mVehicles.Add(mClient.Run(() => Program.FormMain.FormVehicles.ActiveAdvertisement.ID));
-            return mVehicles[mVehicles.Count - 1];
+            return mClient.Run(() => Program.FormMain.FormVehicles.ActiveAdvertisement.ID);
         }
 
         private static List<PictureBox> CardBoxes()
@@ -511,45 +523,49 @@ namespace Alvilix.Tests
         }
 
         /// <summary>
-        /// Runs aAction on the client's UI thread. Its message boxes are answered Yes (their texts
-        /// returned), a file dialog gets aFile typed in and opened, and other dialogs go to aOther.
+        /// Runs aAction on the client's UI thread with the client's message boxes answered Yes (their
+        /// texts returned); a file dialog gets aFile typed in and opened, a zoom window goes to aOther.
         /// </summary>
         private List<string> Dialogs(Action aAction, string aFile = null, Action<Form> aOther = null)
         {
-            List<string> lTexts = new List<string>();
-            mClient.Run(() =>
+            int lBefore = mClient.MessageBoxes.Count;
+            mClient.MessageBoxAnswer = DialogResult.Yes;
+            try
             {
-                int lFileDialogTicks = 0;
-                using (Timer lTimer = new Timer { Interval = 100 })
+                mClient.Run(() =>
                 {
-                    lTimer.Tick += delegate
+                    int lFileDialogTicks = 0;
+                    using (Timer lTimer = new Timer { Interval = 100 })
                     {
-                        foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        lTimer.Tick += delegate
                         {
-                            if (lForm.GetType().Name == "MessageBoxForm")
+                            foreach (Form lForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                             {
-                                lTexts.Add((string)lForm.GetType().GetField("msgbox_text", cAll).GetValue(lForm));
-                                lForm.DialogResult = DialogResult.Yes;
+                                // The file dialog is left to list its folder first: Mono's dialog hangs when
+                                // closed while it is still making the thumbnails.
+                                if (lForm.GetType().Name == "DialogForm" && aFile != null && ++lFileDialogTicks > 10)
+                                {
+                                    List<Control> lControls = AllControls(lForm);
+                                    lControls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = aFile;
+                                    lControls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                                }
+                                else if (lForm is FormZoomPhoto && aOther != null)
+                                {
+                                    aOther(lForm);
+                                }
                             }
-                            // The file dialog is left to list its folder first: Mono's dialog hangs when
-                            // closed while it is still making the thumbnails.
-                            else if (lForm.GetType().Name == "DialogForm" && aFile != null && ++lFileDialogTicks > 10)
-                            {
-                                List<Control> lControls = AllControls(lForm);
-                                lControls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = aFile;
-                                lControls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
-                            }
-                            else if (lForm is FormZoomPhoto && aOther != null)
-                            {
-                                aOther(lForm);
-                            }
-                        }
-                    };
-                    lTimer.Start();
-                    aAction();
-                }
-            });
-            return lTexts;
+                        };
+                        lTimer.Start();
+                        aAction();
+                    }
+                });
+            }
+            finally
+            {
+                mClient.MessageBoxAnswer = DialogResult.OK;
+            }
+            // Recorded as "caption: text".
+            return mClient.MessageBoxes.Skip(lBefore).Select(m => m.Substring(m.IndexOf(": ") + 2)).ToList();
         }
 
         private static List<Control> AllControls(Control aParent)

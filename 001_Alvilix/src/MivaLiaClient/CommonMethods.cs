@@ -565,9 +565,9 @@ namespace Alvilix.MivaLiaClient
                 advertisement.Price.Currency = new Alvilix.MivaLiaClient.ECWS.Currency();
                 advertisement.Price.Currency.Name = getVehicle.PRICECURRENCYNAME;
                 advertisement.Price.Currency.ID = Convert.ToInt16(getVehicle.PRICECURRENCY);
-                // Each code is parsed from the numeric database value as text, so the ECWS enums
-                // must define the same numbers. Enum.Parse accepts numeric strings even when they
-                // are not defined members, so an unknown number is not rejected here.
+                // Each code crosses by name: the database value comes as 002's enum, whose name
+                // Enum.Parse finds in the ECWS enum (which numbers its members differently). A number
+                // 002's enum does not define comes as digits and is not rejected here.
                 advertisement.Price.Currency.Code = (ECWS.CurrencyCode)Enum.Parse(typeof(ECWS.CurrencyCode), getVehicle.PRICECURRENCY.ToString());
                 advertisement.Price.CurrentWithVAT = getVehicle.CURRENTPRICEWITHDPH;
                 advertisement.Price.CurrentWithoutVAT = getVehicle.CURRENTPRICEWITHOUTDPH;

@@ -48,6 +48,10 @@ namespace Alvilix.MivaLiaClient
             InitializeComponent();
             // DockPanelSuite draws nothing without a theme (stubs/DockPanelTheme).
             dockPanel.Theme = new Alvilix.Stubs.Docking.PlainTheme();
+            // Set before the window exists: Mono recreates a shown window when ShowInTaskbar
+            // changes, and the recreated window keeps the old windows of the docked forms over
+            // the new ones.
+            ShowInTaskbar = true;
             // On Mono the MDI client area of IsMdiContainer paints over the dock panel otherwise.
             dockPanel.BringToFront();
 
@@ -272,6 +276,10 @@ namespace Alvilix.MivaLiaClient
         /// </summary>
         private void FormMain_Shown(object sender, EventArgs e)
         {
+            // The designer starts the form minimized; it is restored before the forms are docked,
+            // so they are laid out in the window's real size.
+            WindowState = FormWindowState.Normal;
+
             // The saved dock layout is loaded only when nothing is docked yet.
             if (dockPanel.Contents.Count == 0)
             {
@@ -291,11 +299,6 @@ namespace Alvilix.MivaLiaClient
             }
 
             SplashScreen.CloseForm();
-
-            // The designer starts the form minimized and hidden from the taskbar; it becomes
-            // visible to the user only here.
-            ShowInTaskbar = true;
-            WindowState = FormWindowState.Normal;
 
             mFormVehicles.CheckDemoVehiclesCountLimit();
 

@@ -183,6 +183,7 @@ namespace Alvilix.MivaLiaClient
                                 }
                             }
                         }
+                        mFormMain.toolStripStatusPhotogaleryCount.Text = LayoutPanel.Controls.Count.ToString();
                         // This shows how many were deleted against how many were found old.
                         MessageBox.Show(string.Format(Resource.MessageBox_OlderPhotosDeletedFromPhotoGalerySuccessful, count, oldFilesList.Count));
                     }

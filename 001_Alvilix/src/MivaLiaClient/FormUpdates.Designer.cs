@@ -37,6 +37,8 @@ namespace Alvilix.MivaLiaClient
             // 
             // gradientPanel
             // 
+            // Sized before its anchored children are added, as the form's client area it fills.
+            this.gradientPanel.Size = new System.Drawing.Size(484, 320);
             this.gradientPanel.Controls.Add(this.updateDownloader);
             this.gradientPanel.Controls.Add(this.btnClose);
             this.gradientPanel.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -277,6 +277,8 @@ namespace Alvilix.MivaLiaClient
 
                 stream = new FileStream(string.Format("{0}\\{1}", Program.AppUserDataDir, aFileName), FileMode.Open);
                 Program.Settings = (Settings)formatter.Deserialize(stream);
+                // Mono's deserialized CultureInfo lacks its calendar data (date formatting throws).
+                Program.Settings.Language = new CultureInfo(Program.Settings.Language.Name);
 
                 if (Convert.ToInt16(Program.Settings.SelectedKind) == 0)
                 {
@@ -338,7 +340,9 @@ namespace Alvilix.MivaLiaClient
         /// </summary>
         public static void SaveSettings(string aFileName, Settings aSettings)
         {
-            if (Program.Settings.SaveDockPanel && Program.FormMain.DockPanel.ActiveContent != null)
+            // On Mono DockPanelSuite never sets ActiveContent (it follows the Win32 focus); the
+            // vehicle list is the panel's document from the start.
+            if (Program.Settings.SaveDockPanel && Program.FormMain.DockPanel.ActiveDocument != null)
             {
                 aSettings.SaveDockPanelState();
             }
@@ -347,7 +351,12 @@ namespace Alvilix.MivaLiaClient
 
             try
             {
-                string folder = string.Format("{0}\\{1}", Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Program.ApplicationCaptionName);
+                // The folder LoadSettings reads from.
+                string folder = Program.AppUserDataDir;
+                if (!Directory.Exists(folder))
+                {
+                    Directory.CreateDirectory(folder);
+                }
                 stream = new FileStream(string.Format("{0}\\{1}", folder, aFileName), FileMode.Create);
 
                 IFormatter formatter = new SoapFormatter();
