@@ -140,7 +140,7 @@ namespace Alvilix.Tests
                 return Assert.Throws<SoapException>(() => Program.ClientWS.CompanySession_GetCompanyBySessionID(lSession));
             });
 
-            Assert.Equal(ServerFault.CompanySessionCode, lRefusal.Code.Name);
+            Assert.Equal(MivaLia.SelraLin.Const.cFaultCompanySession, lRefusal.Code.Name);
             Assert.False(ServerFault.HasDetailFlag(lRefusal, "WrongPassword") || ServerFault.HasDetailFlag(lRefusal, "UserBlocked"));
             Assert.Equal(new[] { mClient.Run(() => Resource.MessageBox_ReadingRegistrationDataUnexpectedError) },
                 Shown(() => ServerFault.Show(Program.FormMain, lRefusal, Resource.MessageBox_ReadingRegistrationDataUnexpectedError)));

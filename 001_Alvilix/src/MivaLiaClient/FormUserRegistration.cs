@@ -29,13 +29,6 @@ namespace Alvilix.MivaLiaClient
     /// </summary>
     public partial class FormUserRegistration : Form
     {
-        #region Constants
-        /// <summary>
-        /// The password is stored and sent only as this hash (as in FormChangePassword).
-        /// </summary>
-        private const string PasswordHashAlgorithm = "SHA256";
-        #endregion
-
         #region Private Fields
         private FormMain mFormMain;
         /// <summary>
@@ -349,7 +342,7 @@ namespace Alvilix.MivaLiaClient
 
         private static string ComputePasswordHash(string aPassword)
         {
-            return new PasswordHash().ComputeHashBase64(PasswordHashAlgorithm, aPassword);
+            return new PasswordHash().ComputeHashBase64(MivaLia.SelraLin.Const.cPasswordHashAlgorithm, aPassword);
         }
 
         /// <summary>

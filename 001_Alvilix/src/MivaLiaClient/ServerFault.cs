@@ -17,10 +17,6 @@ namespace Alvilix.MivaLiaClient
     /// </summary>
     internal static class ServerFault
     {
-        public const string CompanyLoginCode = "WS.CompanyLogin";
-        public const string CompanySessionCode = "WS.CompanySession";
-        public const string ServerOutOfServiceCode = "WS.ServerOutOfService";
-
         /// <summary>
         /// True when the fault's detail has the flag aFlagName set to true.
         /// </summary>
@@ -58,7 +54,7 @@ namespace Alvilix.MivaLiaClient
         {
             Program.LogMessage(string.Format("Server refused: {0} {1}", aException.Code.Name, aException.Message), LogTraceListener.DetailLevels.Base);
 
-            if (aException.Code.Name == CompanyLoginCode || aException.Code.Name == CompanySessionCode)
+            if (aException.Code.Name == MivaLia.SelraLin.Const.cFaultCompanyLogin || aException.Code.Name == MivaLia.SelraLin.Const.cFaultCompanySession)
             {
                 if (HasDetailFlag(aException, "UserBlocked"))
                 {
@@ -73,7 +69,7 @@ namespace Alvilix.MivaLiaClient
                     return;
                 }
             }
-            else if (aException.Code.Name == ServerOutOfServiceCode)
+            else if (aException.Code.Name == MivaLia.SelraLin.Const.cFaultServerOutOfService)
             {
                 MessageBox.Show(aOwner, ASUtils.GetResourceStringWithCR(aException.Message),
                     Resource.WindowCaption_ServerInformation, MessageBoxButtons.OK, MessageBoxIcon.Error);
