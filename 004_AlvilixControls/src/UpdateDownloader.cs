@@ -190,7 +190,7 @@ namespace Alvilix.Controls
 
         /// <summary>
         /// Starts the updater with the command line it reads: -build, -uri, -lang, -installlocation
-        /// and -loglevel. It installs into the folder of the running application; -lang is the current
+        /// and -loglevel. It installs into the folder of the running application; -lang is the UI
         /// culture, which the application sets to the user's language.
         /// </summary>
         private void StartApplicationUpdater()
@@ -203,7 +203,7 @@ namespace Alvilix.Controls
             }
 
             string fArguments = String.Format("-build {0} -uri \"{1}\" -lang \"{2}\" -installlocation \"{3}\"",
-                InstalledVersion, mVersionListUri, Thread.CurrentThread.CurrentCulture.Name, Application.StartupPath);
+                InstalledVersion, mVersionListUri, Thread.CurrentThread.CurrentUICulture.Name, Application.StartupPath);
             if (!String.IsNullOrEmpty(mApplicationUpdaterLogLevel))
                 fArguments += " -loglevel " + mApplicationUpdaterLogLevel;
 

@@ -194,8 +194,7 @@ namespace Alvilix.ApplicationUpdater {
                 Process lProcess = new Process();
                 // The executable name from the version list is resolved inside the install
                 // location.
-                lProcess.StartInfo.FileName = String.Format(@"{0}\{1}",
-                    mInstallLocation, mAppInfo.ExecutableFile);
+                lProcess.StartInfo.FileName = System.IO.Path.Combine(mInstallLocation, mAppInfo.ExecutableFile);
                 lProcess.Start();
                 // Exits only after Start succeeds. On failure the catch keeps the form open so the
                 // user can still close it.

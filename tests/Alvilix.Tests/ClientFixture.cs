@@ -161,6 +161,18 @@ namespace Alvilix.Tests
             lFormMain.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), lFormMain, "FormMain_Load");
             lFormMain.Show();
             Application.DoEvents();
+
+            // Program.Main loads the settings on its UI thread, which keeps their language. A culture
+            // set inside Run goes back when the delegate returns (Mono flows it with the execution
+            // context), so a tick of the UI thread's own loop sets it again, as LoadSettings does.
+            System.Windows.Forms.Timer lLanguage = new System.Windows.Forms.Timer { Interval = 1 };
+            lLanguage.Tick += (s, e) =>
+            {
+                lLanguage.Dispose();
+                Application.CurrentCulture = Program.Settings.Language;
+                Thread.CurrentThread.CurrentUICulture = Application.CurrentCulture;
+            };
+            lLanguage.Start();
         }
 
         private void AnswerMessageBoxes()

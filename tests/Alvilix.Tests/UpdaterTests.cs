@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Alvilix.ApplicationUpdater;
+using Alvilix.MivaLiaClient;
+using FormMain = Alvilix.MivaLiaClient.FormMain;
 using Xunit;
 
 namespace Alvilix.Tests
@@ -61,7 +65,7 @@ namespace Alvilix.Tests
             bool done = false;
             try
             {
-                using (var form = new FormMain(new CultureInfo("en-US"), false, Path.GetTempPath(), aInstalledBuild, uri))
+                using (var form = new Alvilix.ApplicationUpdater.FormMain(new CultureInfo("en-US"), false, Path.GetTempPath(), aInstalledBuild, uri))
                 {
                     var downloader = new VersionListDownloader(form);
                     downloader.OnVersionListDecoded += (s, e) => { info = e.ApplicationInfo; done = true; };
@@ -157,6 +161,69 @@ namespace Alvilix.Tests
             {
                 Directory.Delete(folder, true);
             }
+        }
+    }
+
+    /// <summary>
+    /// The client's Check for updates against the version list of the server stand-in.
+    /// </summary>
+    [Collection("Client")]
+    public class ClientUpdateCheckTests
+    {
+        private const BindingFlags cPrivate = BindingFlags.NonPublic | BindingFlags.Instance;
+        private readonly ClientFixture mClient;
+
+        public ClientUpdateCheckTests(ClientFixture aClient)
+        {
+            mClient = aClient;
+        }
+
+        [Fact]
+        public void CheckForUpdates_OffersTheNewerBuilds_AndYesStartsTheUpdater()
+        {
+            // An updater that writes down its command line.
+            string lUpdater = Path.Combine(mClient.UserDataDir, "updater.sh");
+            File.WriteAllText(lUpdater, "#!/bin/sh\necho \"$@\" > \"$0.args\"\n");
+            Process.Start("chmod", "+x " + lUpdater).WaitForExit();
+
+            string lOffer = null;
+            bool lClosed = false;
+            mClient.Run(() =>
+            {
+                FormUpdates lForm = (FormUpdates)typeof(FormMain).GetField("mFormUpdates", cPrivate).GetValue(Program.FormMain);
+                lForm.UpdateDownloader.ApplicationUpdaterFilePath = lUpdater;
+                Control lDownloader = lForm.UpdateDownloader;
+                Button lYes = (Button)typeof(Alvilix.Controls.UpdateDownloader).GetField("btnInstallUpdate", cPrivate).GetValue(lDownloader);
+                int lTicks = 0;
+                System.Windows.Forms.Timer lAnswer = new System.Windows.Forms.Timer { Interval = 100 };
+                lAnswer.Tick += (s, e) =>
+                {
+                    if (!lYes.Visible && lTicks++ < 100)
+                        return;
+                    lAnswer.Dispose();
+                    lOffer = ((TextBox)typeof(Alvilix.Controls.UpdateDownloader).GetField("txtInfo", cPrivate).GetValue(lDownloader)).Text;
+                    if (lYes.Visible)
+                        lYes.PerformClick();
+                    lForm.Close();
+                };
+                // The menu item is clicked from the UI thread's own loop, as a user does.
+                System.Windows.Forms.Timer lClick = new System.Windows.Forms.Timer { Interval = 1 };
+                lClick.Tick += (s, e) =>
+                {
+                    lClick.Dispose();
+                    lAnswer.Start();
+                    typeof(FormMain).GetMethod("menuItemCheckUpdates_Click", cPrivate).Invoke(Program.FormMain, new object[] { null, EventArgs.Empty });
+                    lClosed = true;
+                };
+                lClick.Start();
+            });
+            for (int i = 0; i < 200 && !(lClosed && File.Exists(lUpdater + ".args")); i++)
+                Thread.Sleep(100);
+
+            Assert.Contains("1.0 (1.0.8766.0, Stable)", lOffer);
+            Assert.Contains("1.1 beta (1.1.9000.21600, Test)", lOffer);
+            string lArguments = File.ReadAllText(lUpdater + ".args");
+            Assert.Contains("-uri http://127.0.0.1:8088/updates/MivaLia/VersionList.xml -lang cs-CZ -installlocation ", lArguments);
         }
     }
 }
