@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Alvilix.Common;
@@ -12,6 +11,7 @@ using Alvilix.MivaLiaClient;
 using Alvilix.MivaLiaClient.Configuration;
 using Alvilix.MivaLiaClient.Resources;
 using Xunit;
+using static Alvilix.Tests.Members;
 using Timer = System.Windows.Forms.Timer;
 
 namespace Alvilix.Tests
@@ -25,7 +25,6 @@ namespace Alvilix.Tests
     [Collection("Client")]
     public class CameraTests : IDisposable
     {
-        private const BindingFlags cAll = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         private const string cCameraSetting = "MIVALIA_WIA_CAMERA_DIR";
         private readonly ClientFixture mClient;
         private readonly string mDir = Path.Combine(Path.GetTempPath(), "alvilix-camera-" + Guid.NewGuid().ToString("N"));
@@ -53,12 +52,12 @@ namespace Alvilix.Tests
                 if (mTimer != null)
                     mTimer.Dispose();
                 FormMain lMain = Program.FormMain;
-                IDisposable lManager = Get<object>(lMain, "mDeviceManager") as IDisposable;
+                IDisposable lManager = Field<object>(lMain, "mDeviceManager") as IDisposable;
                 if (lManager != null)
                     lManager.Dispose();
                 Set(lMain, "mDeviceManager", null);
                 Set(lMain, "mSelectedDigitalCamera", null);
-                Get<List<DigitalCamera>>(lMain, "mUSBCameraManager").Clear();
+                Field<List<DigitalCamera>>(lMain, "mUSBCameraManager").Clear();
                 foreach (PictureBox lBox in Gallery.Photos.Where(p => !mGalleryBefore.Contains(((FileInfo)p.Tag).FullName)).ToList())
                 {
                     Gallery.LayoutPanel.Controls.Remove(lBox);
@@ -76,18 +75,18 @@ namespace Alvilix.Tests
             mClient.Run(() =>
             {
                 StartDetection();
-                Assert.Equal(Resource.Connected + " PowerShot", Get<ToolStripItem>(Program.FormMain, "toolStripCameraStatus").Text);
+                Assert.Equal(Resource.Connected + " PowerShot", Field<ToolStripItem>(Program.FormMain, "toolStripCameraStatus").Text);
             });
 
             Answer(lForm =>
             {
                 if (lForm is FormDigitalCameraPhotos && ReadAndOpen(lForm))
                 {
-                    Get<ToolStripMenuItem>(lForm, "contextMenuItemSelectAll").PerformClick();
+                    Field<ToolStripMenuItem>(lForm, "contextMenuItemSelectAll").PerformClick();
                     Click(lForm, "btnDownload");
                 }
             });
-            mClient.Run(() => Get<ToolStripMenuItem>(Program.FormMain, "contextMenuItemDownloadPhotosFromDigitalCamera").PerformClick());
+            mClient.Run(() => Field<ToolStripMenuItem>(Program.FormMain, "contextMenuItemDownloadPhotosFromDigitalCamera").PerformClick());
             WaitForDownload();
 
             Assert.Equal(new[] { Information(Resource.MessageBox_DownloadingFromDigitalCameraSuccessful) }, Shown());
@@ -112,7 +111,7 @@ namespace Alvilix.Tests
                 FormDigitalCameras lChooser = lForm as FormDigitalCameras;
                 if (lChooser != null && lChooser.DialogResult == DialogResult.None && lChooser.Visible)
                 {
-                    ListView lList = Get<ListView>(lChooser, "lvwCameras");
+                    ListView lList = Field<ListView>(lChooser, "lvwCameras");
                     lOffered = lList.Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
                     lList.Items.Cast<ListViewItem>().Single(i => ((DigitalCamera)i.Tag).Kind == DigitalCamera.CameraKind.USB).Selected = true;
                     Click(lChooser, "btnOK");
@@ -130,7 +129,7 @@ namespace Alvilix.Tests
                 // unit mask (bit 4: E), a camera made by the drive constructor with the disk's DCIM
                 // folder, and the flag that timerCheckUSBCamera's next tick turns into a detection.
                 string lDrive = (1 << 4).GetDriveFromMask();
-                Get<List<DigitalCamera>>(Program.FormMain, "mUSBCameraManager").Add(
+                Field<List<DigitalCamera>>(Program.FormMain, "mUSBCameraManager").Add(
                     new DigitalCamera(Resource.AppMessage_USBRemovableDisk + " ", lDrive, Path.Combine(lDisk, "DCIM")));
                 Set(Program.FormMain, "mUSBCameraConnected", true);
             });
@@ -154,14 +153,14 @@ namespace Alvilix.Tests
             {
                 if (lForm is FormDigitalCameraPhotos && ReadAndOpen(lForm))
                 {
-                    Get<ToolStripMenuItem>(lForm, "contextMenuItemSelectAll").PerformClick();
+                    Field<ToolStripMenuItem>(lForm, "contextMenuItemSelectAll").PerformClick();
                     Click(lForm, "btnDownload");
                 }
                 FormDigitalCameraDownload lDownload = lForm as FormDigitalCameraDownload;
                 if (lDownload != null)
                 {
                     lDownloaded = lDownload.DownloadedCount;
-                    if (lDownloaded >= 1 && Get<Control>(lDownload, "btnInterrupt").Enabled)
+                    if (lDownloaded >= 1 && Field<Control>(lDownload, "btnInterrupt").Enabled)
                         Click(lDownload, "btnInterrupt");
                 }
             });
@@ -180,9 +179,9 @@ namespace Alvilix.Tests
             mClient.Run(() =>
             {
                 StartDetection();
-                Assert.Equal(Resource.ToolTip_DigitalCameraNotConnected, Get<ToolStripItem>(Program.FormMain, "toolStripCameraStatus").Text);
-                Assert.False(Get<ToolStripItem>(Program.FormMain, "contextMenuItemDownloadPhotosFromDigitalCamera").Enabled);
-                Assert.False(Get<ToolStripItem>(Program.FormMain, "contextMenuItemSelectDigitalCamera").Enabled);
+                Assert.Equal(Resource.ToolTip_DigitalCameraNotConnected, Field<ToolStripItem>(Program.FormMain, "toolStripCameraStatus").Text);
+                Assert.False(Field<ToolStripItem>(Program.FormMain, "contextMenuItemDownloadPhotosFromDigitalCamera").Enabled);
+                Assert.False(Field<ToolStripItem>(Program.FormMain, "contextMenuItemSelectDigitalCamera").Enabled);
             });
         }
 
@@ -240,7 +239,7 @@ namespace Alvilix.Tests
         /// <summary>True once the photos dialog has read the camera and is still open for a choice.</summary>
         private static bool ReadAndOpen(Form aForm)
         {
-            return aForm.DialogResult == DialogResult.None && Get<Control>(aForm, "btnDownload").Enabled;
+            return aForm.DialogResult == DialogResult.None && Field<Control>(aForm, "btnDownload").Enabled;
         }
 
         /// <summary>
@@ -295,26 +294,6 @@ namespace Alvilix.Tests
                     throw new TimeoutException("The download did not finish; messages: " + string.Join(" | ", Shown()));
                 Thread.Sleep(100);
             }
-        }
-
-        private static T Get<T>(object aTarget, string aField)
-        {
-            return (T)aTarget.GetType().GetField(aField, cAll).GetValue(aTarget);
-        }
-
-        private static void Set(object aTarget, string aField, object aValue)
-        {
-            aTarget.GetType().GetField(aField, cAll).SetValue(aTarget, aValue);
-        }
-
-        private static object Call(object aTarget, string aMethod, params object[] aArguments)
-        {
-            return aTarget.GetType().GetMethod(aMethod, cAll).Invoke(aTarget, aArguments);
-        }
-
-        private static void Click(object aForm, string aButton)
-        {
-            Call(Get<Control>(aForm, aButton), "OnClick", EventArgs.Empty);
         }
 
         #endregion

@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
@@ -24,6 +23,7 @@ using Alvilix.Common;
 using FirebirdSql.Data.FirebirdClient;
 using MivaLia.SelraLin;
 using Xunit;
+using static Alvilix.Tests.Members;
 using CommonMethods = Alvilix.MivaLiaClient.CommonMethods;
 using ECWS = Alvilix.MivaLiaClient.ECWS;
 using Timer = System.Windows.Forms.Timer;
@@ -404,11 +404,6 @@ namespace Alvilix.Tests
             using (MD5 lMd5 = MD5.Create())
             using (FileStream lStream = File.OpenRead(aFile))
                 return BitConverter.ToString(lMd5.ComputeHash(lStream)).Replace("-", string.Empty);
-        }
-
-        private static T Field<T>(object aObject, string aName)
-        {
-            return (T)aObject.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aObject);
         }
 
         /// <summary>

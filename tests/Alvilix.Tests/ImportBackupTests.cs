@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Alvilix.MivaLiaClient;
@@ -11,6 +10,7 @@ using Alvilix.MivaLiaClient.Configuration;
 using Alvilix.MivaLiaClient.Resources;
 using FirebirdSql.Data.FirebirdClient;
 using Xunit;
+using static Alvilix.Tests.Members;
 
 namespace Alvilix.Tests
 {
@@ -148,11 +148,6 @@ namespace Alvilix.Tests
             }
         }
 
-        private static T Field<T>(object aObject, string aName)
-        {
-            return (T)aObject.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aObject);
-        }
-
         /// <summary>
         /// Answers every message box with OK from a thread of its own and collects their texts: the
         /// backup shows its result from gbak's error stream reader while the UI thread (and the
@@ -176,7 +171,7 @@ namespace Alvilix.Tests
                             foreach (Form lBox in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
                             {
                                 if (lSeen.Add(lBox))
-                                    aShown.Add((string)lBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lBox));
+                                    aShown.Add(Field<string>(lBox, "msgbox_text"));
                                 lBox.Invoke(new MethodInvoker(() => lBox.DialogResult = DialogResult.OK));
                             }
                         }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Alvilix.Common;
 using Alvilix.MivaLiaClient;
@@ -13,6 +12,7 @@ using Alvilix.MivaLiaClient.Resources;
 using FirebirdSql.Data.FirebirdClient;
 using MivaLia.SelraLin.Advertisements;
 using Xunit;
+using static Alvilix.Tests.Members;
 
 namespace Alvilix.Tests
 {
@@ -24,7 +24,6 @@ namespace Alvilix.Tests
     [Collection("Client")]
     public class PhotoTests : IDisposable
     {
-        private const BindingFlags cAll = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly ClientFixture mClient;
         private readonly string mDir = Path.Combine(Path.GetTempPath(), "alvilix-photos-" + Guid.NewGuid().ToString("N"));
         private readonly List<string> mGalleryFiles = new List<string>();
@@ -207,7 +206,7 @@ namespace Alvilix.Tests
             // The third photo becomes the main one; the old main one follows it.
             mClient.Run(() =>
             {
-                Card.GetType().GetField("mNewMainPhoto", cAll).SetValue(Card, CardBoxes()[2]);
+                Set(Card, "mNewMainPhoto", CardBoxes()[2]);
                 Call(Card, "contextMenuItemSetMainPhoto_MouseDown", null, LeftClick());
             });
             Assert.Equal(new[] { lNames[2], lNames[0], lNames[1], lNames[3] }, mClient.Run(() => CardPhotosOnScreen().Select(p => p.FileName).ToArray()));
@@ -286,7 +285,7 @@ namespace Alvilix.Tests
 
             Assert.False(File.Exists(lVideo.FullFileName));
             Assert.Empty(Query("SELECT FILENAME FROM VIDEO WHERE VEHICLE = @ID", lID));
-            mClient.Run(() => Assert.Null(Card.GetType().GetField("mFlash", cAll).GetValue(Card)));
+            mClient.Run(() => Assert.Null(Field<object>(Card, "mFlash")));
         }
 
         [Fact]
@@ -384,10 +383,10 @@ namespace Alvilix.Tests
 
         private static void SelectInGallery(List<string> aFiles)
         {
-            Gallery.GetType().GetField("mCtrl", cAll).SetValue(Gallery, true);
+            Set(Gallery, "mCtrl", true);
             foreach (string lFile in aFiles)
                 Call(Gallery, "PictureBox_MouseClick", GalleryBox(lFile), LeftClick());
-            Gallery.GetType().GetField("mCtrl", cAll).SetValue(Gallery, false);
+            Set(Gallery, "mCtrl", false);
         }
 
         /// <summary>
@@ -483,12 +482,12 @@ namespace Alvilix.Tests
 
         private static AxShockwaveFlashObjects.AxShockwaveFlash Flash()
         {
-            return (AxShockwaveFlashObjects.AxShockwaveFlash)Card.GetType().GetField("mFlash", cAll).GetValue(Card);
+            return Field<AxShockwaveFlashObjects.AxShockwaveFlash>(Card, "mFlash");
         }
 
         private static List<PictureBox> Selected(Form aForm)
         {
-            return (List<PictureBox>)aForm.GetType().GetField("mSelected", cAll).GetValue(aForm);
+            return Field<List<PictureBox>>(aForm, "mSelected");
         }
 
         private static MouseEventArgs LeftClick()
@@ -496,29 +495,12 @@ namespace Alvilix.Tests
             return new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
         }
 
-        private static object Call(object aTarget, string aMethod, params object[] aArguments)
-        {
-            return aTarget.GetType().GetMethod(aMethod, cAll).Invoke(aTarget, aArguments);
-        }
-
-        /// <summary>
-        /// A click on a button or menu item the form holds in a field.
-        /// </summary>
-        private static void Click(object aForm, string aField)
-        {
-            object lItem = aForm.GetType().GetField(aField, cAll).GetValue(aForm);
-            if (lItem is ToolStripItem)
-                ((ToolStripItem)lItem).PerformClick();
-            else
-                Call(lItem, "OnClick", EventArgs.Empty);
-        }
-
         /// <summary>
         /// Clicks the button that opens the file dialog, browses to aFile's folder and opens aFile.
         /// </summary>
         private List<string> OpenFile(object aForm, string aButton, string aDialog, string aFile)
         {
-            mClient.Run(() => ((FileDialog)aForm.GetType().GetField(aDialog, cAll).GetValue(aForm)).InitialDirectory = Path.GetDirectoryName(aFile));
+            mClient.Run(() => Field<FileDialog>(aForm, aDialog).InitialDirectory = Path.GetDirectoryName(aFile));
             return Dialogs(() => Click(aForm, aButton), aFile);
         }
 

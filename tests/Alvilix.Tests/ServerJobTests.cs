@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using Alvilix.Common;
@@ -14,6 +13,7 @@ using Alvilix.MivaLiaClient.MTOM;
 using Alvilix.MivaLiaClient.Resources;
 using FirebirdSql.Data.FirebirdClient;
 using Xunit;
+using static Alvilix.Tests.Members;
 using ECWS = Alvilix.MivaLiaClient.ECWS;
 
 namespace Alvilix.Tests
@@ -358,11 +358,6 @@ namespace Alvilix.Tests
             int lBefore = mClient.MessageBoxes.Count;
             mClient.Run(aAction);
             return mClient.MessageBoxes.Skip(lBefore).Select(m => m.Substring(m.IndexOf(": ", StringComparison.Ordinal) + 2)).ToList();
-        }
-
-        private static T Field<T>(object aForm, string aName)
-        {
-            return (T)aForm.GetType().GetField(aName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(aForm);
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Alvilix.Common;
@@ -10,6 +9,7 @@ using Alvilix.Controls.Vista;
 using Alvilix.MivaLiaClient;
 using MivaLia.SelraLin;
 using Xunit;
+using static Alvilix.Tests.Members;
 
 namespace Alvilix.Tests
 {
@@ -20,7 +20,6 @@ namespace Alvilix.Tests
     [Collection("Client")]
     public class SettingsTests : IDisposable
     {
-        private const BindingFlags cAll = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly ClientFixture mClient;
         private readonly Settings mClientSettings;
         private readonly string mFile;
@@ -67,17 +66,17 @@ namespace Alvilix.Tests
                     using (FormSettings lForm = new FormSettings())
                     {
                         lForm.Show(Program.FormMain);
-                        ComboBox lLanguages = Get<ComboBox>(lForm, "ddlLanguage");
+                        ComboBox lLanguages = Field<ComboBox>(lForm, "ddlLanguage");
                         Assert.Equal(new[] { "English", new CultureInfo("cs-CZ").NativeName }.OrderBy(n => n), lLanguages.Items.Cast<string>().OrderBy(n => n));
-                        Assert.Equal(CurrencyCode.CZK, Get<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+                        Assert.Equal(CurrencyCode.CZK, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
 
                         lLanguages.SelectedItem = "English";
-                        ASUtils.SelectComboBoxItem(CurrencyCode.EUR, Get<ComboBox>(lForm, "comboCurrency"));
-                        ASUtils.SelectComboBoxItem(FuelCode.Diesel, Get<ComboBox>(lForm, "comboFuel"));
-                        Get<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value = 30;
-                        Get<CheckBox>(lForm, "cbxTestingData").Checked = true;
-                        Get<CheckBox>(lForm, "cbxAutomaticShowDigitalCameraContent").Checked = false;
-                        Get<VistaTextBox>(lForm, "txtDCIMFolder").TextString = @"\FOTO";
+                        ASUtils.SelectComboBoxItem(CurrencyCode.EUR, Field<ComboBox>(lForm, "comboCurrency"));
+                        ASUtils.SelectComboBoxItem(FuelCode.Diesel, Field<ComboBox>(lForm, "comboFuel"));
+                        Field<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value = 30;
+                        Field<CheckBox>(lForm, "cbxTestingData").Checked = true;
+                        Field<CheckBox>(lForm, "cbxAutomaticShowDigitalCameraContent").Checked = false;
+                        Field<VistaTextBox>(lForm, "txtDCIMFolder").TextString = @"\FOTO";
                         Click(lForm, "btnSave");
                     }
                 });
@@ -126,14 +125,14 @@ namespace Alvilix.Tests
                 using (FormSettings lForm = new FormSettings())
                 {
                     lForm.Show(Program.FormMain);
-                    Assert.Equal(CurrencyCode.GBP, Get<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+                    Assert.Equal(CurrencyCode.GBP, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
 
                     Click(lForm, "btnDefault");
 
-                    Assert.Equal(CurrencyCode.CZK, Get<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
-                    Assert.Equal(90m, Get<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value);
-                    Assert.Equal(@"\DCIM", Get<VistaTextBox>(lForm, "txtDCIMFolder").TextString);
-                    Assert.True(Get<CheckBox>(lForm, "cbxAutomaticDetectDigitalCamera").Checked);
+                    Assert.Equal(CurrencyCode.CZK, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+                    Assert.Equal(90m, Field<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value);
+                    Assert.Equal(@"\DCIM", Field<VistaTextBox>(lForm, "txtDCIMFolder").TextString);
+                    Assert.True(Field<CheckBox>(lForm, "cbxAutomaticDetectDigitalCamera").Checked);
                     Assert.Equal(CurrencyCode.CZK, Program.Settings.PresetedCurrency);
                     Assert.Equal(90m, Program.Settings.PhotosDaysBack);
 
@@ -152,15 +151,5 @@ namespace Alvilix.Tests
             });
         }
 
-        private static T Get<T>(object aTarget, string aField)
-        {
-            return (T)aTarget.GetType().GetField(aField, cAll).GetValue(aTarget);
-        }
-
-        private static void Click(object aForm, string aButton)
-        {
-            Control lButton = Get<Control>(aForm, aButton);
-            lButton.GetType().GetMethod("OnClick", cAll).Invoke(lButton, new object[] { EventArgs.Empty });
-        }
     }
 }

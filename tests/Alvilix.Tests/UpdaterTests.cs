@@ -5,14 +5,13 @@ using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Alvilix.ApplicationUpdater;
 using Alvilix.MivaLiaClient;
-using FormMain = Alvilix.MivaLiaClient.FormMain;
 using Xunit;
+using static Alvilix.Tests.Members;
 
 namespace Alvilix.Tests
 {
@@ -170,7 +169,6 @@ namespace Alvilix.Tests
     [Collection("Client")]
     public class ClientUpdateCheckTests
     {
-        private const BindingFlags cPrivate = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly ClientFixture mClient;
 
         public ClientUpdateCheckTests(ClientFixture aClient)
@@ -190,10 +188,9 @@ namespace Alvilix.Tests
             bool lClosed = false;
             mClient.Run(() =>
             {
-                FormUpdates lForm = (FormUpdates)typeof(FormMain).GetField("mFormUpdates", cPrivate).GetValue(Program.FormMain);
+                FormUpdates lForm = Field<FormUpdates>(Program.FormMain, "mFormUpdates");
                 lForm.UpdateDownloader.ApplicationUpdaterFilePath = lUpdater;
-                Control lDownloader = lForm.UpdateDownloader;
-                Button lYes = (Button)typeof(Alvilix.Controls.UpdateDownloader).GetField("btnInstallUpdate", cPrivate).GetValue(lDownloader);
+                Button lYes = Field<Button>(lForm.UpdateDownloader, "btnInstallUpdate");
                 int lTicks = 0;
                 System.Windows.Forms.Timer lAnswer = new System.Windows.Forms.Timer { Interval = 100 };
                 lAnswer.Tick += (s, e) =>
@@ -201,7 +198,7 @@ namespace Alvilix.Tests
                     if (!lYes.Visible && lTicks++ < 100)
                         return;
                     lAnswer.Dispose();
-                    lOffer = ((TextBox)typeof(Alvilix.Controls.UpdateDownloader).GetField("txtInfo", cPrivate).GetValue(lDownloader)).Text;
+                    lOffer = Field<TextBox>(lForm.UpdateDownloader, "txtInfo").Text;
                     if (lYes.Visible)
                         lYes.PerformClick();
                     lForm.Close();
@@ -212,7 +209,7 @@ namespace Alvilix.Tests
                 {
                     lClick.Dispose();
                     lAnswer.Start();
-                    typeof(FormMain).GetMethod("menuItemCheckUpdates_Click", cPrivate).Invoke(Program.FormMain, new object[] { null, EventArgs.Empty });
+                    Call(Program.FormMain, "menuItemCheckUpdates_Click", null, EventArgs.Empty);
                     lClosed = true;
                 };
                 lClick.Start();

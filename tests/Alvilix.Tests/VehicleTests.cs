@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Alvilix.Common;
@@ -12,6 +11,7 @@ using Alvilix.MivaLiaClient;
 using Alvilix.MivaLiaClient.Resources;
 using MivaLia.SelraLin;
 using Xunit;
+using static Alvilix.Tests.Members;
 
 namespace Alvilix.Tests
 {
@@ -23,7 +23,6 @@ namespace Alvilix.Tests
     [Collection("Client")]
     public class VehicleTests : IDisposable
     {
-        private const BindingFlags cAll = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly ClientFixture mClient;
         private readonly List<int> mVehicles = new List<int>();
 
@@ -242,7 +241,7 @@ namespace Alvilix.Tests
                 SelectRow(lID);
                 // The second photo is selected on the card, as a click on it does.
                 Control lRear = Card.LayoutPanelPhotos.Controls[1];
-                Invoke(Card, "PictureBox_MouseClick", lRear, LeftClick());
+                Call(Card, "PictureBox_MouseClick", lRear, LeftClick());
             });
 
             List<string> lShown = Do(() => Card.DeleteAdvertisement());
@@ -276,7 +275,7 @@ namespace Alvilix.Tests
             Do(() => Vehicles.DatabindDataGridView());
             Do(() => SelectRow(lOriginal));
 
-            Do(() => Invoke(Vehicles, "contextMenuItemCopyRecord_MouseDown", Vehicles, LeftClick()));
+            Do(() => Call(Vehicles, "contextMenuItemCopyRecord_MouseDown", Vehicles, LeftClick()));
 
             int lCopy = mClient.Run(() => Vehicles.ActiveAdvertisement.ID);
             mVehicles.Add(lCopy);
@@ -298,7 +297,7 @@ namespace Alvilix.Tests
             Do(() => SelectRow(lID));
             mClient.Run(() => Assert.False(Field<Control>(Card, "comboCategory").Enabled));
 
-            Do(() => Invoke(Vehicles, "contextMenuItemMarkAsSoldOut_MouseDown", Vehicles, LeftClick()));
+            Do(() => Call(Vehicles, "contextMenuItemMarkAsSoldOut_MouseDown", Vehicles, LeftClick()));
 
             Assert.Equal(Status.SoldOut, Stored(lID, v => v.STATUS));
             mClient.Run(() => Assert.DoesNotContain(Vehicles.DataGridView.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells[(int)ColumnCode.ID].Value) == lID));
@@ -307,7 +306,7 @@ namespace Alvilix.Tests
             {
                 Click("toolStripSoldOutFilter");
                 SelectRow(lID);
-                Invoke(Vehicles, "contextMenuItemReopenForEdit_MouseDown", Vehicles, LeftClick());
+                Call(Vehicles, "contextMenuItemReopenForEdit_MouseDown", Vehicles, LeftClick());
             });
             mClient.Run(() =>
             {
@@ -391,15 +390,15 @@ namespace Alvilix.Tests
                     List<CheckBox> lBoxes = Field<FlowLayoutPanel>(lForm, "layoutPanel").Controls.OfType<CheckBox>().ToList();
                     Assert.Equal(Ids(lItems.ExecuteDataTable()), lBoxes.Select(b => (int)b.Tag));
 
-                    Invoke(lForm, "btnSelectAll_Click", lForm, EventArgs.Empty);
+                    Call(lForm, "btnSelectAll_Click", lForm, EventArgs.Empty);
                     Assert.All(lBoxes, b => Assert.True(b.Checked));
-                    Invoke(lForm, "btnDeselectAll_Click", lForm, EventArgs.Empty);
+                    Call(lForm, "btnDeselectAll_Click", lForm, EventArgs.Empty);
                     Assert.All(lBoxes, b => Assert.False(b.Checked));
                     lBoxes[0].Checked = true;
-                    Invoke(lForm, "btnInvertSelection_Click", lForm, EventArgs.Empty);
+                    Call(lForm, "btnInvertSelection_Click", lForm, EventArgs.Empty);
                     Assert.Equal(lBoxes.Skip(1), lBoxes.Where(b => b.Checked));
 
-                    Invoke(lForm, "btnOK_Click", lForm, EventArgs.Empty);
+                    Call(lForm, "btnOK_Click", lForm, EventArgs.Empty);
                     Assert.Equal(lBoxes.Skip(1).Select(b => (int)b.Tag), lForm.EquipmentList.Cast<MivaLia.SelraLin.MotoStructures.Equipment>().Select(e => e.ID));
                 }
             });
@@ -410,10 +409,10 @@ namespace Alvilix.Tests
         {
             int lID = Add(KindCode.Car);
 
-            Do(() => Invoke(Card, "btnEditEquipment_Click", Card, EventArgs.Empty), lForm =>
+            Do(() => Call(Card, "btnEditEquipment_Click", Card, EventArgs.Empty), lForm =>
             {
-                Invoke(lForm, "btnSelectAll_Click", lForm, EventArgs.Empty);
-                Invoke(lForm, "btnOK_Click", lForm, EventArgs.Empty);
+                Call(lForm, "btnSelectAll_Click", lForm, EventArgs.Empty);
+                Call(lForm, "btnOK_Click", lForm, EventArgs.Empty);
             });
             Do(() => Card.Save(KindCode.Car));
 
@@ -436,13 +435,13 @@ namespace Alvilix.Tests
             Add(KindCode.Car);
             List<string> lNames = null;
 
-            Do(() => Invoke(Vehicles, "contextMenuItemEditColumns_Click", Vehicles, EventArgs.Empty), lForm =>
+            Do(() => Call(Vehicles, "contextMenuItemEditColumns_Click", Vehicles, EventArgs.Empty), lForm =>
             {
                 ListView lList = Field<ListView>(lForm, "lvwColumns");
                 // The third column (Kind) is hidden, and the second one (Status) moved below it.
                 lList.Items[2].Checked = false;
                 lList.Items[1].Selected = true;
-                Invoke(lForm, "btnDown_MouseDown", lForm, LeftClick());
+                Call(lForm, "btnDown_MouseDown", lForm, LeftClick());
                 lNames = lList.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList();
                 lForm.Close();
             });
@@ -461,12 +460,12 @@ namespace Alvilix.Tests
             }
             finally
             {
-                Do(() => Invoke(Vehicles, "contextMenuItemEditColumns_Click", Vehicles, EventArgs.Empty), lForm =>
+                Do(() => Call(Vehicles, "contextMenuItemEditColumns_Click", Vehicles, EventArgs.Empty), lForm =>
                 {
                     ListView lList = Field<ListView>(lForm, "lvwColumns");
                     lList.Items[1].Checked = true;
                     lList.Items[2].Selected = true;
-                    Invoke(lForm, "btnUp_MouseDown", lForm, LeftClick());
+                    Call(lForm, "btnUp_MouseDown", lForm, LeftClick());
                     lForm.Close();
                 });
             }
@@ -501,7 +500,7 @@ namespace Alvilix.Tests
         /// <summary>Ticks or clears one column in the column editor.</summary>
         private void EditColumn(ColumnCode aColumn, bool aShown)
         {
-            Do(() => Invoke(Vehicles, "contextMenuItemEditColumns_Click", Vehicles, EventArgs.Empty), lForm =>
+            Do(() => Call(Vehicles, "contextMenuItemEditColumns_Click", Vehicles, EventArgs.Empty), lForm =>
             {
                 Field<ListView>(lForm, "lvwColumns").Items.Cast<ListViewItem>().Single(i => Convert.ToInt32(i.Tag) == (int)aColumn).Checked = aShown;
                 lForm.Close();
@@ -527,7 +526,7 @@ namespace Alvilix.Tests
                 {
                     Assert.False(Field<ToolStripItem>(Vehicles, "toolStripAddRecord").Enabled);
                     Assert.False(Field<ToolStripItem>(Vehicles, "toolStripDeleteRecord").Enabled);
-                    Invoke(Vehicles, "contextMenuDataGrid_Opened", Vehicles, EventArgs.Empty);
+                    Call(Vehicles, "contextMenuDataGrid_Opened", Vehicles, EventArgs.Empty);
                     Assert.False(Field<ToolStripItem>(Vehicles, "contextMenuItemCopyRecord").Enabled);
                 });
             }
@@ -536,7 +535,7 @@ namespace Alvilix.Tests
                 Program.LicenseInformation.DateFrom = lFrom;
                 mClient.Run(() =>
                 {
-                    Vehicles.GetType().GetField("mDemoLimitShowed", cAll).SetValue(Vehicles, false);
+                    Set(Vehicles, "mDemoLimitShowed", false);
                     Field<ToolStripItem>(Vehicles, "toolStripAddRecord").Enabled = Field<ToolStripItem>(Vehicles, "toolStripDeleteRecord").Enabled = true;
                 });
             }
@@ -629,13 +628,13 @@ namespace Alvilix.Tests
 
         private static void SetText(string aControl, string aText)
         {
-            object lControl = Card.GetType().GetField(aControl, cAll).GetValue(Card);
+            object lControl = Field<object>(Card, aControl);
             lControl.GetType().GetProperty(lControl is Alvilix.Controls.Vista.VistaTextBox ? "TextString" : "Text").SetValue(lControl, aText);
         }
 
         private static string GetText(string aControl)
         {
-            object lControl = Card.GetType().GetField(aControl, cAll).GetValue(Card);
+            object lControl = Field<object>(Card, aControl);
             return (string)lControl.GetType().GetProperty(lControl is Alvilix.Controls.Vista.VistaTextBox ? "TextString" : "Text").GetValue(lControl);
         }
 
@@ -648,16 +647,6 @@ namespace Alvilix.Tests
                 lPage = lPage.Parent;
             lTabs.SelectedTab = (TabPage)lPage;
             return aControl.Visible;
-        }
-
-        private static T Field<T>(object aOwner, string aName)
-        {
-            return (T)aOwner.GetType().GetField(aName, cAll).GetValue(aOwner);
-        }
-
-        private static object Invoke(object aTarget, string aMethod, params object[] aArguments)
-        {
-            return aTarget.GetType().GetMethod(aMethod, cAll).Invoke(aTarget, aArguments);
         }
 
         private static MouseEventArgs LeftClick()
