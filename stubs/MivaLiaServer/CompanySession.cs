@@ -125,7 +125,7 @@ namespace MivaLiaServer
             if (hash != aLocalFileHash)
             {
                 File.Delete(file);
-                mExportLog.Add(string.Format("advertisement {0}: hash mismatch, upload dropped", aAdvertisement.ID));
+                AddToExportLog(string.Format("advertisement {0}: hash mismatch, upload dropped", aAdvertisement.ID));
                 return hash;
             }
 
@@ -144,7 +144,7 @@ namespace MivaLiaServer
             File.Delete(zipFile);
             File.Move(file, zipFile);
             SaveAdvertisement(aAdvertisement);
-            mExportLog.Add(string.Format("advertisement {0}: committed, {1} photos, {2} videos, hash {3}", aAdvertisement.ID, aAdvertisement.Photos.Count, aAdvertisement.Videos.Count, hash));
+            AddToExportLog(string.Format("advertisement {0}: committed, {1} photos, {2} videos, hash {3}", aAdvertisement.ID, aAdvertisement.Photos.Count, aAdvertisement.Videos.Count, hash));
             return hash;
         }
 
@@ -159,7 +159,7 @@ namespace MivaLiaServer
             if (hash != aLocalFileHash)
             {
                 File.Delete(file);
-                mExportLog.Add("export XML: hash mismatch, upload dropped");
+                AddToExportLog("export XML: hash mismatch, upload dropped");
                 return hash;
             }
             using (ZipArchive zip = ZipFile.OpenRead(file))
@@ -171,7 +171,7 @@ namespace MivaLiaServer
                 }
             }
             File.Delete(file);
-            mExportLog.Add(string.Format("export XML: committed, hash {0}", hash));
+            AddToExportLog(string.Format("export XML: committed, hash {0}", hash));
             return hash;
         }
 
@@ -181,15 +181,27 @@ namespace MivaLiaServer
         /// </summary>
         public void CommitExport()
         {
-            using (StreamWriter log = File.AppendText(Path.Combine(CompanyStore.CompanyFolder(CompanyID, null), "Exports.log")))
+            lock (mExportLog)
             {
-                log.WriteLine("{0:yyyy-MM-dd HH:mm:ss} export of session {1}", DateTime.Now, mSessionID);
-                foreach (string line in mExportLog)
-                    log.WriteLine("  " + line);
+                using (StreamWriter log = File.AppendText(Path.Combine(CompanyStore.CompanyFolder(CompanyID, null), "Exports.log")))
+                {
+                    log.WriteLine("{0:yyyy-MM-dd HH:mm:ss} export of session {1}", DateTime.Now, mSessionID);
+                    foreach (string line in mExportLog)
+                        log.WriteLine("  " + line);
+                }
+                mExportLog.Clear();
             }
-            mExportLog.Clear();
             foreach (string file in Directory.GetFiles(UploadPath, mSessionID + "_*"))
                 File.Delete(file);
+        }
+
+        /// <summary>
+        /// The client uploads its files side by side, so the session's calls come on several threads.
+        /// </summary>
+        private void AddToExportLog(string aLine)
+        {
+            lock (mExportLog)
+                mExportLog.Add(aLine);
         }
 
         /// <summary>
@@ -222,7 +234,7 @@ namespace MivaLiaServer
                 File.Delete(xmlFile);
             }
             File.Delete(Path.Combine(folder, aAdvertisement.ID + ".zip"));
-            mExportLog.Add(string.Format("advertisement {0}: deleted", aAdvertisement.ID));
+            AddToExportLog(string.Format("advertisement {0}: deleted", aAdvertisement.ID));
         }
 
         /// <summary>
@@ -231,7 +243,7 @@ namespace MivaLiaServer
         public void UpdateAdvertisement(Advertisement aAdvertisement)
         {
             SaveAdvertisement(aAdvertisement);
-            mExportLog.Add(string.Format("advertisement {0}: updated", aAdvertisement.ID));
+            AddToExportLog(string.Format("advertisement {0}: updated", aAdvertisement.ID));
         }
 
         public void Logoff()
