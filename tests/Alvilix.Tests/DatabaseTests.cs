@@ -358,7 +358,7 @@ namespace Alvilix.Tests
             Assert.Equal(lOrder.OrderBy(o => o), lOrder);
         }
 
-        private static void DeleteCompanies()
+        internal static void DeleteCompanies()
         {
             using (FbConnection lConnection = new FbConnection(Config.ECDBConnectionString))
             using (FbCommand lCommand = new FbCommand("DELETE FROM COMPANY", lConnection))

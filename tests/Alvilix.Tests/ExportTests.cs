@@ -20,7 +20,6 @@ using Alvilix.MivaLiaClient.Configuration;
 using Alvilix.MivaLiaClient.MTOM;
 using Alvilix.MivaLiaClient.Resources;
 using Alvilix.Common;
-using FirebirdSql.Data.FirebirdClient;
 using MivaLia.SelraLin;
 using Xunit;
 using static Alvilix.Tests.Members;
@@ -238,35 +237,14 @@ namespace Alvilix.Tests
         /// </summary>
         private int Register()
         {
-            using (FbConnection lConnection = new FbConnection(Config.ECDBConnectionString))
-            using (FbCommand lDelete = new FbCommand("DELETE FROM COMPANY", lConnection))
-            {
-                lConnection.Open();
-                lDelete.ExecuteNonQuery();
-            }
+            DatabaseTests.DeleteCompanies();
             return mClient.Run(() =>
             {
                 using (FormUserRegistration lForm = new FormUserRegistration(Program.FormMain))
                 {
                     lForm.Show();
-                    Field<VistaTextBox>(lForm, "txtZLORName").TextString = "Autobazar Export s.r.o.";
-                    Field<VistaTextBox>(lForm, "txtIC").TextString = "25596641";
-                    Field<VistaTextBox>(lForm, "txtStreet").TextString = "Hlavni";
-                    Field<VistaTextBox>(lForm, "txtDescriptionNumber").TextString = "12";
-                    Field<VistaTextBox>(lForm, "txtPSC").TextString = "110 00";
-                    Field<ComboBox>(lForm, "cmbRegion").SelectedIndex = 0;
-                    Field<ComboBox>(lForm, "cmbCity").SelectedIndex = 0;
-                    Field<ComboBox>(lForm, "cmbTown").SelectedIndex = 0;
-                    Field<VistaTextBox>(lForm, "txtPhones").TextString = "+420 601 123 456";
-                    Field<VistaTextBox>(lForm, "txtEmails").TextString = "info@export.example";
-                    Field<VistaTextBox>(lForm, "txtContactPerson").TextString = "Jan Novak";
-                    CheckedListBox lActivities = Field<CheckedListBox>(lForm, "chlActivities");
-                    lActivities.SetItemChecked(0, true);
-                    lActivities.SetItemChecked(8, true);
-                    Field<VistaTextBox>(lForm, "txtUserName").TextString = "e" + (DateTime.Now.Ticks % 10000000000L);
-                    Field<VistaTextBox>(lForm, "txtPassword").TextString = "secret1";
-                    Field<VistaTextBox>(lForm, "txtVerifyPassword").TextString = "secret1";
-                    Field<CheckBox>(lForm, "chkServiceConditions").Checked = true;
+                    ServerJobTests.FillIn(lForm, ServerJobTests.NewUserName(), "info@export.example", "+420 601 123 456");
+                    Field<CheckedListBox>(lForm, "chlActivities").SetItemChecked(8, true);
                     int lShown = mClient.MessageBoxes.Count;
                     Field<Button>(lForm, "btnRegister").PerformClick();
                     Assert.Contains(Resource.MessageBox_RegistrationSuccessful, Shown(lShown));

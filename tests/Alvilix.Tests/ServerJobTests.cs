@@ -11,7 +11,6 @@ using Alvilix.MivaLiaClient;
 using Alvilix.MivaLiaClient.Configuration;
 using Alvilix.MivaLiaClient.MTOM;
 using Alvilix.MivaLiaClient.Resources;
-using FirebirdSql.Data.FirebirdClient;
 using Xunit;
 using static Alvilix.Tests.Members;
 using ECWS = Alvilix.MivaLiaClient.ECWS;
@@ -268,7 +267,7 @@ namespace Alvilix.Tests
 
         #region Helpers
 
-        private static string NewUserName()
+        internal static string NewUserName()
         {
             return "t" + (DateTime.Now.Ticks % 10000000000L);
         }
@@ -284,12 +283,7 @@ namespace Alvilix.Tests
         /// </summary>
         private List<string> Register(string aUserName, string aEmails, string aPhones = "+420 601 123 456; 222 333 444")
         {
-            using (FbConnection lConnection = new FbConnection(Config.ECDBConnectionString))
-            using (FbCommand lDelete = new FbCommand("DELETE FROM COMPANY", lConnection))
-            {
-                lConnection.Open();
-                lDelete.ExecuteNonQuery();
-            }
+            DatabaseTests.DeleteCompanies();
 
             FormUserRegistration lForm = mClient.Run(() => new FormUserRegistration(Program.FormMain));
             try
@@ -298,24 +292,7 @@ namespace Alvilix.Tests
                 {
                     lForm.Show();
                     Assert.True(lForm.IsNewRegistration);
-                    Field<VistaTextBox>(lForm, "txtZLORName").TextString = "Autobazar Test s.r.o.";
-                    Field<VistaTextBox>(lForm, "txtIC").TextString = "25596641";
-                    Field<VistaTextBox>(lForm, "txtStreet").TextString = "Hlavni";
-                    Field<VistaTextBox>(lForm, "txtDescriptionNumber").TextString = "12";
-                    Field<VistaTextBox>(lForm, "txtPSC").TextString = "110 00";
-                    // Each choice fills the next list.
-                    Field<ComboBox>(lForm, "cmbRegion").SelectedIndex = 0;
-                    Field<ComboBox>(lForm, "cmbCity").SelectedIndex = 0;
-                    Field<ComboBox>(lForm, "cmbTown").SelectedIndex = 0;
-                    Field<VistaTextBox>(lForm, "txtPhones").TextString = aPhones;
-                    Field<VistaTextBox>(lForm, "txtFaxes").TextString = "222 333 445";
-                    Field<VistaTextBox>(lForm, "txtEmails").TextString = aEmails;
-                    Field<VistaTextBox>(lForm, "txtContactPerson").TextString = "Jan Novak";
-                    Field<CheckedListBox>(lForm, "chlActivities").SetItemChecked(0, true);
-                    Field<VistaTextBox>(lForm, "txtUserName").TextString = aUserName;
-                    Field<VistaTextBox>(lForm, "txtPassword").TextString = cPassword;
-                    Field<VistaTextBox>(lForm, "txtVerifyPassword").TextString = cPassword;
-                    Field<CheckBox>(lForm, "chkServiceConditions").Checked = true;
+                    FillIn(lForm, aUserName, aEmails, aPhones);
                 });
                 return Shown(() => Field<Button>(lForm, "btnRegister").PerformClick());
             }
@@ -323,6 +300,32 @@ namespace Alvilix.Tests
             {
                 mClient.Run(() => lForm.Dispose());
             }
+        }
+
+        /// <summary>
+        /// Fills in FormUserRegistration as a user does (used cars as the activity, the password
+        /// given twice, the service conditions accepted); run on the UI thread.
+        /// </summary>
+        internal static void FillIn(FormUserRegistration aForm, string aUserName, string aEmails, string aPhones)
+        {
+            Field<VistaTextBox>(aForm, "txtZLORName").TextString = "Autobazar Test s.r.o.";
+            Field<VistaTextBox>(aForm, "txtIC").TextString = "25596641";
+            Field<VistaTextBox>(aForm, "txtStreet").TextString = "Hlavni";
+            Field<VistaTextBox>(aForm, "txtDescriptionNumber").TextString = "12";
+            Field<VistaTextBox>(aForm, "txtPSC").TextString = "110 00";
+            // Each choice fills the next list.
+            Field<ComboBox>(aForm, "cmbRegion").SelectedIndex = 0;
+            Field<ComboBox>(aForm, "cmbCity").SelectedIndex = 0;
+            Field<ComboBox>(aForm, "cmbTown").SelectedIndex = 0;
+            Field<VistaTextBox>(aForm, "txtPhones").TextString = aPhones;
+            Field<VistaTextBox>(aForm, "txtFaxes").TextString = "222 333 445";
+            Field<VistaTextBox>(aForm, "txtEmails").TextString = aEmails;
+            Field<VistaTextBox>(aForm, "txtContactPerson").TextString = "Jan Novak";
+            Field<CheckedListBox>(aForm, "chlActivities").SetItemChecked(0, true);
+            Field<VistaTextBox>(aForm, "txtUserName").TextString = aUserName;
+            Field<VistaTextBox>(aForm, "txtPassword").TextString = cPassword;
+            Field<VistaTextBox>(aForm, "txtVerifyPassword").TextString = cPassword;
+            Field<CheckBox>(aForm, "chkServiceConditions").Checked = true;
         }
 
         /// <summary>
