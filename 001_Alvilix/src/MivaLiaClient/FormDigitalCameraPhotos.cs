@@ -256,20 +256,7 @@ namespace Alvilix.MivaLiaClient
 
         Image img = Image.FromFile(f.FullName, true);
 
-        // For portrait images the configured width and height are swapped, so the long side of the
-        // thumbnail always gets the larger dimension.
-        if (img.Height > img.Width)
-        {
-          photo.Image = img.GetThumbnailImage(
-            Const.CameraPhotoThumbnailImageSize.Height, 
-            Const.CameraPhotoThumbnailImageSize.Width, null, System.IntPtr.Zero);
-        }
-        else
-        {
-          photo.Image = img.GetThumbnailImage(
-            Const.CameraPhotoThumbnailImageSize.Width, 
-            Const.CameraPhotoThumbnailImageSize.Height, null, System.IntPtr.Zero);
-        }
+        photo.Image = GetThumbnail(img);
 
         // The full-size image is needed only to make the thumbnail. It is disposed and collected
         // at once so large camera files do not pile up in memory; running out still ends in the
@@ -296,6 +283,23 @@ namespace Alvilix.MivaLiaClient
       }
 
       RenableButtonsAfterReadig();
+    }
+
+    /// <summary>
+    /// The thumbnail of a camera photo. For portrait images the configured width and height are
+    /// swapped, so the long side of the thumbnail always gets the larger dimension.
+    /// </summary>
+    private static Image GetThumbnail(Image aImage)
+    {
+      if (aImage.Height > aImage.Width)
+      {
+        return aImage.GetThumbnailImage(
+          Const.CameraPhotoThumbnailImageSize.Height, 
+          Const.CameraPhotoThumbnailImageSize.Width, null, System.IntPtr.Zero);
+      }
+      return aImage.GetThumbnailImage(
+        Const.CameraPhotoThumbnailImageSize.Width, 
+        Const.CameraPhotoThumbnailImageSize.Height, null, System.IntPtr.Zero);
     }
 
     /// <summary>
@@ -336,18 +340,7 @@ namespace Alvilix.MivaLiaClient
         using (MemoryStream stream = new MemoryStream((byte[]) imageFile.FileData.get_BinaryData()))
         using (Image img = Image.FromStream(stream))
         {
-          if (img.Height > img.Width)
-          {
-            photo.Image = img.GetThumbnailImage(
-              Const.CameraPhotoThumbnailImageSize.Height, 
-              Const.CameraPhotoThumbnailImageSize.Width, null, System.IntPtr.Zero);
-          }
-          else
-          {
-            photo.Image = img.GetThumbnailImage(
-              Const.CameraPhotoThumbnailImageSize.Width, 
-              Const.CameraPhotoThumbnailImageSize.Height, null, System.IntPtr.Zero);
-          }
+          photo.Image = GetThumbnail(img);
         }
 
         this.toolTip.SetToolTip(photo, Convert.ToString(o.Properties["Item Name"].get_Value()));
