@@ -28,7 +28,7 @@ namespace Alvilix.Tests
     /// (an object, never a key) and the shown main window with its docked forms. The forms live on
     /// one UI thread with a message loop: tests touch them through Run.
     /// </summary>
-    public sealed class ClientFixture : IDisposable
+    public class ClientFixture : IDisposable
     {
         private const BindingFlags cPrivate = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
@@ -57,7 +57,15 @@ namespace Alvilix.Tests
             lReady.WaitOne();
         }
 
-        public ClientFixture()
+        public ClientFixture() : this(false)
+        {
+        }
+
+        /// <summary>
+        /// aAsTheClient (the harness, for a user to try): the client's message boxes are left to
+        /// the user, and the settings' own camera detection and update check stay on.
+        /// </summary>
+        protected ClientFixture(bool aAsTheClient)
         {
             // Settings file and log: Mono puts ApplicationData in XDG_CONFIG_HOME.
             UserDataDir = Path.Combine(Path.GetTempPath(), "alvilix-tests-" + Guid.NewGuid().ToString("N"));
@@ -66,7 +74,7 @@ namespace Alvilix.Tests
 
             MessageBoxes = new List<string>();
             MessageBoxAnswer = DialogResult.OK;
-            try { Run(Start); }
+            try { Run(() => Start(aAsTheClient)); }
             catch (Exception ex) { throw new InvalidOperationException("The client could not be set up: " + ex.Message, ex); }
         }
 
@@ -109,11 +117,14 @@ namespace Alvilix.Tests
         /// <summary>
         /// What Program.Main and FormMain_Load do, without the licence file check.
         /// </summary>
-        private void Start()
+        private void Start(bool aAsTheClient)
         {
-            System.Windows.Forms.Timer lAnswerer = new System.Windows.Forms.Timer { Interval = 100 };
-            lAnswerer.Tick += (s, e) => AnswerMessageBoxes();
-            lAnswerer.Start();
+            if (!aAsTheClient)
+            {
+                System.Windows.Forms.Timer lAnswerer = new System.Windows.Forms.Timer { Interval = 100 };
+                lAnswerer.Tick += (s, e) => AnswerMessageBoxes();
+                lAnswerer.Start();
+            }
             // Program.Main's handler: logs and shows the "unexpected error" message box.
             Application.ThreadException += (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler),
                 typeof(Program).GetMethod("Application_ThreadException", cPrivate));
@@ -130,8 +141,11 @@ namespace Alvilix.Tests
             // No settings file in the fresh folder: the defaults.
             (new Settings()).LoadSettings(Program.SettingsFileName);
             // The tests stay off the update server and the cameras.
-            Program.Settings.CheckForUpdates = false;
-            Program.Settings.AutomaticDetectDigitalCamera = false;
+            if (!aAsTheClient)
+            {
+                Program.Settings.CheckForUpdates = false;
+                Program.Settings.AutomaticDetectDigitalCamera = false;
+            }
 
             Program.LicenseInformation = new LicenseKeyInformation
             {
@@ -169,6 +183,7 @@ namespace Alvilix.Tests
             lLanguage.Tick += (s, e) =>
             {
                 lLanguage.Dispose();
+                Thread.CurrentThread.CurrentCulture = Program.Settings.Language;
                 Application.CurrentCulture = Program.Settings.Language;
                 Thread.CurrentThread.CurrentUICulture = Application.CurrentCulture;
             };

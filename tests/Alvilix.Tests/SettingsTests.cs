@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Alvilix.Common;
@@ -45,6 +46,7 @@ namespace Alvilix.Tests
             {
                 Program.Settings = mClientSettings;
                 LogTraceListener.Listener.Detail = mClientSettings.LogDetailLevel;
+                Thread.CurrentThread.CurrentCulture = mClientSettings.Language;
                 Application.CurrentCulture = mClientSettings.Language;
                 MessageLocalization.CurrentCultureName = Application.CurrentCulture.ToString();
                 Thread.CurrentThread.CurrentUICulture = Application.CurrentCulture;
@@ -61,24 +63,20 @@ namespace Alvilix.Tests
             Directory.CreateDirectory(lEnglish);
             try
             {
-                mClient.Run(() =>
+                FromTheMenu(lForm =>
                 {
-                    using (FormSettings lForm = new FormSettings())
-                    {
-                        lForm.Show(Program.FormMain);
-                        ComboBox lLanguages = Field<ComboBox>(lForm, "ddlLanguage");
-                        Assert.Equal(new[] { "English", new CultureInfo("cs-CZ").NativeName }.OrderBy(n => n), lLanguages.Items.Cast<string>().OrderBy(n => n));
-                        Assert.Equal(CurrencyCode.CZK, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+                    ComboBox lLanguages = Field<ComboBox>(lForm, "ddlLanguage");
+                    Assert.Equal(new[] { "English", new CultureInfo("cs-CZ").NativeName }.OrderBy(n => n), lLanguages.Items.Cast<string>().OrderBy(n => n));
+                    Assert.Equal(CurrencyCode.CZK, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
 
-                        lLanguages.SelectedItem = "English";
-                        ASUtils.SelectComboBoxItem(CurrencyCode.EUR, Field<ComboBox>(lForm, "comboCurrency"));
-                        ASUtils.SelectComboBoxItem(FuelCode.Diesel, Field<ComboBox>(lForm, "comboFuel"));
-                        Field<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value = 30;
-                        Field<CheckBox>(lForm, "cbxTestingData").Checked = true;
-                        Field<CheckBox>(lForm, "cbxAutomaticShowDigitalCameraContent").Checked = false;
-                        Field<VistaTextBox>(lForm, "txtDCIMFolder").TextString = @"\FOTO";
-                        Click(lForm, "btnSave");
-                    }
+                    lLanguages.SelectedItem = "English";
+                    ASUtils.SelectComboBoxItem(CurrencyCode.EUR, Field<ComboBox>(lForm, "comboCurrency"));
+                    ASUtils.SelectComboBoxItem(FuelCode.Diesel, Field<ComboBox>(lForm, "comboFuel"));
+                    Field<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value = 30;
+                    Field<CheckBox>(lForm, "cbxTestingData").Checked = true;
+                    Field<CheckBox>(lForm, "cbxAutomaticShowDigitalCameraContent").Checked = false;
+                    Field<VistaTextBox>(lForm, "txtDCIMFolder").TextString = @"\FOTO";
+                    Click(lForm, "btnSave");
                 });
             }
             finally
@@ -96,6 +94,7 @@ namespace Alvilix.Tests
                 Assert.NotSame(lSaved, Program.Settings);
                 Assert.Equal("en", Program.Settings.Language.Name);
                 Assert.Equal("en", Thread.CurrentThread.CurrentUICulture.Name);
+                Assert.Equal("en", Thread.CurrentThread.CurrentCulture.Name);
                 Assert.Equal(CurrencyCode.EUR, Program.Settings.PresetedCurrency);
                 Assert.Equal(FuelCode.Diesel, Program.Settings.PresetedFuel);
                 Assert.Equal(30m, Program.Settings.PhotosDaysBack);
@@ -120,25 +119,21 @@ namespace Alvilix.Tests
             });
             byte[] lFile = File.ReadAllBytes(mFile);
 
-            mClient.Run(() =>
+            FromTheMenu(lForm =>
             {
-                using (FormSettings lForm = new FormSettings())
-                {
-                    lForm.Show(Program.FormMain);
-                    Assert.Equal(CurrencyCode.GBP, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+                Assert.Equal(CurrencyCode.GBP, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
 
-                    Click(lForm, "btnDefault");
+                Click(lForm, "btnDefault");
 
-                    Assert.Equal(CurrencyCode.CZK, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
-                    Assert.Equal(90m, Field<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value);
-                    Assert.Equal(@"\DCIM", Field<VistaTextBox>(lForm, "txtDCIMFolder").TextString);
-                    Assert.True(Field<CheckBox>(lForm, "cbxAutomaticDetectDigitalCamera").Checked);
-                    Assert.Equal(CurrencyCode.CZK, Program.Settings.PresetedCurrency);
-                    Assert.Equal(90m, Program.Settings.PhotosDaysBack);
+                Assert.Equal(CurrencyCode.CZK, Field<ComboBox>(lForm, "comboCurrency").GetSelectedComboItem<CurrencyCode>());
+                Assert.Equal(90m, Field<VistaNumericUpDown>(lForm, "numPhotosDaysBack").Value);
+                Assert.Equal(@"\DCIM", Field<VistaTextBox>(lForm, "txtDCIMFolder").TextString);
+                Assert.True(Field<CheckBox>(lForm, "cbxAutomaticDetectDigitalCamera").Checked);
+                Assert.Equal(CurrencyCode.CZK, Program.Settings.PresetedCurrency);
+                Assert.Equal(90m, Program.Settings.PhotosDaysBack);
 
-                    Click(lForm, "btnStorno");
-                    Assert.False(lForm.Visible);
-                }
+                Click(lForm, "btnStorno");
+                Assert.False(lForm.Visible);
             });
 
             Assert.Equal(lFile, File.ReadAllBytes(mFile));
@@ -149,6 +144,45 @@ namespace Alvilix.Tests
                 Assert.Equal(30m, Program.Settings.PhotosDaysBack);
                 Assert.False(Program.Settings.AutomaticDetectDigitalCamera);
             });
+        }
+
+        /// <summary>
+        /// Clicks Settings > Settings... in the main window from the UI thread's own loop, as a user
+        /// does (the menu item opens the form with ShowDialog); aInForm works the shown form from a
+        /// timer. The click must return and leave the main window enabled.
+        /// </summary>
+        private void FromTheMenu(Action<FormSettings> aInForm)
+        {
+            Exception lError = null;
+            bool lReturned = false;
+            mClient.Run(() =>
+            {
+                System.Windows.Forms.Timer lInForm = new System.Windows.Forms.Timer { Interval = 100 };
+                lInForm.Tick += (s, e) =>
+                {
+                    FormSettings lForm = Application.OpenForms.OfType<FormSettings>().FirstOrDefault(f => f.Visible);
+                    if (lForm == null)
+                        return;
+                    lInForm.Dispose();
+                    try { aInForm(lForm); }
+                    catch (Exception ex) { lError = ex; lForm.Close(); }
+                };
+                System.Windows.Forms.Timer lClick = new System.Windows.Forms.Timer { Interval = 1 };
+                lClick.Tick += (s, e) =>
+                {
+                    lClick.Dispose();
+                    lInForm.Start();
+                    Click(Program.FormMain, "menuItemSettings");
+                    lReturned = true;
+                };
+                lClick.Start();
+            });
+            for (int i = 0; i < 100 && !lReturned; i++)
+                Thread.Sleep(100);
+            if (lError != null)
+                ExceptionDispatchInfo.Capture(lError).Throw();
+            Assert.True(lReturned, "Settings > Settings... did not return");
+            Assert.True(mClient.Run(() => Program.FormMain.Enabled), "The main window stays disabled");
         }
 
     }

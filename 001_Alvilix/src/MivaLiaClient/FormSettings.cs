@@ -17,8 +17,10 @@ namespace Alvilix.MivaLiaClient {
 
         private void btnStorno_Click(object sender, EventArgs e) {
             Program.LogMessage("FormSettings btnStorno clicked");
-            // Hide keeps the instance and whatever the controls hold. Load, which fills the
-            // controls, runs only when the form is first shown.
+            // The DialogResult ends ShowDialog and enables the owner again (under Mono, Hide alone
+            // leaves the owner disabled). Hide keeps the instance and whatever the controls hold.
+            // Load, which fills the controls, runs only when the form is first shown.
+            DialogResult = DialogResult.Cancel;
             Hide();
         }
 
@@ -39,6 +41,7 @@ namespace Alvilix.MivaLiaClient {
             // current choices.
             SetControlsToSettings();
             Settings.SaveSettings(Program.SettingsFileName, Program.Settings);
+            DialogResult = DialogResult.OK;
             Hide();
         }
 

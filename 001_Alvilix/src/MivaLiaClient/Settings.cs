@@ -324,6 +324,9 @@ namespace Alvilix.MivaLiaClient
             }
             finally
             {
+                // Mono's Application.CurrentCulture sets only the UI culture, so the thread's own
+                // culture (dates and numbers) is set as well.
+                Thread.CurrentThread.CurrentCulture = Program.Settings.Language;
                 Application.CurrentCulture = Program.Settings.Language;
                 MessageLocalization.CurrentCultureName = Application.CurrentCulture.ToString();
                 Thread.CurrentThread.CurrentUICulture = Application.CurrentCulture;
