@@ -322,6 +322,7 @@ namespace Alvilix.Tests
                 lCommand.CURRENTPRICEWITHDPH = 289900;
                 lCommand.PRICECURRENCY = CurrencyCode.CZK;
                 lCommand.FINANCING = FinancingPossibilityCode.Leasing;
+                lCommand.VALID = true;
                 lCommand.ExecuteNonQuery();
                 return lCommand.ID;
             }

@@ -65,6 +65,8 @@ namespace Alvilix.Tests
             int lNew = NewVehicle(Status.New, ColorCode.Silver, lPhoto);
             int lEdited = NewVehicle(Status.Edited, ColorCode.Blue);
             int lDeleted = NewVehicle(Status.Deleted, ColorCode.Red);
+            // A new vehicle whose card is not valid waits: it is neither listed nor sent.
+            int lInvalid = NewVehicle(Status.New, ColorCode.Blue, null, false);
 
             FormExport lExport;
             List<string> lShown = ExportFromVehicleList(out lExport);
@@ -93,6 +95,8 @@ namespace Alvilix.Tests
             Assert.Contains(lNew, lInXml);
             Assert.Contains(lEdited, lInXml);
             Assert.DoesNotContain(lDeleted, lInXml);
+            Assert.DoesNotContain(lInvalid, lInXml);
+            Assert.DoesNotContain(string.Format("advertisement {0}:", lInvalid), File.ReadAllText(Path.Combine(lFolder, "Exports.log")));
 
             // The database: exported with their photos, the deleted one gone, the export recorded.
             mClient.Run(() =>
@@ -103,6 +107,7 @@ namespace Alvilix.Tests
                 Assert.Equal(ECWS.Status.Exported, CommonMethods.GetAdvertisementToExport(lEdited, false).Status);
                 Assert.DoesNotContain(lDeleted, VehicleIDs(false).Concat(VehicleIDs(true)));
                 Assert.DoesNotContain(lNew, VehicleIDs(true));
+                Assert.Equal(ECWS.Status.New, CommonMethods.GetAdvertisementToExport(lInvalid, false).Status);
                 using (DbGETLASTEXPORT lQuery = new DbGETLASTEXPORT(Program.DBConnectionParameters))
                 {
                     lQuery.ExecuteNonQuery();
@@ -270,7 +275,7 @@ namespace Alvilix.Tests
         }
 
         /// <summary>A used passenger car of the first make the code lists give, with the photo if given.</summary>
-        private static int NewVehicle(Status aStatus, ColorCode aColor, string aPhoto = null)
+        private static int NewVehicle(Status aStatus, ColorCode aColor, string aPhoto = null, bool aValid = true)
         {
             int lMake;
             using (DbGETMANUFACTURESBYKIND lQuery = new DbGETMANUFACTURESBYKIND(Program.DBConnectionParameters) { KIND = (int)KindCode.Car })
@@ -297,6 +302,7 @@ namespace Alvilix.Tests
                 lCommand.CURRENTPRICEWITHDPH = 199000;
                 lCommand.PRICECURRENCY = CurrencyCode.CZK;
                 lCommand.FINANCING = FinancingPossibilityCode.None;
+                lCommand.VALID = aValid;
                 lCommand.ExecuteNonQuery();
                 lVehicle = lCommand.ID;
             }

@@ -803,7 +803,7 @@ END^
 -- registration under the name the grid binds (quoted: START is a reserved word).
 -- IDKINDIN -1, 8 (All) or null: every kind.
 -- SHOWSOLDOUT 1 lists only sold vehicles; TOEXPORT 1 lists those waiting for export
--- (new, edited, deleted); TOEXPORTSUMMARY 1 lists what is on the server after an export.
+-- (deleted; new or edited if valid); TOEXPORTSUMMARY 1 lists what is on the server after an export.
 CREATE PROCEDURE GETVEHICLES (IDKINDIN INTEGER, TOEXPORTSUMMARY INTEGER, SHOWSOLDOUT INTEGER,
   TOEXPORT INTEGER)
 RETURNS (ID INTEGER, STATUS VARCHAR(100), KIND VARCHAR(100), BODY VARCHAR(100),
@@ -849,7 +849,8 @@ BEGIN
     LEFT JOIN DISTANCEUNIT du ON du.ID = v.DISTANCEUNIT
     WHERE (:IDKINDIN IS NULL OR :IDKINDIN < 0 OR :IDKINDIN = 8 OR v.KIND = :IDKINDIN)
       AND (CASE
-             WHEN :TOEXPORT = 1 THEN IIF(v.STATUS IN (2, 4, 5) OR (:SHOWSOLDOUT = 1 AND v.STATUS = 1), 1, 0)
+             WHEN :TOEXPORT = 1 THEN IIF(v.STATUS = 2 OR (v.STATUS IN (4, 5) AND v.VALID = 1)
+               OR (:SHOWSOLDOUT = 1 AND v.STATUS = 1), 1, 0)
              WHEN :TOEXPORTSUMMARY = 1 THEN IIF(v.STATUS IN (3, 4, 5), 1, 0)
              WHEN :SHOWSOLDOUT = 1 THEN IIF(v.STATUS = 1, 1, 0)
              ELSE IIF(v.STATUS IN (3, 4, 5), 1, 0)
