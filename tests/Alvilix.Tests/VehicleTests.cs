@@ -53,7 +53,7 @@ namespace Alvilix.Tests
             {
                 List<DataGridViewRow> lRows = Vehicles.DataGridView.Rows.Cast<DataGridViewRow>().ToList();
                 Assert.All(lRows, r => Assert.Equal((int)KindCode.Truck, Convert.ToInt32(r.Cells[(int)ColumnCode.IDKINDOUT].Value)));
-                Assert.Contains(lRows, r => Convert.ToInt32(r.Cells[(int)ColumnCode.ID].Value) == lTruck);
+                Assert.Contains(lTruck, ListedIds());
                 using (DbGETVEHICLESCOUNT lCount = new DbGETVEHICLESCOUNT(Program.DBConnectionParameters))
                 {
                     lCount.ExecuteNonQuery();
@@ -106,7 +106,7 @@ namespace Alvilix.Tests
             {
                 Do(() => Click("toolStripSoldOutFilter"));
             }
-            mClient.Run(() => Assert.DoesNotContain(Vehicles.DataGridView.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells[(int)ColumnCode.ID].Value) == lSold));
+            Assert.DoesNotContain(lSold, mClient.Run(() => ListedIds()));
         }
 
         #endregion
@@ -250,7 +250,7 @@ namespace Alvilix.Tests
             Assert.Null(VehicleOrNull(lID));
             Assert.All(lPhotos, p => Assert.False(File.Exists(p)));
             Assert.All(lPhotos, p => Assert.False(File.Exists(p.Replace(".jpg", "_small.jpg"))));
-            mClient.Run(() => Assert.DoesNotContain(Vehicles.DataGridView.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells[(int)ColumnCode.ID].Value) == lID));
+            Assert.DoesNotContain(lID, mClient.Run(() => ListedIds()));
         }
 
         [Fact]
@@ -264,7 +264,7 @@ namespace Alvilix.Tests
             Do(() => Card.DeleteAdvertisement());
 
             Assert.Equal(Status.Deleted, Stored(lID, v => v.STATUS));
-            mClient.Run(() => Assert.DoesNotContain(Vehicles.DataGridView.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells[(int)ColumnCode.ID].Value) == lID));
+            Assert.DoesNotContain(lID, mClient.Run(() => ListedIds()));
         }
 
         [Fact]
@@ -300,7 +300,7 @@ namespace Alvilix.Tests
             Do(() => Call(Vehicles, "contextMenuItemMarkAsSoldOut_MouseDown", Vehicles, LeftClick()));
 
             Assert.Equal(Status.SoldOut, Stored(lID, v => v.STATUS));
-            mClient.Run(() => Assert.DoesNotContain(Vehicles.DataGridView.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells[(int)ColumnCode.ID].Value) == lID));
+            Assert.DoesNotContain(lID, mClient.Run(() => ListedIds()));
 
             Do(() =>
             {
@@ -652,6 +652,12 @@ namespace Alvilix.Tests
         private static MouseEventArgs LeftClick()
         {
             return new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+        }
+
+        /// <summary>The IDs of the vehicles the list shows.</summary>
+        private static List<int> ListedIds()
+        {
+            return Vehicles.DataGridView.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells[(int)ColumnCode.ID].Value)).ToList();
         }
 
         private static IEnumerable<int> Ids(DataTable aTable)
