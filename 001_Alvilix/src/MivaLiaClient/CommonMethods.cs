@@ -142,10 +142,10 @@ namespace Alvilix.MivaLiaClient
                         return false;
                     }
 
-                    // The logo needs uploading again when the file was created at or after the
-                    // last export. Creation time is compared, not last write time, so a logo
-                    // overwritten in place keeps its old creation time and is not detected.
-                    return (Convert.ToDateTime(getLastExport.LASTEXPORT) <= new System.IO.FileInfo(CommonMethods.GetCompanyLogoFileFullName()).CreationTime);
+                    // The logo needs uploading again when the file was created or last written at
+                    // or after the last export, so a logo overwritten in place is also detected.
+                    System.IO.FileInfo logoFile = new System.IO.FileInfo(CommonMethods.GetCompanyLogoFileFullName());
+                    return (Convert.ToDateTime(getLastExport.LASTEXPORT) <= logoFile.CreationTime || Convert.ToDateTime(getLastExport.LASTEXPORT) <= logoFile.LastWriteTime);
                 }
             }
         }
