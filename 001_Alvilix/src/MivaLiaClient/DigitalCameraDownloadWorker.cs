@@ -42,9 +42,9 @@ namespace Alvilix.MivaLiaClient
 					mFormDownloading.Show(mFormMain);
 				}, null);
 			
-			// Completion is raised directly, with Cancelled false and no error, as soon as the
-			// form is shown.
-			OnRunWorkerCompleted(new RunWorkerCompletedEventArgs(true, null, false));
+			// Completion is raised by the base worker once this returns, with this result and
+			// no error, after the form is shown.
+			e.Result = true;
 		}
 	}
 }
