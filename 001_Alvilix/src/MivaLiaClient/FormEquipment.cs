@@ -77,9 +77,9 @@ namespace Alvilix.MivaLiaClient
                     this.layoutPanel.Controls.Add(lb);
                     this.layoutPanel.SetFlowBreak(lb, true);
                     // The panel lays out each control as it is added, so Location is read here.
-                    // Only check boxes count toward the extents, not labels.
-                    if (vistaCheckBox.Location.X + vistaCheckBox.Width > i_Width)
-                        i_Width = vistaCheckBox.Location.X + vistaCheckBox.Width;
+                    // The label's right edge sets the width; the check box sets the height.
+                    if (lb.Location.X + lb.Width > i_Width)
+                        i_Width = lb.Location.X + lb.Width;
                     if (vistaCheckBox.Location.Y + vistaCheckBox.Height > i_Height)
                         i_Height = vistaCheckBox.Location.Y + vistaCheckBox.Height;
                 }
@@ -87,7 +87,7 @@ namespace Alvilix.MivaLiaClient
             // perform size enhancements
             {
                 int n_desired = 50; // additional borders
-                // The form only shrinks from 300x700 and never grows. If the check boxes reach
+                // The form only shrinks from 300x700 and never grows. If the rows reach
                 // 180, the width becomes 230, or MinimumSize.Width if 180 is below it. With no
                 // rows both extents stay 0.
                 if (this.Width > i_Width + n_desired)
