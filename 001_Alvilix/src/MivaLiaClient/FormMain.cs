@@ -601,6 +601,7 @@ namespace Alvilix.MivaLiaClient
             try
             {
                 // Všechny přístroje se procházejí v cyklu a získávají se informace o kameře
+                if (mDeviceManager != null)
                 foreach (WIA.DeviceInfo info in mDeviceManager.DeviceInfos)
                 {
                     if (info.Type == WIA.WiaDeviceType.CameraDeviceType)
