@@ -38,6 +38,9 @@ namespace Alvilix.MivaLiaClient
 
         private FormMain mFormMain;
 
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         #endregion
 
         #region object initialize / finalize
@@ -215,7 +218,8 @@ namespace Alvilix.MivaLiaClient
             string imageFileFullName = Path.Combine(Program.PhotogaleryPath, String.Format("{0}{1}.jpg", "Photo_",ASUtils.ToUnixTime(DateTime.Now)));
             // Pixels are read again from aFileName, while aOriginalImage only decides the
             // orientation.
-            ASUtils.ResizeImage(Image.FromFile(aFileName), imageSize, compressionLevel, ImageFormat.Jpeg, imageFileFullName);
+            using (Image lOriginalImage = Image.FromFile(aFileName))
+                ASUtils.ResizeImage(lOriginalImage, imageSize, compressionLevel, ImageFormat.Jpeg, imageFileFullName).Dispose();
 
             return imageFileFullName;
         }
@@ -308,16 +312,21 @@ namespace Alvilix.MivaLiaClient
                             // A white layer at alpha 200 over the whole stack dims the drag image.
                             g.FillRectangle(sb, new Rectangle(0, 0, temp.Width, temp.Height));
                         }
+                        g.Dispose();
 
-                        temp = Image.FromHbitmap(temp.GetHbitmap());
+                        IntPtr hBitmap = temp.GetHbitmap();
+                        temp.Dispose();
+                        temp = Image.FromHbitmap(hBitmap);
                         // With no argument, MakeTransparent takes the lower-left pixel colour as
                         // the transparent colour.
                         temp.MakeTransparent();
-                        // The cursor hotspot sits 3 px in from the top-left corner. It is built
-                        // through user32, which exists only on Windows; elsewhere, as for a
-                        // missing CarCursor.cur above, the drag goes on without it.
+                        // The cursor hotspot sits 3 px in from the top-left corner. The bitmap
+                        // handle is freed through gdi32 and the cursor built through user32, which
+                        // exist only on Windows; elsewhere, as for a missing CarCursor.cur above,
+                        // the drag goes on without it.
                         try
                         {
+                            DeleteObject(hBitmap);
                             mCursor = ASUtils.CreateCursor(temp, 3, 3);
                         }
                         catch (Exception ex)
