@@ -128,9 +128,10 @@ namespace Alvilix.MivaLiaClient {
 
         private void SetControlsToSettings() {
             // The language list shows the keys of AvailaibleLanguages, and each value holds a
-            // culture name. A language must be selected here, because SelectedItem is
-            // dereferenced.
-            Program.Settings.Language = new System.Globalization.CultureInfo(Program.Settings.AvailaibleLanguages[ddlLanguage.SelectedItem.ToString()].ToString());
+            // culture name. When no language is selected, the current language is kept.
+            if (ddlLanguage.SelectedItem != null) {
+                Program.Settings.Language = new System.Globalization.CultureInfo(Program.Settings.AvailaibleLanguages[ddlLanguage.SelectedItem.ToString()].ToString());
+            }
             // The selected index is cast straight to the enum. This works only while the list
             // holds every enum value in Enum.GetValues order (ascending value) and the values run
             // 0, 1, 2 with no gaps. If nothing is selected, -1 is cast.
