@@ -185,7 +185,7 @@ namespace Alvilix.MivaLiaClient
 			// The year and month are compared only when a stored date exists. With no stored date,
 			// any month other than Undefined counts as a change, and the year text is not checked.
 			if (mFormVehicles.ActiveAdvertisement.Vehicle.STKLimitation != null)
-				if (mFormVehicles.ActiveAdvertisement.Vehicle.STKLimitation.Value.Year != System.Int16.Parse(txtSTKYear.TextString))
+				if (mFormVehicles.ActiveAdvertisement.Vehicle.STKLimitation.Value.Year != DBDataConvert.ToUInt32Nullable(txtSTKYear.TextString))
 					return true;
 			// The month is compared as the combo item's value, not as a MonthCode.
 			if (mFormVehicles.ActiveAdvertisement.Vehicle.STKLimitation != null )
@@ -201,16 +201,16 @@ namespace Alvilix.MivaLiaClient
 				return true;
 			if (mFormVehicles.ActiveAdvertisement.Vehicle.VIN != txtVIN.TextString)
 				return true;
-			// The year of manufacture is parsed as a plain uint, so empty or non-numeric text
-			// throws instead of reading as null.
-			if (mFormVehicles.ActiveAdvertisement.Vehicle.YearOfMade != UInt32.Parse(txtYearOfMade.TextString))
+			// The year of manufacture is parsed like the other numeric fields, so empty text
+			// reads as null.
+			if (mFormVehicles.ActiveAdvertisement.Vehicle.YearOfMade != DBDataConvert.ToUInt32Nullable(txtYearOfMade.TextString))
 				return true;
 			if (mFormVehicles.ActiveAdvertisement.Vehicle.MetalicColor != cbxMetalic.Checked)
 				return true;
 			// The start date follows the same rules as the date above: year and month are compared
 			// only when a stored date exists.
 			if (mFormVehicles.ActiveAdvertisement.Vehicle.Start != null)
-				if (mFormVehicles.ActiveAdvertisement.Vehicle.Start.Value.Year != System.Int16.Parse(txtStartYear.TextString))
+				if (mFormVehicles.ActiveAdvertisement.Vehicle.Start.Value.Year != DBDataConvert.ToUInt32Nullable(txtStartYear.TextString))
 					return true;
 			if (mFormVehicles.ActiveAdvertisement.Vehicle.Start != null)
 				if (mFormVehicles.ActiveAdvertisement.Vehicle.Start.Value.Month != ASUtils.GetSelectedComboItemValue(comboStartMonths))
