@@ -706,7 +706,9 @@ namespace Alvilix.MivaLiaClient
 			{
 				mFormVehicles.UpdateColorCell(
 					cbxMetalic.Checked, 
-					ASUtils.GetSelectedComboItemText(comboColors));
+					ASUtils.GetSelectedComboItem<ColorCode>(comboColors) == ColorCode.Special
+						? txtSpecialColor.Text
+						: ASUtils.GetSelectedComboItemText(comboColors));
 			}
 		}
 
