@@ -1151,18 +1151,19 @@ namespace Alvilix.MivaLiaClient
                             foreach (string file in openFileDialogPhotogalery.FileNames)
                             {
                                 fileName = file;                       
-                                Image img = Image.FromFile(fileName);
-
-                                // Portrait photos are rejected with a message and skipped; square
-                                // photos are accepted.
-                                if (img.Height > (double)img.Width)
+                                using (Image img = Image.FromFile(fileName))
                                 {
-                                    MessageBox.Show(string.Format(ASUtils.GetResourceStringWithCR(Resources.Resource.MessageBox_PhotoHasInvalidOrientation), fileName));
-                                    continue;
-                                }
+                                    // Portrait photos are rejected with a message and skipped; square
+                                    // photos are accepted.
+                                    if (img.Height > (double)img.Width)
+                                    {
+                                        MessageBox.Show(string.Format(ASUtils.GetResourceStringWithCR(Resources.Resource.MessageBox_PhotoHasInvalidOrientation), fileName));
+                                        continue;
+                                    }
 
-                                string zNewFilename = mFormPhotoGalery.CopyImageToPhotogaleryFolder(img, fileName);
-                                mFormPhotoGalery.AddImageToPhotogalery(zNewFilename);
+                                    string zNewFilename = mFormPhotoGalery.CopyImageToPhotogaleryFolder(img, fileName);
+                                    mFormPhotoGalery.AddImageToPhotogalery(zNewFilename);
+                                }
                             }
                         }
                         catch (Exception ex)
@@ -1249,7 +1250,7 @@ namespace Alvilix.MivaLiaClient
 
 			// New records cannot be added while only sold vehicles are shown or the demo limit is
 			// reached.
-			if (toolStripSoldOutFilter.Checked || mDemoLimitShowed)
+			if (toolStripSoldOutFilter.Checked || mDemoLimitShowed || ((ComboBoxItem)toolStripComboKind.ComboBox.SelectedItem).Value == (uint)KindCode.All)
 			{
 				toolStripAddRecord.Enabled = false;
 			}
@@ -1293,7 +1294,7 @@ namespace Alvilix.MivaLiaClient
 			#endregion
 			contextMenuItemCopyRecord.Enabled = true;
 			contextMenuItemDeleteRecord.Enabled = true;
-			contextMenuItemNewRecord.Enabled = true;
+			contextMenuItemNewRecord.Enabled = ((ComboBoxItem)toolStripComboKind.ComboBox.SelectedItem).Value != (uint)KindCode.All;
 		}
 
 		private void contextMenuItemDeleteRecord_MouseDown(object sender, MouseEventArgs e)
