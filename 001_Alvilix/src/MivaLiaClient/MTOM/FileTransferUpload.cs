@@ -130,6 +130,12 @@ namespace Alvilix.MivaLiaClient.MTOM
                 } while (readCount > 0 && !CancellationPending);
             }
 
+            if (CancellationPending)
+            {
+                e.Cancel = true;
+                return;
+            }
+
             if (IncludeHashVerification)
             {
                 ReportProgress(99, String.Format("{0}...", Resource.CheckingFile));
