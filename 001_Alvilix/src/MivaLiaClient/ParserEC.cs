@@ -99,7 +99,7 @@ namespace Alvilix.MivaLiaClient
         /// </summary>
         private string GetNodeValue(XmlNode aNode, string aNodePath, bool aIsExpected)
         {
-            XmlNode node = aNode.SelectSingleNode(aNodePath);
+            XmlNode node = aNode == null ? null : aNode.SelectSingleNode(aNodePath);
             if (node == null)
             {
                 this.WriteParserLog(String.Format(Resource.ErrorMessage_ElementNotFound, aNodePath));
@@ -373,6 +373,11 @@ namespace Alvilix.MivaLiaClient
         /// </summary>
         private EquipmentCollection ParseEquipment(XmlNode aNode, KindCode aKind)
         {
+            if (aNode == null)
+            {
+                this.WriteParserLog(String.Format(Resource.ErrorMessage_ElementNotFound, c_EQUIPMENTS_NODE_NAME));
+                throw new ParserECInvalidVersionException();
+            }
             EquipmentCollection eqColl = new EquipmentCollection();
             List<Equipment> eqAll = new List<Equipment>();
             using (DbGETEQUIPMENTBYKIND spGetEquipmentByKind = new DbGETEQUIPMENTBYKIND(Program.DBConnectionParameters))
