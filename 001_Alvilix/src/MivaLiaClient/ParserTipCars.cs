@@ -497,19 +497,18 @@ namespace Alvilix.MivaLiaClient
 			uint? priceOriginal = null;
 			DBDataConvert.UInt32TryParse(GetNodeValue(aNode, "puvodni_cena"), out priceOriginal);
 
-			// With dph = "A", the current price is stored as CurrentWithVAT and the dealer and
-			// original prices are kept too. With "N", only the current price is stored, as
-			// CurrentWithoutVAT.
+			// With dph = "A", the current price is stored as CurrentWithoutVAT. With "N", it is
+			// stored as CurrentWithVAT. The dealer and original prices are kept in both cases.
 			if (toReturn.IsPreferredWithoutVAT)
 			{
-				toReturn.CurrentWithVAT = priceCurrent;
-				toReturn.ForDealers = priceForDelers;
-				toReturn.Original = priceOriginal;
+				toReturn.CurrentWithoutVAT = priceCurrent;
 			}
 			else
 			{
-				toReturn.CurrentWithoutVAT=priceCurrent;
+				toReturn.CurrentWithVAT=priceCurrent;
 			}
+			toReturn.ForDealers = priceForDelers;
+			toReturn.Original = priceOriginal;
 			toReturn.IsGood = ParseBoolean(GetNodeValue(aNode, "dobra_cena"));
 
 			// Leasing is always created, even when both values are empty, so callers get an object
