@@ -82,7 +82,7 @@ namespace Alvilix.MivaLiaClient
             // A null or empty value leaves the element present but empty, so the element set stays
             // fixed whatever data is missing.
             if (!string.IsNullOrEmpty(aValue))
-            { element.InnerText = System.Security.SecurityElement.Escape(aValue); }
+            { element.InnerText = aValue; }
             return element;
         }
 
