@@ -52,26 +52,28 @@ namespace Alvilix.Controls
         {
             try
             {
-                // Empty text counts as 0. Parsing goes through a 16-bit conversion, so typed text
-                // must fit in -32768..32767.
-                mValue = string.IsNullOrEmpty(textBox.Text) ? Convert.ToInt16(0) : Convert.ToInt16(textBox.Text);
+                // Empty text counts as 0. Parsing goes through a 32-bit conversion, so typed text
+                // must fit in the int range.
+                mValue = string.IsNullOrEmpty(textBox.Text) ? Convert.ToInt16(0) : Convert.ToInt32(textBox.Text);
                 if (mValue > mMaxValue)
                     textBox.Text = mMaxValue.ToString();
                 else if (mValue < mMinValue)
                     textBox.Text = mMinValue.ToString();
                 else
                     textBox.Text = mValue.ToString();
-                Value = Convert.ToInt16(textBox.Text);
+                Value = Convert.ToInt32(textBox.Text);
                 // This is raised on every key release, including keys that leave the number
                 // unchanged.
                 OnValueChanged();
             }
             catch (FormatException)
             {
-                // For non-numeric text, the last accepted number is put back in the box and the
-                // exception still propagates to the caller.
+                // For non-numeric text, the last accepted number is put back in the box.
                 textBox.Text = mValue.ToString();
-                throw;
+            }
+            catch (OverflowException)
+            {
+                textBox.Text = mValue.ToString();
             }
         }
         private void numUp_Click(object sender, EventArgs e)
