@@ -85,11 +85,11 @@ namespace Alvilix.Controls
             int iX = Convert.ToInt16(mState);
             //If the button isn't Enabled display it disabled.
             if (!Enabled)
-                iX = 4;
+                iX = 3;
             //Offset X if Checked
             if (Checked)
                 iX += 4;
-            // A disabled button shows frame 4, or 8 when checked, whatever the mouse state.
+            // A disabled button shows frame 3, or 7 when checked, whatever the mouse state.
             // Checked frames are the unchecked ones shifted by four.
             Rectangle rContol = ClientRectangle;
             Graphics g = e.Graphics;
