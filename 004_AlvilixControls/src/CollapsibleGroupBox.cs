@@ -52,7 +52,7 @@ namespace Alvilix.Controls
     
     private int mCollapsedHeight = 20;
     /// <summary>
-    /// Last expanded size, recorded during OnPaint. Expanding restores it.
+    /// Last expanded size, recorded during OnPaint and on collapse. Expanding restores it.
     /// </summary>
     private Size mFullSize = Size.Empty;
     
@@ -82,6 +82,7 @@ namespace Alvilix.Controls
           }
           else
           {
+            mFullSize = this.Size;
             mResizingFromCollapse = true;
             // With the default Margin of 3 and CollapsedHeight of 20, the collapsed height is 23.
             Height = mCollapsedHeight + this.Margin.Top;
