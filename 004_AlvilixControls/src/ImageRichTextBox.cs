@@ -385,6 +385,7 @@ namespace Alvilix.Controls
             rect.Width = this.ClientRectangle.X + textWidth;
 
             e.Graphics.DrawString(this.Text, this.Font, txtBrush, rect);
+            txtBrush.Dispose();
         }
 
         #endregion
