@@ -416,16 +416,11 @@ namespace Alvilix.Controls
 
             // Set position of window
 
-            // Get position of TaskBar
-            IntPtr tray = Win32.FindWindow("Shell_TrayWnd", null);
-
-            Win32.RECT rcTaskbar = new Win32.RECT();
-            // The window is aligned to the right edge of the primary screen and placed just above
-            // the taskbar's top. For example, a taskbar top of 1040 with height 120 gives Top 920.
-            Win32.GetWindowRect(tray, out rcTaskbar);
-
-            this.Left = Screen.PrimaryScreen.Bounds.Right - this.Width;
-            this.Top = rcTaskbar.Top - this.Height;
+            // The window is aligned to the right and bottom edges of the primary screen's working
+            // area, which leaves out the taskbar on whichever side it is docked. For example, a
+            // working area bottom of 1040 with height 120 gives Top 920.
+            this.Left = Screen.PrimaryScreen.WorkingArea.Right - this.Width;
+            this.Top = Screen.PrimaryScreen.WorkingArea.Bottom - this.Height;
 
             // This runs after the default placement, so it can only move the popup upward to stack
             // it over another open popup.
