@@ -180,11 +180,11 @@ namespace Alvilix.Controls
                 pt.Y = pt.Y + 3;
             }
 
-            ToolStripMenuItem tsi = (ToolStripMenuItem)e.Item;
+            ToolStripMenuItem tsi = e.Item as ToolStripMenuItem;
 
             // Text equal to the shortcut, as KeysConverter formats it or as the display string,
             // starts 15 px before the right edge of its text rectangle.
-            if ((new KeysConverter().ConvertToString(tsi.ShortcutKeys) == e.Text) || (tsi.ShortcutKeyDisplayString == e.Text))
+            if (tsi != null && ((new KeysConverter().ConvertToString(tsi.ShortcutKeys) == e.Text) || (tsi.ShortcutKeyDisplayString == e.Text)))
             {
                 pt.X = pt.X + e.TextRectangle.Width - 15;
             }
