@@ -97,7 +97,7 @@ namespace Alvilix.Controls.Vista
             {
                 // The ellipse is 5 px wider than the box and starts 3 px left of it, so with the
                 // 12 px box the glow is 17 by 12 and spills past the box edges.
-                glowPath.AddEllipse(aRect.Left - 3, (aRect.Height / 2) - 6, aRect.Width + 5, aRect.Height);
+                glowPath.AddEllipse(aRect.Left - 3, aRect.Top + (aRect.Height / 2) - 6, aRect.Width + 5, aRect.Height);
 
                 using (System.Drawing.Drawing2D.PathGradientBrush glowBrush = new System.Drawing.Drawing2D.PathGradientBrush(glowPath))
                 {
