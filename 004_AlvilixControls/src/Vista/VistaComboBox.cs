@@ -472,6 +472,7 @@ namespace Alvilix.Controls.Vista
 
         // Prenos mZobrazovaneCSS mementu na obrazovku
         memGraphics.Render(e.Graphics);
+        aGraphics.Dispose();
       }
 
 
@@ -542,16 +543,16 @@ namespace Alvilix.Controls.Vista
           using (SolidBrush aBrush=new SolidBrush(aForeColor))
           {
             // Jestli je nastaven image tak aUkazatObrazek, jinak ne
-            if (aItemLoc.ImageIndex!=-1)
+            if (aItemLoc.ImageIndex!=-1 && this.ImageList!=null)
             {
               this.ImageList.Draw(e.Graphics, e.Bounds.Left, e.Bounds.Top, aItemLoc.ImageIndex);
               e.Graphics.DrawString(aItemLoc.Text, aFonTmp, aBrush, e.Bounds.Left+this.ImageList.ImageSize.Width, e.Bounds.Top);
             }
             else
             {
-              // Without an image, the text is still shifted by the image width so it lines up with
-              // image rows, and it is drawn 1 px lower.
-              e.Graphics.DrawString(aItemLoc.Text, aFonTmp, aBrush, e.Bounds.Left+this.ImageList.ImageSize.Width, e.Bounds.Top+1);
+              // Without an image, the text is still shifted by the ImageList's image width, if there is
+              // one, so it lines up with image rows, and it is drawn 1 px lower.
+              e.Graphics.DrawString(aItemLoc.Text, aFonTmp, aBrush, e.Bounds.Left+(this.ImageList==null ? 0 : this.ImageList.ImageSize.Width), e.Bounds.Top+1);
             }
           }
         }
@@ -1078,7 +1079,7 @@ namespace Alvilix.Controls.Vista
       public int cbSize;
       public RECT rcItem;
       public RECT rcButton;
-      public IntPtr stateButton;
+      public int stateButton;
       public IntPtr hwndCombo;
       public IntPtr hwndEdit;
       public IntPtr hwndList;
