@@ -216,14 +216,16 @@ namespace Alvilix.Data
       if (aMethod == null)
         throw new ArgumentNullException("Method");
       //
-      AutoTransaction = false;
+      bool vAutoTransaction = AutoTransaction;
       //
       TransactionBegin();
+      //
+      AutoTransaction = false;
       //
       try
       {
         // Execute calls made inside aMethod run on the transaction opened above, because
-        // AutoTransaction was turned off. It stays off after this method returns.
+        // AutoTransaction was turned off. Its previous value is restored after this method returns.
         aMethod.Invoke();
         TransactionCommit();
       }
@@ -231,6 +233,10 @@ namespace Alvilix.Data
       {
         TransactionRollback();
         throw;
+      }
+      finally
+      {
+        AutoTransaction = vAutoTransaction;
       }
     }
 
@@ -342,10 +348,9 @@ namespace Alvilix.Data
     /// <remarks>Can decently throw exceptions if called when transaction is still active</remarks>
     public void Dispose()
     {
-      // A second call throws ObjectDisposedException, so an explicit Dispose inside a using block
-      // fails when the block ends.
+      // A second call does nothing.
       if (disposed)
-        throw new ObjectDisposedException("DatabaseStoredProc");
+        return;
 
       //
       if (dbCommand != null)
