@@ -36,8 +36,8 @@ namespace Alvilix.Data
           for (vCount = 0; vCount < aReader.FieldCount; vCount++)
           {
             string vColumnName = aReader.GetName(vCount);
-            if (!aTable.Columns.Contains(vColumnName))
-              aTable.Columns.Add(vColumnName, aReader.GetFieldType(vCount));
+            // A repeated name gets an empty name, so the table assigns a default one.
+            aTable.Columns.Add(aTable.Columns.Contains(vColumnName) ? string.Empty : vColumnName, aReader.GetFieldType(vCount));
           };
           // Populate
           object[] vValues = new object[aReader.FieldCount];
