@@ -29,7 +29,7 @@ namespace Alvilix.ApplicationUpdater
         public const int TotalProgressStep = 16;
 
         // Message filter passed to the external UI handler
-        private const int ExternalUIMessageFilter = 32735;
+        private const int ExternalUIMessageFilter = 32767;
 
 		#region enums
 
@@ -647,9 +647,8 @@ namespace Alvilix.ApplicationUpdater
                 }
             }catch {
                 Program.LogMessage("Error in UIHandler!", LogTraceListener.DetailLevels.Medium);
-                // The exception goes back up into the native callback frame, past the Install and
-                // Uninstall call sites.
-                throw;
+                // The exception stays here and does not go back into the native callback frame.
+                return IntPtr.Zero;
             }
 			return IntPtr.Zero;
 		}
