@@ -38,7 +38,7 @@ namespace Alvilix.ApplicationUpdater
                 StreamWriter fLoggingStreamWriter = new StreamWriter(fLogFile, true, System.Text.Encoding.Default, 4096);
                 LogTraceListener.InitializeLog(fLoggingStreamWriter);
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 // mFormMain is still null here, so the message box has no owner window.
                 MessageBox.Show(mFormMain, ASUtils.GetResourceStringWithCR(Resource.MessageBox_LoggerCreatingFailed), Resource.Text_Error, MessageBoxButtons.OK);
