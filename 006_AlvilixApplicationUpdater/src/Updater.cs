@@ -23,6 +23,7 @@ namespace Alvilix.ApplicationUpdater
         FormMain mFormMain;
         MSInstaller mInstaller;
         string mInstallLocation = string.Empty;
+        UpdateAction mCurrentAction = UpdateAction.None;
         #endregion
 
         #region Events
@@ -206,12 +207,12 @@ namespace Alvilix.ApplicationUpdater
         /// <param name="e"></param>
         bool mUninstallError = false;
         /// <summary>
-        /// The install runs only after an uninstall with no reported error. It uses the location
+        /// The install runs only after the uninstall of a reinstall with no reported error. It uses the location
         /// stored by DoAction.
         /// </summary>
         void Installer_OnUninstallCompleted(object sender, EventArgs e)
         {
-            if (!mUninstallError)
+            if (!mUninstallError && mCurrentAction == UpdateAction.Reinstall)
                 mInstaller.Install(mAppInfo.PackageName, mInstallLocation);
         }
         /// <summary>
@@ -265,6 +266,7 @@ namespace Alvilix.ApplicationUpdater
             // The location is stored first because the install after an uninstall reads it later,
             // from the completion event.
             mInstallLocation = aInstallLocation;
+            mCurrentAction = aAction;
 
             switch (aAction)
             {
