@@ -208,6 +208,7 @@ namespace Alvilix.Tests
                 ECWS.Company lCompany = CommonMethods.GetCompany();
                 // Its own file name: the XML goes to the shared ZIP folder.
                 lCompany.IDOnServer = 900000 + new Random().Next(99999);
+                lCompany.OwnName = "Cars & Vans";
                 XmlGenerator lGenerator = new XmlGenerator(new[] { CommonMethods.GetAdvertisementToExport(lVehicle, true) });
                 lGenerator.CompanyPhotosFolderOnServer = "/photos";
                 lGenerator.AdvertisementsToXML(lCompany);
@@ -222,6 +223,7 @@ namespace Alvilix.Tests
             lNs.AddNamespace("m", lXml.DocumentElement.NamespaceURI);
             // The registered activities (used cars, service) with the code list's own numbers.
             Assert.Equal(new[] { "1", "256" }, lXml.SelectNodes("//m:Company/m:Activities/m:Activity/m:ID", lNs).Cast<XmlNode>().Select(n => n.InnerText));
+            Assert.Equal("Cars & Vans", lXml.SelectSingleNode("//m:Company/m:OwnName", lNs).InnerText);
             XmlNode lAdvertisement = lXml.SelectSingleNode("//m:Advertisement", lNs);
             Assert.Equal(lVehicle.ToString(), lAdvertisement.SelectSingleNode("m:ID", lNs).InnerText);
             Assert.Equal(((int)ColorCode.Special).ToString(), lAdvertisement.SelectSingleNode("m:Vehicle/m:Color/m:ID", lNs).InnerText);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Alvilix.MivaLiaClient;
@@ -35,6 +36,7 @@ namespace Alvilix.Tests
                 + Advertisement("Car", "IMPTEST0000000001", "Škoda", "Octavia", "<Equipment><Name>ABS</Name></Equipment><Equipment><Name>Air conditioning</Name></Equipment>")
                 + Advertisement("Rocket", "IMPTEST0000000002", "Škoda", "Octavia", "")
                 + Advertisement("Car", "IMPTEST0000000003", "volkswagen", "Golf", "")
+                + Regex.Replace(Advertisement("Car", "IMPTEST0000000004", "Škoda", "Octavia", ""), "<Price>.*</Price>", "")
                 + "</Advertisements></MivaLia>";
 
             Assert.Empty(Import(lXml));

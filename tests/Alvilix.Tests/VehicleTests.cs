@@ -107,6 +107,15 @@ namespace Alvilix.Tests
                 Do(() => Click("toolStripSoldOutFilter"));
             }
             Assert.DoesNotContain(lSold, mClient.Run(() => ListedIds()));
+
+            // All kinds listed: no kind to add, also after the filter is turned on and off again.
+            Do(() =>
+            {
+                SelectKind(KindCode.All);
+                Click("toolStripSoldOutFilter");
+                Click("toolStripSoldOutFilter");
+            });
+            mClient.Run(() => Assert.False(Field<ToolStripItem>(Vehicles, "toolStripAddRecord").Enabled));
         }
 
         #endregion
@@ -147,6 +156,19 @@ namespace Alvilix.Tests
             Assert.Equal((uint?)123456, Stored(lID, v => v.TACHOMETER));
             Assert.Equal((uint?)12000, Stored(lID, v => v.TONAGE));
             Assert.Equal((uint?)990000, Stored(lID, v => v.CURRENTPRICEWITHDPH));
+
+            // A stored inspection date cleared on the card (no month, empty year) is a change that saves.
+            Do(() =>
+            {
+                ASUtils.SelectComboBoxItem(MonthCode.March, Field<ComboBox>(Card, "comboSTKMonths"));
+                SetText("txtSTKYear", "2027");
+                Card.Save(KindCode.Truck);
+                ASUtils.SelectComboBoxItem(MonthCode.None, Field<ComboBox>(Card, "comboSTKMonths"));
+                SetText("txtSTKYear", string.Empty);
+                Assert.True(Card.IsChangedActiveAdvertisement());
+                Card.Save(KindCode.Truck);
+            });
+            Assert.Null(Stored(lID, v => v.STK));
         }
 
         [Fact]
