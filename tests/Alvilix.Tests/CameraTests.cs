@@ -17,7 +17,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Alvilix.Tests
 {
     /// <summary>
-    /// Digital camera (issue 11): a camera of the WIA stand-in (a folder of JPEG files named in
+    /// Digital camera: a camera of the WIA stand-in (a folder of JPEG files named in
     /// MIVALIA_WIA_CAMERA_DIR) and a USB disk with a DCIM folder, which enters FormMain the way its
     /// device-arrival branch leaves it (Linux sends no WM_DEVICECHANGE). The camera dialogs are
     /// answered by a timer on the client's UI thread, the message boxes by the fixture.

@@ -13,7 +13,7 @@ using ECWS = Alvilix.MivaLiaClient.ECWS;
 namespace Alvilix.Tests
 {
     /// <summary>
-    /// The client's Firebird database (issue 5) on the local server: creation and upgrade by
+    /// The client's Firebird database on the local server: creation and upgrade by
     /// DatabaseUpdater, and the ECDatabase wrappers the client reads and writes it with.
     /// </summary>
     [Collection("Client")]

@@ -30,7 +30,7 @@ using Timer = System.Windows.Forms.Timer;
 namespace Alvilix.Tests
 {
     /// <summary>
-    /// Export of the advertisements to the server (issue 9): the whole export from the vehicle
+    /// Export of the advertisements to the server: the whole export from the vehicle
     /// list, a refused upload, the chunked upload and the XML the generator writes. These tests
     /// talk to their own MivaLia server stand-in (own port, own data folder), whose files they read.
     /// </summary>

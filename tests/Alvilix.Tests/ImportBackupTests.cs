@@ -17,7 +17,7 @@ namespace Alvilix.Tests
 {
     /// <summary>
     /// The main menu's import of advertisements (ParserEC, "inzerce.xml" in the working folder)
-    /// and backup of the database (gbak), run as the user runs them (issue 10).
+    /// and backup of the database (gbak), run as the user runs them.
     /// </summary>
     [Collection("Client")]
     public class ImportBackupTests

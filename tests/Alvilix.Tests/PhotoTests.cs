@@ -17,7 +17,7 @@ using static Alvilix.Tests.Members;
 namespace Alvilix.Tests
 {
     /// <summary>
-    /// Photos and videos (issue 7): the photo gallery, the vehicle card's photos and its video.
+    /// Photos and videos: the photo gallery, the vehicle card's photos and its video.
     /// Each job goes through the handlers the user's clicks, drops and dialogs reach; message
     /// boxes are answered and file dialogs filled in by a timer on the client's UI thread.
     /// </summary>

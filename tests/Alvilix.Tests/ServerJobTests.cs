@@ -18,7 +18,7 @@ using ECWS = Alvilix.MivaLiaClient.ECWS;
 namespace Alvilix.Tests
 {
     /// <summary>
-    /// The client's jobs that talk to the MivaLia server stand-in (issue 8): registration,
+    /// The client's jobs that talk to the MivaLia server stand-in: registration,
     /// servers, change of password, code-list tip, licence request by e-mail, and the server's
     /// refusals the client handles. The stand-in runs on the URL of the client's settings
     /// (.ci/test.sh starts it); its mails are files in MIVALIA_SERVER_MAIL.

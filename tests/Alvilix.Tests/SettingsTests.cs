@@ -15,7 +15,7 @@ using static Alvilix.Tests.Members;
 namespace Alvilix.Tests
 {
     /// <summary>
-    /// Settings (issue 12): FormSettings writes the settings file, and a restart of Settings reads
+    /// Settings: FormSettings writes the settings file, and a restart of Settings reads
     /// it back. Each test works on its own Settings object and puts the client's one back after.
     /// </summary>
     [Collection("Client")]

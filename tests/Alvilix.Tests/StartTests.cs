@@ -17,7 +17,7 @@ using Xunit;
 namespace Alvilix.Tests
 {
     /// <summary>
-    /// The client's start (issue 4): what the start joins behind the licence gate, the settings and
+    /// The client's start: what the start joins behind the licence gate, the settings and
     /// layout kept between starts, and the rules of the gate itself.
     /// </summary>
     [Collection("Client")]

@@ -16,7 +16,7 @@ using static Alvilix.Tests.Members;
 namespace Alvilix.Tests
 {
     /// <summary>
-    /// The dealer's daily work (issue 6): the vehicle list, the vehicle card, equipment and the list's
+    /// The dealer's daily work: the vehicle list, the vehicle card, equipment and the list's
     /// columns. Each job goes through the handlers the user's clicks reach; message boxes are
     /// answered by the fixture, the modal editors by a timer on the client's UI thread.
     /// </summary>
