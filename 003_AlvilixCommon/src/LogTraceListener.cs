@@ -83,21 +83,21 @@ namespace Alvilix.Common
             if (this.Writer == null) return;
             // Each line of a multi-line message is written separately; only the first gets a
             // timestamp, later lines get a blank stamp of the same width.
-            string[] strArray1 = aMessage.Replace(Environment.NewLine, "\n").Split(new char[] { '\n' });
-            bool t1 = true;
+            string[] lines = aMessage.Replace(Environment.NewLine, "\n").Split(new char[] { '\n' });
+            bool firstLine = true;
             // aby se to do konzole neposílalo dvakrát
             bool logToConsole = this.LogToConsole;
-            foreach (string str1 in strArray1)
+            foreach (string line in lines)
             {
-                string t2 = null;
+                string consolePrefix = null;
                 if (logToConsole)
                 {
-                    t2 = DateTimeStamp(!t1);
-                    this.Writer.Write(t2);
+                    consolePrefix = DateTimeStamp(!firstLine);
+                    this.Writer.Write(consolePrefix);
 
                 } else
-                    this.Writer.Write(DateTimeStamp(!t1));
-                t1 = false;
+                    this.Writer.Write(DateTimeStamp(!firstLine));
+                firstLine = false;
                 if (this.NeedIndent)
                 {
                     this.WriteIndent();
@@ -105,7 +105,7 @@ namespace Alvilix.Common
                     {
                         // The console copy gets the same indent as the file line.
                         for (int i = 0; i < this.IndentLevel * this.IndentSize; i++)
-                            t2 += " ";
+                            consolePrefix += " ";
                     }
                 }
                 if (aCategory != null)
@@ -115,15 +115,15 @@ namespace Alvilix.Common
                     this.Writer.Write(cMessageCategoryEnd);
                     if (logToConsole)
                     {
-                        t2 = t2 + cMessageCategoryBegin  + aCategory + cMessageCategoryEnd;
+                        consolePrefix = consolePrefix + cMessageCategoryBegin  + aCategory + cMessageCategoryEnd;
                     }
                 }
-                this.Writer.WriteLine(str1);
+                this.Writer.WriteLine(line);
                 this.NeedIndent = true;
                 if (logToConsole)
                 {
-                    Console.Write(t2);
-                    Console.WriteLine(str1);
+                    Console.Write(consolePrefix);
+                    Console.WriteLine(line);
                 }
             }
             // Flush after every message, which also lets DailyLogWriter move to a new day's file.
