@@ -60,13 +60,13 @@ namespace Alvilix.Common
             if (path.Length > 0)
             {
                 // Takes everything after the last slash; with no slash LastIndexOf gives -1, so
-                // num1 is 0 and the whole path is returned.
-                int num1 = path.LastIndexOf('/') + 1;
+                // nameStart is 0 and the whole path is returned.
+                int nameStart = path.LastIndexOf('/') + 1;
                 // A path ending in '/' leaves nothing after the slash, so it falls through to the
                 // empty result.
-                if (num1 < path.Length)
+                if (nameStart < path.Length)
                 {
-                    return path.Substring(num1);
+                    return path.Substring(nameStart);
                 }
             }
             return string.Empty;
@@ -245,16 +245,16 @@ namespace Alvilix.Common
                 aComboBox.Items.Clear();
                 ComboBoxItem item;
                 int tmpRowValue;
-                string tmpRowText, tmpCompleteStatus;
+                string tmpRowText, tmpEnumName;
                 foreach (DataRow row in aData.Rows)
                 {
                     tmpRowValue = Convert.ToInt32(row["ID"]);
                     tmpRowText = row["NAME"].ToString();
                     // An ID with no matching enum member prints as the bare number, e.g. "Draft
                     // [7]".
-                    tmpCompleteStatus = ((TEnum)Enum.ToObject(typeof(TEnum), tmpRowValue)).ToString();
+                    tmpEnumName = ((TEnum)Enum.ToObject(typeof(TEnum), tmpRowValue)).ToString();
                     // Shows as "NAME [EnumMember]"; the value stays the raw ID.
-                    item = new ComboBoxItem(tmpRowValue, string.Format("{0} [{1}]", tmpRowText, tmpCompleteStatus));
+                    item = new ComboBoxItem(tmpRowValue, string.Format("{0} [{1}]", tmpRowText, tmpEnumName));
                     aComboBox.Items.Add(item);
                     if (aSelect && item.Value == aSelectedItem)
                     {
@@ -424,8 +424,8 @@ namespace Alvilix.Common
             {
                 // Looks for any top-level window with this exact caption, so another program using
                 // the same title also counts.
-                IntPtr h1 = Win32.FindWindow(null, aApplicationCaption);
-                if (h1 == IntPtr.Zero)
+                IntPtr windowHandle = Win32.FindWindow(null, aApplicationCaption);
+                if (windowHandle == IntPtr.Zero)
                 {
                     return false;
                 }
