@@ -159,7 +159,7 @@ namespace Alvilix.ApplicationUpdater
             IntPtr DBHandle = IntPtr.Zero;
             // The package is opened in transacted mode. The INSTALLLOCATION row below only reaches
             // the file once MsiDatabaseCommit runs.
-            uint retVal = MsiOpenDatabase(aPackageName, DBPresist.MSIDBOPEN_TRANSACT, out DBHandle);
+            uint retVal = MsiOpenDatabase(aPackageName, DBPersist.MSIDBOPEN_TRANSACT, out DBHandle);
 
             Program.LogMessage(String.Format("MsiOpenDatabase return value={0}", retVal), LogTraceListener.DetailLevels.Medium);
 
@@ -911,7 +911,7 @@ namespace Alvilix.ApplicationUpdater
         private static extern uint MsiConfigureProduct(string productID, int installLevel, int installState);
 
         [DllImport(MSIDll, EntryPoint = "MsiOpenDatabase")]
-        private static extern uint MsiOpenDatabase(string strDatabasePath, DBPresist persist, out IntPtr hDatabase);
+        private static extern uint MsiOpenDatabase(string strDatabasePath, DBPersist persist, out IntPtr hDatabase);
 
         [DllImport(MSIDll, EntryPoint = "MsiDatabaseCommit")]
         private static extern uint MsiDatabaseCommit(IntPtr hDatabase);

@@ -72,7 +72,7 @@ namespace Alvilix.ApplicationUpdater.MSI
         NoUnsupportedAdvertise = 32
     }
 
-    public enum DBPresist
+    public enum DBPersist
     {
         MSIDBOPEN_READONLY = 0,
         MSIDBOPEN_TRANSACT = 1,
