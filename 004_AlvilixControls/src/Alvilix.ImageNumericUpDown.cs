@@ -313,7 +313,7 @@ namespace Alvilix.Controls
                 return mImages;
             }
         }
-        [Description("Barva ramecku (musi byt DrawMode=QwnerDrawFixed)")]
+        [Description("Barva ramecku (musi byt DrawMode=OwnerDrawFixed)")]
         public Color BorderColor
         {
             set

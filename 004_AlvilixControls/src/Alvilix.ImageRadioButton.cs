@@ -91,7 +91,7 @@ namespace Alvilix.Controls
                 iX += 4;
             // A disabled button shows frame 3, or 7 when checked, whatever the mouse state.
             // Checked frames are the unchecked ones shifted by four.
-            Rectangle rContol = ClientRectangle;
+            Rectangle rGlyph = ClientRectangle;
             Graphics g = e.Graphics;
             // The base painting draws the text and the standard glyph first; the image frame is
             // then drawn over the glyph area.
@@ -106,48 +106,48 @@ namespace Alvilix.Controls
             switch (CheckAlign)
             {
                 case ContentAlignment.TopRight:
-                    rContol = Rectangle.FromLTRB(rContol.Right - iSize - 1,
-                        (rContol.Height - iSize) / 2 - 2,
-                        rContol.Right, (rContol.Height + iSize) / 2 - 2);
+                    rGlyph = Rectangle.FromLTRB(rGlyph.Right - iSize - 1,
+                        (rGlyph.Height - iSize) / 2 - 2,
+                        rGlyph.Right, (rGlyph.Height + iSize) / 2 - 2);
                     break;
                 case ContentAlignment.TopCenter:
-                    rContol = Rectangle.FromLTRB(rContol.Width / 2 - iSize / 2,
-                        (rContol.Height - iSize) / 2 - 6,
-                        rContol.Width / 2 + iSize / 2, (rContol.Height + iSize) / 2 - 6);
+                    rGlyph = Rectangle.FromLTRB(rGlyph.Width / 2 - iSize / 2,
+                        (rGlyph.Height - iSize) / 2 - 6,
+                        rGlyph.Width / 2 + iSize / 2, (rGlyph.Height + iSize) / 2 - 6);
                     break;
                 case ContentAlignment.MiddleLeft:
-                    rContol = Rectangle.FromLTRB(0, (rContol.Height - iSize) / 2,
-                        iSize, (rContol.Height + iSize) / 2);
+                    rGlyph = Rectangle.FromLTRB(0, (rGlyph.Height - iSize) / 2,
+                        iSize, (rGlyph.Height + iSize) / 2);
                     break;
                 case ContentAlignment.MiddleCenter:
-                    rContol = Rectangle.FromLTRB(rContol.Width / 2 - iSize / 2,
-                        (rContol.Height - iSize) / 2,
-                        rContol.Width / 2 + iSize / 2, (rContol.Height + iSize) / 2);
+                    rGlyph = Rectangle.FromLTRB(rGlyph.Width / 2 - iSize / 2,
+                        (rGlyph.Height - iSize) / 2,
+                        rGlyph.Width / 2 + iSize / 2, (rGlyph.Height + iSize) / 2);
                     break;
                 case ContentAlignment.MiddleRight:
-                    rContol = Rectangle.FromLTRB(rContol.Right - iSize - 1,
-                        (rContol.Height - iSize) / 2,
-                        rContol.Right, (rContol.Height + iSize) / 2);
+                    rGlyph = Rectangle.FromLTRB(rGlyph.Right - iSize - 1,
+                        (rGlyph.Height - iSize) / 2,
+                        rGlyph.Right, (rGlyph.Height + iSize) / 2);
                     break;
                 case ContentAlignment.BottomLeft:
-                    rContol = Rectangle.FromLTRB(0, (rContol.Height - iSize) / 2 + 2,
-                        iSize, (rContol.Height + iSize) / 2 + 2);
+                    rGlyph = Rectangle.FromLTRB(0, (rGlyph.Height - iSize) / 2 + 2,
+                        iSize, (rGlyph.Height + iSize) / 2 + 2);
                     break;
                 case ContentAlignment.BottomRight:
-                    rContol = Rectangle.FromLTRB(rContol.Right - iSize - 1, (rContol.Height - iSize) / 2 + 2,
-                        rContol.Right, (rContol.Height + iSize) / 2 + 2);
+                    rGlyph = Rectangle.FromLTRB(rGlyph.Right - iSize - 1, (rGlyph.Height - iSize) / 2 + 2,
+                        rGlyph.Right, (rGlyph.Height + iSize) / 2 + 2);
                     break;
                 case ContentAlignment.BottomCenter:
-                    rContol = Rectangle.FromLTRB(rContol.Width / 2 - iSize / 2, (rContol.Height - iSize) / 2 + 8,
-                        rContol.Width / 2 + iSize / 2, (rContol.Height + iSize) / 2 + 8);
+                    rGlyph = Rectangle.FromLTRB(rGlyph.Width / 2 - iSize / 2, (rGlyph.Height - iSize) / 2 + 8,
+                        rGlyph.Width / 2 + iSize / 2, (rGlyph.Height + iSize) / 2 + 8);
                     break;
                 // Any other alignment, including TopLeft, is placed like MiddleLeft.
                 default:
-                    rContol = Rectangle.FromLTRB(0, (rContol.Height - iSize) / 2,
-                        iSize, (rContol.Height + iSize) / 2);
+                    rGlyph = Rectangle.FromLTRB(0, (rGlyph.Height - iSize) / 2,
+                        iSize, (rGlyph.Height + iSize) / 2);
                     break;
             }
-            ImageControl.DrawNormalRectangle(g, mImages, rContol, iX, ImagesCount.RadioButton);
+            ImageControl.DrawNormalRectangle(g, mImages, rGlyph, iX, ImagesCount.RadioButton);
         }
 
         [Description("Pasek s obrazky pro radio button")]

@@ -181,7 +181,7 @@ namespace Alvilix.Controls
         /// Property of the scrollbars
         /// </summary>
         [DisplayName("ScrollBarsOverride")]
-        [Description("Zobrazovane scrollbary, Scroolbars se nepouziva")]
+        [Description("Zobrazovane scrollbary, ScrollBars se nepouziva")]
         public RichTextBoxScrollBars ScrollBarsOverrided
         {
             get

@@ -268,7 +268,7 @@ namespace Alvilix.Controls.Vista
     /// <summary>
     /// Image list s obrazky pro polozky seznamu mZobrazovaneCSS.
     /// </summary>
-    [Description("ImageList s obrazky pro jednotlive polozky seznamu (musi byt DrawMode=QwnerDrawFixed)")]
+    [Description("ImageList s obrazky pro jednotlive polozky seznamu (musi byt DrawMode=OwnerDrawFixed)")]
     public ImageList ImageList
     {
       get {return mImageList;}
