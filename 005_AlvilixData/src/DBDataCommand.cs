@@ -18,8 +18,7 @@ namespace Alvilix.Data
     public sealed class DBDataCommand : DbCommand
     {
         /// <summary>
-        /// These prefixes match the literals used in FormatParameterName, which repeats them rather
-        /// than reading these constants; a change must be made in both places.
+        /// The parameter name prefix of each platform, as FormatParameterName puts it before a name.
         /// </summary>
         private const string cFirebirdParameterNamePrefix = "@";
         private const string cMSSQLParameterNamePrefix = "@";
@@ -308,13 +307,13 @@ namespace Alvilix.Data
             switch (this.ValidConnection.Platform)
             {
                 case DBDataPlatform.Firebird:
-                    return ("@" + aParameterName);
+                    return (cFirebirdParameterNamePrefix + aParameterName);
 
                 case DBDataPlatform.MSSQL:
-                    return ("@" + aParameterName);
+                    return (cMSSQLParameterNamePrefix + aParameterName);
 
                 case DBDataPlatform.Oracle:
-                    return ("" + aParameterName);
+                    return (cOracleParameterNamePrefix + aParameterName);
             }
             return aParameterName;
         }
@@ -353,7 +352,7 @@ namespace Alvilix.Data
         {
             for (int i = 0; i < this.Parameters.Count; i++)
             {
-                DbParameter parameter = (DbParameter) this.Parameters[i];
+                DbParameter parameter = this.Parameters[i];
                 switch (parameter.Direction)
                 {
                     case ParameterDirection.Output:

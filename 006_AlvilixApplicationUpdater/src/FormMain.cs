@@ -118,7 +118,7 @@ namespace Alvilix.ApplicationUpdater {
             lblInstallHeader.Text += mAppInfo.Name;
             // Each finished step adds 16 to the total bar, which starts at 0. After both downloads
             // it shows 32.
-            progressTotal.Value += 16;
+            progressTotal.Value += MSInstaller.TotalProgressStep;
 
             //Download application
             ApplicationDownloader lClass = new ApplicationDownloader(this);
@@ -130,7 +130,7 @@ namespace Alvilix.ApplicationUpdater {
 
         void AppDownloader_OnApplicationDownloaded(object sender, EventArgs e) {
             Program.LogMessage("Downloading of application finished", LogTraceListener.DetailLevels.Detail);
-            progressTotal.Value += 16;
+            progressTotal.Value += MSInstaller.TotalProgressStep;
 
             Updater lClass = new Updater(mAppInfo, this);
             lClass.OnActionCompleted += new Updater.ActionCompletedEventHandler(Updater_OnActionCompleted);
@@ -211,7 +211,7 @@ namespace Alvilix.ApplicationUpdater {
 
         private void linkCompany_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             using (Process browser = new Process()) {
-                browser.StartInfo.FileName = "www.vendor.example";
+                browser.StartInfo.FileName = Alvilix.Common.Const.AlvilixWebsite;
                 browser.Start();
             }
         }

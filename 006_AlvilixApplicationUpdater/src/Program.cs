@@ -214,7 +214,7 @@ namespace Alvilix.ApplicationUpdater
         /// </summary>
         public static void ShowInvalidParameters()
         {
-            MessageBox.Show(string.Format("{0} {1}", Resource.msg_InvalidParameters, Const.CompanyWebSite.Authority), "PriviNor");
+            MessageBox.Show(string.Format("{0} {1}", Resource.msg_InvalidParameters, Const.CompanyWebSite.Authority), Const.ApplicationName);
             // This aborts the calling thread, not just the dialog.
             System.Threading.Thread.CurrentThread.Abort();
         }        
