@@ -49,10 +49,9 @@ namespace Alvilix.Common
         /// </summary>
         private void CreateActiveWriter()
         {
-            DailyLogWriter t = this;
             // Locking on the instance makes concurrent calls that notice a new day open only one
             // file.
-            lock (t)
+            lock (this)
             {
                 // obtain actual date
                 DateTime actDate = DateTime.Now.Date;

@@ -579,7 +579,7 @@ namespace Alvilix.ApplicationUpdater
                 //   Right-to-Left  -     Bit 29
                 //   Foreground     -     Bit 31
 
-                InstallMessage msgKind = (InstallMessage)((uint)(messageType & 0xFF000000));
+                InstallMessage msgKind = (InstallMessage)(messageType & 0xFF000000);
                 string messageRecord = String.Format("kind={0}, context={1}, type={2}, message={3}", msgKind.ToString(), context, messageType, message);
 
                 switch (msgKind)

@@ -13,7 +13,7 @@ namespace MivaLia.SelraLin.MotoStructures
     public class HouseCar : BaseCar
     {
         //Atributy
-        private uint? mCountOfDoors = (uint?)null;
+        private uint? mCountOfDoors = null;
 
         public HouseCar(uint? aCountOfDoors)
         {

@@ -13,7 +13,7 @@ namespace MivaLia.SelraLin.MotoStructures
     public class LandRover : BaseCar
     {
         //Atributy
-        private uint? mCountOfDoors = (uint?)null;
+        private uint? mCountOfDoors = null;
 
         public LandRover(uint? aCountOfDoors)
         {

@@ -12,7 +12,7 @@ namespace MivaLia.SelraLin.MotoStructures
     public class Machine : Vehicle
     {
         //Atributy
-        private uint? mCountOfDoors = (uint?)null;
+        private uint? mCountOfDoors = null;
 
         public Machine(uint? aCountOfDoors)
         {

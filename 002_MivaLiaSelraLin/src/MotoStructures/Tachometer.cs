@@ -12,7 +12,7 @@ namespace MivaLia.SelraLin.MotoStructures
     [Serializable]
 	public class Tachometer
 	{
-        private uint? mValue = (uint?)null;
+        private uint? mValue = null;
 		/// <summary>
 		/// Defaults to a new DistanceUnit, so Unit is not null after the parameterless constructor.
 		/// The other constructor stores whatever unit it is given, including null.

@@ -13,7 +13,7 @@ namespace MivaLia.SelraLin.MotoStructures
     public class Truck : BaseCar
     {
         //Atributy
-        private uint? mTonnage = (uint?)null;
+        private uint? mTonnage = null;
 
         public Truck(uint? aTonnage)
         {

@@ -12,7 +12,7 @@ namespace MivaLia.SelraLin.MotoStructures
     public class UsefulCar : BaseCar
     {
         //Atributy
-        private uint? mCountOfDoors = (uint?)null;
+        private uint? mCountOfDoors = null;
 
         public UsefulCar(uint? aCountOfDoors)
         {
