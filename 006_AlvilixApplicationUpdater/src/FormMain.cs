@@ -84,11 +84,11 @@ namespace Alvilix.ApplicationUpdater {
         /// </summary>
         private void FormMain_Load(object sender, EventArgs e) {
             //Download version list
-            VersionListDownloader lClass = new VersionListDownloader(this);
-            lClass.OnDownloadingError += new BaseDownloader.DownloadingErrorEventHandler(VersionListDownloader_OnDownloadingError);
-            lClass.OnVersionListDecoded += new VersionListDownloader.VersionListDecodedEventHandler(VersionListDownloader_OnVersionListDecoded);
-            lClass.OnVersionListDecodeError += new VersionListDownloader.VersionListDecodeErrorEventHandler(VersionListDownloader_OnVersionListDecodeError);
-            lClass.StartDownload(mVersionListUri);
+            VersionListDownloader lVersionListDownloader = new VersionListDownloader(this);
+            lVersionListDownloader.OnDownloadingError += new BaseDownloader.DownloadingErrorEventHandler(VersionListDownloader_OnDownloadingError);
+            lVersionListDownloader.OnVersionListDecoded += new VersionListDownloader.VersionListDecodedEventHandler(VersionListDownloader_OnVersionListDecoded);
+            lVersionListDownloader.OnVersionListDecodeError += new VersionListDownloader.VersionListDecodeErrorEventHandler(VersionListDownloader_OnVersionListDecodeError);
+            lVersionListDownloader.StartDownload(mVersionListUri);
             Program.LogMessage("Downloading of versionlist started", LogTraceListener.DetailLevels.Detail);
         }
 
@@ -121,10 +121,10 @@ namespace Alvilix.ApplicationUpdater {
             progressTotal.Value += MSInstaller.TotalProgressStep;
 
             //Download application
-            ApplicationDownloader lClass = new ApplicationDownloader(this);
-            lClass.OnDownloadingError += new BaseDownloader.DownloadingErrorEventHandler(AppDownloader_OnDownloadingError);
-            lClass.OnApplicationDownloaded += new ApplicationDownloader.ApplicationDownloadedEventHandler(AppDownloader_OnApplicationDownloaded);
-            lClass.StartDownload(mAppInfo);
+            ApplicationDownloader lApplicationDownloader = new ApplicationDownloader(this);
+            lApplicationDownloader.OnDownloadingError += new BaseDownloader.DownloadingErrorEventHandler(AppDownloader_OnDownloadingError);
+            lApplicationDownloader.OnApplicationDownloaded += new ApplicationDownloader.ApplicationDownloadedEventHandler(AppDownloader_OnApplicationDownloaded);
+            lApplicationDownloader.StartDownload(mAppInfo);
             Program.LogMessage("Downloading of application started", LogTraceListener.DetailLevels.Detail);
         }
 
@@ -132,10 +132,10 @@ namespace Alvilix.ApplicationUpdater {
             Program.LogMessage("Downloading of application finished", LogTraceListener.DetailLevels.Detail);
             progressTotal.Value += MSInstaller.TotalProgressStep;
 
-            Updater lClass = new Updater(mAppInfo, this);
-            lClass.OnActionCompleted += new Updater.ActionCompletedEventHandler(Updater_OnActionCompleted);
-            lClass.OnActionError += new Updater.ActionErrorEventHandler(Updater_OnActionError);
-            lClass.DoAction(mAppInfo.Action, mInstallLocation);
+            Updater lUpdater = new Updater(mAppInfo, this);
+            lUpdater.OnActionCompleted += new Updater.ActionCompletedEventHandler(Updater_OnActionCompleted);
+            lUpdater.OnActionError += new Updater.ActionErrorEventHandler(Updater_OnActionError);
+            lUpdater.DoAction(mAppInfo.Action, mInstallLocation);
         }
 
         void Updater_OnActionCompleted(object sender, Updater.ActionEventArgs e) {

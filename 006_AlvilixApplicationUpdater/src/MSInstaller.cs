@@ -198,13 +198,13 @@ namespace Alvilix.ApplicationUpdater
             Program.LogMessage(String.Format("MsiCloseAllHandles return value={0}", retVal), LogTraceListener.DetailLevels.Medium);
 
             //Start Msi UI 
-            InstallUIHandler UIHandler = new InstallUIHandler(MyInstallUIHandler);
+            InstallUIHandler UIHandler = new InstallUIHandler(ExternalUIHandler);
             // The callback must be registered before MsiInstallProduct starts, otherwise the early
             // messages that drive the state machine are missed.
             MsiSetExternalUI(UIHandler, ExternalUIMessageFilter, IntPtr.Zero);
 
             // Turns off the installer's own dialogs, so every message reaches only
-            // MyInstallUIHandler.
+            // ExternalUIHandler.
             int lMSIReturnValue = MsiSetInternalUI(InstallUILevel.None, 0);
 
             Program.LogMessage(String.Format("MsiSetInternalUI return value={0}", lMSIReturnValue), LogTraceListener.DetailLevels.Medium);
@@ -241,7 +241,7 @@ namespace Alvilix.ApplicationUpdater
             mProgressUninstall.Maximum = 1;
 
             //Start Msi UI 
-            InstallUIHandler UIHandler = new InstallUIHandler(MyInstallUIHandler);
+            InstallUIHandler UIHandler = new InstallUIHandler(ExternalUIHandler);
             MsiSetExternalUI(UIHandler, ExternalUIMessageFilter, IntPtr.Zero);
 
             int lMSIReturnValue = MsiSetInternalUI(InstallUILevel.None, 0);
@@ -385,10 +385,10 @@ namespace Alvilix.ApplicationUpdater
                             // ParseMessageActionData. For example, 4096 bytes adds 4. A step under
                             // 1024 bytes gives 0 and fills the bar, the same as a step that would
                             // overshoot.
-                            int ss = stepSize / 1024;
-                            if (mProgressCopyingFiles.Value + ss <= mProgressCopyingFiles.Maximum && ss > 0)
+                            int stepKilobytes = stepSize / 1024;
+                            if (mProgressCopyingFiles.Value + stepKilobytes <= mProgressCopyingFiles.Maximum && stepKilobytes > 0)
                             {
-                                mProgressCopyingFiles.Value += ss;
+                                mProgressCopyingFiles.Value += stepKilobytes;
                             }
                             else {
                                 mProgressCopyingFiles.Value = mProgressCopyingFiles.Maximum;
@@ -566,7 +566,7 @@ namespace Alvilix.ApplicationUpdater
 
 		#region MSI Dialogs Handlers
 		//Windows Installer External User Interface Handler
-        private IntPtr MyInstallUIHandler(IntPtr context, uint messageType, string message)
+        private IntPtr ExternalUIHandler(IntPtr context, uint messageType, string message)
         {
             // The caller in native code gets IntPtr.Zero for every message, and the installer
             // takes that as the message not being handled.
@@ -845,13 +845,13 @@ namespace Alvilix.ApplicationUpdater
 
         public class InstallErrorEventArgs : EventArgs
         {
-            private Action CurrentAction;
+            private Action mAction;
             private string mErrorMessage;
             private System.Exception mException;
 
             public InstallErrorEventArgs(Action aAction, string aErrorMessage, System.Exception aException)
             {
-                CurrentAction = aAction;
+                mAction = aAction;
                 mErrorMessage = aErrorMessage;
                 mException = aException;
             }
@@ -868,7 +868,7 @@ namespace Alvilix.ApplicationUpdater
 
             public Action Action
             {
-                get { return CurrentAction; }
+                get { return mAction; }
             }
 
             public string ErrorMessage

@@ -92,7 +92,7 @@ namespace Alvilix.ApplicationUpdater
             List<BaseApplicationInfo> ApplicationInfoList = new List<BaseApplicationInfo>();
             var InstalledBuildDate = ASUtils.GetApplicationVersionDateTime(new Version(mFormMain.InstalledBuild));
             var LatestBuildDate = InstalledBuildDate;
-            int Index = 0;
+            int TestIndex = 0;
             int StableIndex = 0;
             bool TestFound = false;
             bool StableFound = false;
@@ -140,7 +140,7 @@ namespace Alvilix.ApplicationUpdater
                                                 if (ApplicationInfo.VersionType == VersionType.Test)
                                                 {
                                                     TestFound = true;
-                                                    Index = ApplicationInfoList.Count;
+                                                    TestIndex = ApplicationInfoList.Count;
                                                 }
 
                                                 LatestBuildDate = BuildDate;
@@ -188,7 +188,7 @@ namespace Alvilix.ApplicationUpdater
                     {
                         if (TestFound)
                         {
-                            VersionListDecoded(new VersionListEventArgs(ApplicationInfoList[Index]));
+                            VersionListDecoded(new VersionListEventArgs(ApplicationInfoList[TestIndex]));
                         }
                     }
                 }
