@@ -54,13 +54,13 @@ namespace Alvilix.Controls
     /// <summary>
     /// With no subscribers the field is null and nothing is raised.
     /// </summary>
-    private void SetKeyDown(KeyEventArgs e)
+    private void RaiseKeyDown(KeyEventArgs e)
     {
       if (KeyDown != null)
         KeyDown(this, e);
     }
 
-    private void SetKeyUp(KeyEventArgs e)
+    private void RaiseKeyUp(KeyEventArgs e)
     {
       if (KeyUp != null)
         KeyUp(this, e);
@@ -77,7 +77,7 @@ namespace Alvilix.Controls
     {
       // The base call raises the inherited event first, then the hiding event is raised.
       base.OnKeyDown(e);
-      SetKeyDown(e);
+      RaiseKeyDown(e);
     }
 
     /// <summary>
@@ -87,7 +87,7 @@ namespace Alvilix.Controls
     protected override void OnKeyUp(KeyEventArgs e)
     {
       base.OnKeyUp(e);
-      SetKeyUp(e);
+      RaiseKeyUp(e);
     }
     #endregion //Overrides Events
 

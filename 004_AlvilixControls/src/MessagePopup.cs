@@ -277,7 +277,7 @@ namespace Alvilix.Controls
         /// <summary>
         /// Function - Gets active message box if is opened or hided
         /// </summary>
-        private void GetActiveMessagePopup()
+        private void PlaceAboveActiveMessagePopup()
         {
             
                 // Every popup gets the window title "MessagePopup" in InitializeComponent, so this
@@ -424,7 +424,7 @@ namespace Alvilix.Controls
 
             // This runs after the default placement, so it can only move the popup upward to stack
             // it over another open popup.
-            GetActiveMessagePopup();
+            PlaceAboveActiveMessagePopup();
 
             // Customize window
             switch (mPopupType)

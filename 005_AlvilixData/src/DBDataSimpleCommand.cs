@@ -78,7 +78,7 @@ namespace Alvilix.Data
       dbConnection.Open();
     }
 
-    private void InternalCommandTransactionBegin(IsolationLevel aOptions)
+    private void InternalCommandTransactionBegin(IsolationLevel aIsolationLevel)
     {
       // With AutoTransaction off, execution uses whatever transaction is already on the command.
       // Nothing here opens the connection.
@@ -88,14 +88,14 @@ namespace Alvilix.Data
       if (HasOuterTransaction())
       {
         // IsolationLevel specified, check that it is identical to what we were given
-        if (aOptions != IsolationLevel.Unspecified)
-          if (transactionContext.InternalTransaction.IsolationLevel != aOptions)
+        if (aIsolationLevel != IsolationLevel.Unspecified)
+          if (transactionContext.InternalTransaction.IsolationLevel != aIsolationLevel)
             throw new InvalidOperationException("Outer transaction IsolationLevel differs");
         // Tie up to outer transaction
         dbCommand.Transaction = transactionContext.InternalTransaction;
       }
       else
-        TransactionBegin(aOptions);
+        TransactionBegin(aIsolationLevel);
     }
 
     /// <summary>
@@ -265,17 +265,17 @@ namespace Alvilix.Data
     /// <summary>
     /// Initiates new DB transaction with required isolation level.
     /// </summary>
-    public void TransactionBegin(IsolationLevel aOptions)
+    public void TransactionBegin(IsolationLevel aIsolationLevel)
     {
       // Unspecified is routed to the parameterless BeginTransaction instead of being passed on.
-      if (aOptions == IsolationLevel.Unspecified)
+      if (aIsolationLevel == IsolationLevel.Unspecified)
         TransactionBegin();
       else
       {
         CheckOuterTransaction();
         CheckDBTransactionNotStarted();
         InternalCommandConnectionOpen();
-        dbCommand.Transaction = dbConnection.BeginTransaction(aOptions);
+        dbCommand.Transaction = dbConnection.BeginTransaction(aIsolationLevel);
       }
     }
     
