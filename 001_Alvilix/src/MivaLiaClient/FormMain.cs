@@ -460,20 +460,20 @@ namespace Alvilix.MivaLiaClient
         protected override void WndProc(ref Message m)
         {
             int lCode = -1;
-            const int PC = 537;      // Přišla zpráva, že plugplaye jsou připraveny
-            const int DEVICE_ARRIVAL = 0x8000;     // Zapojení 
-            const int DEVICE_REMOVECOMPLETE = 0x8004;
+            const int WM_DEVICECHANGE = 537;      // Přišla zpráva, že plugplaye jsou připraveny
+            const int DBT_DEVICEARRIVAL = 0x8000;     // Zapojení 
+            const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
             const int DBT_DEVTYPE_VOLUME = 2;              // Logical volume
 
-            // PC is the device-change window message; its WParam carries the event code and LParam
-            // points to a broadcast header.
-            if (m.Msg == PC)
+            // WM_DEVICECHANGE is the device-change window message; its WParam carries the event code
+            // and LParam points to a broadcast header.
+            if (m.Msg == WM_DEVICECHANGE)
             {
                 if (Program.Settings.AutomaticDetectDigitalCamera == true)
                 {
                     switch (m.WParam.ToInt32())
                     {
-                        case DEVICE_ARRIVAL: // nové plato
+                        case DBT_DEVICEARRIVAL: // nové plato
 
                             // Offset 4 skips the 4-byte size field of the broadcast header and
                             // reads the device type, so only volume arrivals are parsed as
@@ -523,7 +523,7 @@ namespace Alvilix.MivaLiaClient
                             }
 
                             break;
-                        case DEVICE_REMOVECOMPLETE: // zrušení odpojení
+                        case DBT_DEVICEREMOVECOMPLETE: // zrušení odpojení
 
                             lCode = Marshal.ReadInt32(m.LParam, 4);
 
