@@ -29,7 +29,7 @@ namespace Alvilix.MivaLiaClient
             // file is touched.
             base.Install(stateSaver);
             String SECTIONNAME = "connectionStrings";
-            String PROVIDERNAME = "DPAPIProtection";
+            String PROVIDERNAME = "DataProtectionConfigurationProvider";
             // "assemblypath" is supplied by the installer context and points at the installed
             // executable, whose .config is the one to encrypt.
             String EXEFULLFILEPATH = Context.Parameters["assemblypath"];
