@@ -28,7 +28,7 @@ namespace Alvilix.MivaLiaClient
 		public const String ApplicationNamePersonalPostfix = "Personal";
 		public const String DatabaseAdminPassword = "masterkey";
 		public const String DatabaseAdminUsername = "SYSDBA";
-		public const String GBackFileName = "gbak.exe";
+		public const String GbakFileName = "gbak.exe";
 		
 		// pro user definovane hodnoty.
 		// pokud se pouzije v array cbo boxu, tak se v tomto pripade 
