@@ -362,7 +362,7 @@ namespace Alvilix.Tests
         }
 
         /// <summary>
-        /// Each kind shows only its own fields (RevisibleControls), the same ones the list shows columns for.
+        /// Each kind shows only its own fields (ShowControlsOfKind), the same ones the list shows columns for.
         /// </summary>
         [Theory]
         [InlineData(KindCode.Car, "doors seats body fuel power volume colour equipment sport")]

@@ -204,7 +204,7 @@ namespace Alvilix.MivaLiaClient
         }
 
         lblProgressHeader.Text = Resource.AppMessage_DownloadingThumbsError;
-        RenableButtonsAfterReadig();
+        EnableButtonsAfterReading();
       }
     }
 
@@ -282,7 +282,7 @@ namespace Alvilix.MivaLiaClient
         this.UpdateProgress(fp);
       }
 
-      RenableButtonsAfterReadig();
+      EnableButtonsAfterReading();
     }
 
     /// <summary>
@@ -309,7 +309,7 @@ namespace Alvilix.MivaLiaClient
     {
       AddWiaThumbnails(aItems);
 
-      RenableButtonsAfterReadig();
+      EnableButtonsAfterReading();
     }
 
     /// <summary>
@@ -357,7 +357,7 @@ namespace Alvilix.MivaLiaClient
     /// <summary>
     /// Metoda povoluje tlačítka po dokončení čtení fotografií
     /// </summary>
-    private void RenableButtonsAfterReadig()
+    private void EnableButtonsAfterReading()
     {
       lblProgressHeader.Text = Resource.AppMessage_DownloadingThumbsFinished;
       btnDownload.Enabled = btnStorno.Enabled = true;

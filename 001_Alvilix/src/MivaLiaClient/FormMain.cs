@@ -574,12 +574,12 @@ namespace Alvilix.MivaLiaClient
             // The Personal edition hides the sold-out filter, its status counters and the tip,
             // unlimited licence, import and buy menu items.
             bool lMivaLiaProfi = !Program.IsMivaLiaPersonal;
-            RevisibleMenuItems(lMivaLiaProfi);
+            SetMenuItemsVisible(lMivaLiaProfi);
             FormVehicles.toolStripSoldOutFilter.Visible = lMivaLiaProfi;
             toolStripStatusSoldOutedVehiclesCount.Visible = toolStripStatusSoldOutedVehiclesCountLabel.Visible = lMivaLiaProfi;
         }
 
-        private void RevisibleMenuItems(bool aVisible)
+        private void SetMenuItemsVisible(bool aVisible)
         {
             menuItemSendTip.Visible = aVisible;
             menuItemUnlimitedLicense.Visible = aVisible;

@@ -27,7 +27,7 @@ namespace Alvilix.MivaLiaClient
         /// overrides per kind, so it must stay last. Any kind with no case there keeps the
         /// first-phase result.
         /// </summary>
-        public void RevisibleControls(KindCode aKind)
+        public void ShowControlsOfKind(KindCode aKind)
         {            
             // zakladni nastaveni    
             lblCountOfSeats.Text = string.Format("{0}:", Resources.Resource.CountOfSeats);  

@@ -187,7 +187,7 @@ namespace Alvilix.MivaLiaClient
         /// <summary>
         /// Switches every editable control on the card on or off together.
         /// </summary>
-        public void RenableControls(bool aEnabled)
+        public void SetControlsEnabled(bool aEnabled)
         {
             // comboCategory works as the marker for the current state. If it already matches
             // aEnabled, the rest is assumed to match too and nothing is touched. A control enabled

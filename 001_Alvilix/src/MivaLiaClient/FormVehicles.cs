@@ -246,7 +246,7 @@ namespace Alvilix.MivaLiaClient
 			dgvVehicles.SelectedRows[0].Cells[Convert.ToInt16(ColumnCode.STATUS)].Style = GetCellStyle(aStatus);
 			UpdateCell(ColumnCode.STATUS, CommonMethods.GetStatusName(aStatus));
 			UpdateCell(ColumnCode.IDSTATUS, Convert.ToUInt32(aStatus));
-			mFormVehicleCard.RenableControls(aEnableControls);
+			mFormVehicleCard.SetControlsEnabled(aEnableControls);
 
 			// A sold record is saved and the list read again without it, which clears the active
 			// advertisement, selects row 0 and reloads all counts from the database.
@@ -553,7 +553,7 @@ namespace Alvilix.MivaLiaClient
 				mKindChanged = false;
 			}
 			//Revisible controls
-			mFormVehicleCard.RevisibleControls(zKind);
+			mFormVehicleCard.ShowControlsOfKind(zKind);
 
 			//Presune data z DB do aktivniho advertisement
 			mFormVehicleCard.MapDbAdvertisementToActiveAdvertisement(zIdVehicle);
@@ -568,11 +568,11 @@ namespace Alvilix.MivaLiaClient
 			// context menu.
 			if (mActiveAdvertisement.Status == Status.Exported || mActiveAdvertisement.Status == Status.SoldOut)
 			{
-				mFormVehicleCard.RenableControls(false);
+				mFormVehicleCard.SetControlsEnabled(false);
 			}
 			else
 			{
-				mFormVehicleCard.RenableControls(true);
+				mFormVehicleCard.SetControlsEnabled(true);
 			}
 
 			dgvVehicles.Focus();
