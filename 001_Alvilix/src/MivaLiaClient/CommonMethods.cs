@@ -810,10 +810,10 @@ namespace Alvilix.MivaLiaClient
         public static string GetFaxesFromDB(int aCompanyID)
         {
             string Faxes = string.Empty;
-            using (ECDatabase.DbGETFAXES aGETFAXESStoredProcedures = new ECDatabase.DbGETFAXES(Program.DBConnectionParameters))
+            using (ECDatabase.DbGETFAXES getFaxes = new ECDatabase.DbGETFAXES(Program.DBConnectionParameters))
             {
-                aGETFAXESStoredProcedures.IDCOMPANY = aCompanyID;
-                foreach (System.Data.DataRow dr in aGETFAXESStoredProcedures.ExecuteDataTable().Rows)
+                getFaxes.IDCOMPANY = aCompanyID;
+                foreach (System.Data.DataRow dr in getFaxes.ExecuteDataTable().Rows)
                 {
                     Faxes += string.Format("{0};", dr["FAX"].ToString());
                 }

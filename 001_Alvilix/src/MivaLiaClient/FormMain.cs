@@ -316,8 +316,8 @@ namespace Alvilix.MivaLiaClient
 
             Activate();
 
-            int istr = Environment.OSVersion.Version.Major;
-            Program.LogMessage(istr.ToString(), LogTraceListener.DetailLevels.Detail);
+            int lOSMajorVersion = Environment.OSVersion.Version.Major;
+            Program.LogMessage(lOSMajorVersion.ToString(), LogTraceListener.DetailLevels.Detail);
             Program.LogMessage(Environment.OSVersion.Version.Minor.ToString(), LogTraceListener.DetailLevels.Detail);
 
             // Only Windows version 5.0 matches; 5.1 and 6.x fall through to WIA initialisation.

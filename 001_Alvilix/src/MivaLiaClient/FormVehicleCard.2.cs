@@ -384,12 +384,12 @@ namespace Alvilix.MivaLiaClient
         /// </summary>
         private void UpdateDbPhoto(Photo aPhoto)
         {
-            using (DbU_PHOTO converse = new DbU_PHOTO(Program.DBConnectionParameters))
+            using (DbU_PHOTO lUpdatePhoto = new DbU_PHOTO(Program.DBConnectionParameters))
             {
-                converse.ID = aPhoto.ID;                
-                converse.NEWORD = aPhoto.Ord;
-                converse.NEWCOMMENT = aPhoto.Comment;
-                converse.ExecuteNonQuery();
+                lUpdatePhoto.ID = aPhoto.ID;                
+                lUpdatePhoto.NEWORD = aPhoto.Ord;
+                lUpdatePhoto.NEWCOMMENT = aPhoto.Comment;
+                lUpdatePhoto.ExecuteNonQuery();
             }
         }
 
@@ -437,10 +437,10 @@ namespace Alvilix.MivaLiaClient
         {
             // The embedded player is written to the temp folder once and reused. An existing file
             // with that name is never overwritten.
-            String aSourceFileFullName = string.Format("{0}{1}", Path.GetTempPath(), "ECVideoPlayer.swf");
-            if (!File.Exists(aSourceFileFullName))
+            String lPlayerFileFullName = string.Format("{0}{1}", Path.GetTempPath(), "ECVideoPlayer.swf");
+            if (!File.Exists(lPlayerFileFullName))
             {
-                using (FileStream f = File.Create(aSourceFileFullName))
+                using (FileStream f = File.Create(lPlayerFileFullName))
                 {
                     f.Write(MivaLiaClient.Resources.Resource.flvplayer, 0, MivaLiaClient.Resources.Resource.flvplayer.Length);
                 }
@@ -450,10 +450,10 @@ namespace Alvilix.MivaLiaClient
             {
                 // The video path is URL-encoded because it is passed as the file query parameter
                 // of the player URL.
-                String aSourceFileName = HttpUtility.UrlEncode(aVideo.FullFileName);
+                String lEncodedVideoFileName = HttpUtility.UrlEncode(aVideo.FullFileName);
 
                 InitializeFlash();
-                mFlash.LoadMovie(0, string.Format("{0}?file={1}", aSourceFileFullName, aSourceFileName));
+                mFlash.LoadMovie(0, string.Format("{0}?file={1}", lPlayerFileFullName, lEncodedVideoFileName));
                 mFlash.Play();
 
                 ShowVideo();
@@ -468,20 +468,20 @@ namespace Alvilix.MivaLiaClient
 
         private void SaveVideoToDB(string aFullFileName)
         {
-            using (DbN_VIDEO aVideo = new DbN_VIDEO(Program.DBConnectionParameters))
+            using (DbN_VIDEO lInsertVideo = new DbN_VIDEO(Program.DBConnectionParameters))
             {
                 FileInfo fileInfo = new FileInfo(aFullFileName);
 
-                aVideo.FILENAME = fileInfo.Name;
-                aVideo.IDVEHICLE = mFormVehicles.ActiveAdvertisement.ID;
-                aVideo.COMMENT = string.Empty;
-                // After ExecuteNonQuery, aVideo.ID is read as the new row's key for the in-memory
+                lInsertVideo.FILENAME = fileInfo.Name;
+                lInsertVideo.IDVEHICLE = mFormVehicles.ActiveAdvertisement.ID;
+                lInsertVideo.COMMENT = string.Empty;
+                // After ExecuteNonQuery, lInsertVideo.ID is read as the new row's key for the in-memory
                 // Video, so the insert must run first.
-                aVideo.ExecuteNonQuery();
+                lInsertVideo.ExecuteNonQuery();
 
                 // The new video starts with an empty comment and order 0, and it is played as soon
                 // as it is added.
-                Video lVideo = new Video(aVideo.ID, fileInfo.Name, string.Empty, 0, Program.ExportVideosPath);
+                Video lVideo = new Video(lInsertVideo.ID, fileInfo.Name, string.Empty, 0, Program.ExportVideosPath);
                 mFormVehicles.ActiveAdvertisement.Videos.Add(lVideo);                
                 AddFlashVideo(lVideo);
             }

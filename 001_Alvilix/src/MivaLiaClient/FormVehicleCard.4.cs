@@ -135,10 +135,10 @@ namespace Alvilix.MivaLiaClient
 				return true;
 			// This is the only check that queries the database. It runs only if every earlier
 			// field matched, because the method returns at the first difference.
-			using (DbGETEQUIPMENTBYVEHICLE EquipmentDataSet = new DbGETEQUIPMENTBYVEHICLE(Program.DBConnectionParameters))
+			using (DbGETEQUIPMENTBYVEHICLE lGetEquipment = new DbGETEQUIPMENTBYVEHICLE(Program.DBConnectionParameters))
 			{
-				EquipmentDataSet.VEHICLE = mFormVehicles.ActiveAdvertisement.ID;
-				System.Data.DataTable EquipmentTable = EquipmentDataSet.ExecuteDataTable();
+				lGetEquipment.VEHICLE = mFormVehicles.ActiveAdvertisement.ID;
+				System.Data.DataTable EquipmentTable = lGetEquipment.ExecuteDataTable();
 				// A count mismatch ends the check early. With equal counts, the loop then confirms
 				// that every stored item is in the listing. For example, 3 rows against 3 items,
 				// all found, counts as unchanged.

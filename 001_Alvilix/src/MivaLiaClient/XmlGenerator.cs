@@ -307,8 +307,8 @@ namespace Alvilix.MivaLiaClient
             XmlElement element = CreateElement("Photos");
             // Order is appended before the Photo elements, so it stays the first child even though
             // its text is filled in later.
-            XmlElement xPhotos = CreateElement("Order");
-            element.AppendChild(xPhotos);
+            XmlElement xPhotoOrder = CreateElement("Order");
+            element.AppendChild(xPhotoOrder);
 
             // Only photos whose file exists in Program.ExportPhotosPath are exported. A missing
             // file drops both its Photo element and its ID from Order.
@@ -319,14 +319,14 @@ namespace Alvilix.MivaLiaClient
                 {
                     // The IDs are collected as "id;" in array order. For example, photos 3 and 7
                     // with existing files give "3;7;" at this point.
-                    xPhotos.InnerText += string.Format("{0};", photo.ID);
+                    xPhotoOrder.InnerText += string.Format("{0};", photo.ID);
                     element.AppendChild(GeneratePhoto(photo, file.Length));
                 }
             }
 
             // The trailing separator is removed, so "3;7;" becomes "3;7". With no existing files,
             // Order stays empty.
-            if (!string.IsNullOrEmpty(xPhotos.InnerText)) xPhotos.InnerText = xPhotos.InnerText.TrimEnd(new char[] { ';' });
+            if (!string.IsNullOrEmpty(xPhotoOrder.InnerText)) xPhotoOrder.InnerText = xPhotoOrder.InnerText.TrimEnd(new char[] { ';' });
 
             return element;
         }
@@ -350,8 +350,8 @@ namespace Alvilix.MivaLiaClient
         private XmlElement GenerateVideos(Video[] aVideos)
         {
             XmlElement element = CreateElement("Videos");
-            XmlElement xVideos = CreateElement("Order");
-            element.AppendChild(xVideos);
+            XmlElement xVideoOrder = CreateElement("Order");
+            element.AppendChild(xVideoOrder);
 
             // Videos follow the same rule as photos: only files present in
             // Program.ExportVideosPath are exported and listed in Order.
@@ -360,14 +360,14 @@ namespace Alvilix.MivaLiaClient
                 FileInfo file = new FileInfo(string.Format("{0}\\{1}", Program.ExportVideosPath, video.FileName));
                 if (File.Exists(file.FullName))
                 {
-                    xVideos.InnerText += string.Format("{0};", video.ID);
+                    xVideoOrder.InnerText += string.Format("{0};", video.ID);
                     element.AppendChild(GenerateVideo(video, file.Length));
                 }
             }
 
             // This removes the trailing ';' in the same way as for photos. For example, "5;"
             // becomes "5".
-            if (!string.IsNullOrEmpty(xVideos.InnerText)) xVideos.InnerText = xVideos.InnerText.TrimEnd(new char[] { ';' });
+            if (!string.IsNullOrEmpty(xVideoOrder.InnerText)) xVideoOrder.InnerText = xVideoOrder.InnerText.TrimEnd(new char[] { ';' });
 
             return element;
         }
