@@ -71,7 +71,7 @@ namespace Alvilix.MivaLiaClient
       ApplyColorTheme();
       LayoutPanel.ControlAdded += new ControlEventHandler(LayoutPanel_ControlAdded);
       // nastavení scrollování pomocí kolečka mysi
-      this.LayoutPanel.VerticalScroll.SmallChange = 30;
+      this.LayoutPanel.VerticalScroll.SmallChange = Const.ScrollSpeed;
 
       lblSelectedCount.Text = "0";
       lblTotal.Text = "0";
@@ -116,7 +116,7 @@ namespace Alvilix.MivaLiaClient
       base.OnMouseWheel(e);
 
       // 120 is the Windows wheel delta for one notch. mVPos is kept current by LayoutPanel_Scroll.
-      ASUtils.UserMouseWheel(flowLayoutPhotos, e.Delta, ref mVPos, ref mWheelVPos, 120);
+      ASUtils.UserMouseWheel(flowLayoutPhotos, e.Delta, ref mVPos, ref mWheelVPos, Const.WHEEL_DELTA);
     }
 
     /// <summary>

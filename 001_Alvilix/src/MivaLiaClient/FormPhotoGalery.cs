@@ -57,7 +57,7 @@ namespace Alvilix.MivaLiaClient
             LayoutPanel.ControlAdded += new ControlEventHandler(LayoutPanel_ControlAdded);
             LayoutPanel.ControlRemoved += new ControlEventHandler(LayoutPanel_ControlRemoved);
 
-            LayoutPanel.VerticalScroll.SmallChange = 30;  
+            LayoutPanel.VerticalScroll.SmallChange = Const.ScrollSpeed;  
         }
 
         
@@ -70,7 +70,7 @@ namespace Alvilix.MivaLiaClient
             base.OnMouseWheel(e);
 
             // 120 is one standard wheel notch.
-            ASUtils.UserMouseWheel((Panel)flowLayoutGalery, e.Delta, ref mVPos, ref mWheelVPos, 120);
+            ASUtils.UserMouseWheel(flowLayoutGalery, e.Delta, ref mVPos, ref mWheelVPos, Const.WHEEL_DELTA);
         }
         private void FormPhotoGalery_KeyDown(object sender, KeyEventArgs e)
         {
@@ -299,13 +299,13 @@ namespace Alvilix.MivaLiaClient
                     {
                         // Up to 4 selected thumbnails are stacked 10 px apart. For example, 3
                         // photos with a first thumbnail of 120x90 give a 150x120 bitmap.
-                        int photosCount = Math.Min(4, mSelected.Count);
+                        int photosCount = Math.Min(Const.CursorMaxPhoto, mSelected.Count);
                         PictureBox firstPhoto = mSelected[0];
-                        Bitmap temp = new Bitmap(firstPhoto.Width + photosCount * 10, firstPhoto.Height + photosCount * 10);
+                        Bitmap temp = new Bitmap(firstPhoto.Width + photosCount * Const.CursorPhotoPadding, firstPhoto.Height + photosCount * Const.CursorPhotoPadding);
                         Graphics g = Graphics.FromImage(temp);
                         for (int i = 0; i < photosCount; i++)
                         {
-                            g.DrawImage(mSelected[i].Image, new Rectangle(new Point(i * 10, i * 10), new Size(mSelected[i].Image.Width, mSelected[i].Image.Height)));
+                            g.DrawImage(mSelected[i].Image, new Rectangle(new Point(i * Const.CursorPhotoPadding, i * Const.CursorPhotoPadding), new Size(mSelected[i].Image.Width, mSelected[i].Image.Height)));
                         }
                         using (SolidBrush sb = new SolidBrush(Color.FromArgb(200, Color.White)))
                         {

@@ -189,7 +189,7 @@ namespace Alvilix.MivaLiaClient
             }                    
             // The width is reset before the final switch so that the machine width of 220 does not
             // carry over to a later call for another kind.
-            comboBody.DropDownWidth = 160;  
+            comboBody.DropDownWidth = Const.ComboBodyNormalDropDownWidth;  
 
             // Assignments here run last and win over the earlier blocks. When adding a kind, check
             // both phases.
@@ -222,7 +222,7 @@ namespace Alvilix.MivaLiaClient
                 // wider dropdown of 220 against the default 160.
                 case KindCode.Machine:
                     btnEditEquipment.Visible = txtEquipment.Visible = false;
-                    comboBody.DropDownWidth = 220;        
+                    comboBody.DropDownWidth = Const.ComboBodyMachineDropDownWidth;        
                     lblSweptVolume.Visible = txtSweptVolume.Visible = lblccm.Visible = false;
                     txtCountOfDoors.Visible = lblCountOfDoors.Visible = false;
                     lblCountOfSeats.Visible = txtCountOfSeats.Visible = false;                    

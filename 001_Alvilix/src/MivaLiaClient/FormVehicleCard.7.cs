@@ -279,9 +279,9 @@ namespace Alvilix.MivaLiaClient
             {
                 // The limit is checked before each photo, so a drop that crosses 150 imports the
                 // photos up to the limit and then stops the rest of the batch.
-                if (mFormVehicles.ActiveAdvertisement.Photos.Count >= 150)
+                if (mFormVehicles.ActiveAdvertisement.Photos.Count >= Const.MaxPhotosOnVehicleCard)
                 {
-                    MessageBox.Show(string.Format(ASUtils.GetResourceStringWithCR(Resource.MessageBox_MaximumPhotosOnVehicleCardLimit), 150), 
+                    MessageBox.Show(string.Format(ASUtils.GetResourceStringWithCR(Resource.MessageBox_MaximumPhotosOnVehicleCardLimit), Const.MaxPhotosOnVehicleCard), 
                         Resource.WindowCaption_Warning, 
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Warning);

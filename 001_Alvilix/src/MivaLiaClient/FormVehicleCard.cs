@@ -181,7 +181,7 @@ namespace Alvilix.MivaLiaClient {
 
       // Scrolling by 30 pixels per small step keeps arrow scrolling in the photo panel at a
       // readable pace.
-      flowLayoutCarPhotos.VerticalScroll.SmallChange = 30;
+      flowLayoutCarPhotos.VerticalScroll.SmallChange = Const.ScrollSpeed;
 
       // pro kazdy typ inzeratu jiny formular
       SplashScreen.SetOperation(Resource.SplashMessage_ReadingEquipmentForCars);
@@ -216,7 +216,7 @@ namespace Alvilix.MivaLiaClient {
       base.OnMouseWheel(e);
       // 120 is the standard wheel delta for one notch. The photo panel scrolls even when the wheel
       // event reaches the form.
-      ASUtils.UserMouseWheel(flowLayoutCarPhotos, e.Delta, ref mVPos, ref mWheelVPos, 120);
+      ASUtils.UserMouseWheel(flowLayoutCarPhotos, e.Delta, ref mVPos, ref mWheelVPos, Const.WHEEL_DELTA);
     }
 
     private void FormVehicleCard_Load(object sender, EventArgs e) {
