@@ -57,7 +57,7 @@ namespace Alvilix.Tests
                     lManager.Dispose();
                 Set(lMain, "mDeviceManager", null);
                 Set(lMain, "mSelectedDigitalCamera", null);
-                Field<List<DigitalCamera>>(lMain, "mUSBCameraManager").Clear();
+                Field<List<DigitalCamera>>(lMain, "mUSBCameras").Clear();
                 foreach (PictureBox lBox in Gallery.Photos.Where(p => !mGalleryBefore.Contains(((FileInfo)p.Tag).FullName)).ToList())
                 {
                     Gallery.LayoutPanel.Controls.Remove(lBox);
@@ -129,7 +129,7 @@ namespace Alvilix.Tests
                 // unit mask (bit 4: E), a camera made by the drive constructor with the disk's DCIM
                 // folder, and the flag that timerCheckUSBCamera's next tick turns into a detection.
                 string lDrive = (1 << 4).GetDriveFromMask();
-                Field<List<DigitalCamera>>(Program.FormMain, "mUSBCameraManager").Add(
+                Field<List<DigitalCamera>>(Program.FormMain, "mUSBCameras").Add(
                     new DigitalCamera(Resource.AppMessage_USBRemovableDisk + " ", lDrive, Path.Combine(lDisk, "DCIM")));
                 Set(Program.FormMain, "mUSBCameraConnected", true);
             });

@@ -160,8 +160,8 @@ namespace Alvilix.MivaLiaClient
                     if (chb.Checked)
                     {
                         // control in i+1 is Label
-                        String lb = (this.layoutPanel.Controls[i+1] as Label).Text;
-                        this.mEquipmentList.Add(new Equipment(Convert.ToInt32(chb.Tag), lb));
+                        String lEquipmentName = (this.layoutPanel.Controls[i+1] as Label).Text;
+                        this.mEquipmentList.Add(new Equipment(Convert.ToInt32(chb.Tag), lEquipmentName));
                     }
                 }
                 i++;

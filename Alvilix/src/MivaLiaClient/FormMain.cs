@@ -30,7 +30,7 @@ namespace Alvilix.MivaLiaClient
         private FormPhotoGalery mFormPhotoGalery;
         private FormVehicleCard mFormVehicleCard;
         private FormUpdates mFormUpdates;
-        private List<DigitalCamera> mUSBCameraManager = new List<DigitalCamera>();
+        private List<DigitalCamera> mUSBCameras = new List<DigitalCamera>();
         private FormDigitalCameras mFormDigitalCameras;
         private DigitalCamera mSelectedDigitalCamera;
         private SynchronizationContext mUIContext;
@@ -515,7 +515,7 @@ namespace Alvilix.MivaLiaClient
                                     Program.LogMessage(String.Format("USB Camera disk {0} connected", lDriveName), LogTraceListener.DetailLevels.Base);
                                 }
                                 
-                                mUSBCameraManager.Add(new DigitalCamera(Resource.AppMessage_USBRemovableDisk + " ", lDriveName, lDCIMpath));
+                                mUSBCameras.Add(new DigitalCamera(Resource.AppMessage_USBRemovableDisk + " ", lDriveName, lDCIMpath));
                                 // Detection is not run here but flagged, and timerCheckUSBCamera
                                 // (1000 ms) performs it on its next tick, outside this message
                                 // handler.
@@ -533,7 +533,7 @@ namespace Alvilix.MivaLiaClient
                                 string lDriveName = lBroadcastVolume2.dbcv_unitmask.GetDriveFromMask();
                                 Program.LogMessage(String.Format("USB disk {0} removed", lDriveName), LogTraceListener.DetailLevels.Base);
 
-                                foreach (DigitalCamera lDigitalCamera in mUSBCameraManager)
+                                foreach (DigitalCamera lDigitalCamera in mUSBCameras)
                                 {
                                     // Removal matches the camera's Name against the drive letter,
                                     // so the USB camera added on arrival must carry the drive
@@ -543,7 +543,7 @@ namespace Alvilix.MivaLiaClient
                                         // Removing from the list inside foreach is only allowed
                                         // because the loop breaks right after; a further MoveNext
                                         // would throw InvalidOperationException.
-                                        mUSBCameraManager.Remove(lDigitalCamera);
+                                        mUSBCameras.Remove(lDigitalCamera);
                                         Program.LogMessage(String.Format("USB Camera disk {0} disconnected", lDriveName), LogTraceListener.DetailLevels.Base);
                                         mUSBCameraDisconnected = true;
                                         break;
@@ -613,7 +613,7 @@ namespace Alvilix.MivaLiaClient
                         lDeviceInfo = info;
                     }
                 }
-                foreach (DigitalCamera lUSBCamera in mUSBCameraManager)
+                foreach (DigitalCamera lUSBCamera in mUSBCameras)
                 {
                     mFormDigitalCameras.DetectedCameras.Add(lUSBCamera);
                 }
@@ -639,7 +639,7 @@ namespace Alvilix.MivaLiaClient
                     }
                     else
                     {
-                        mSelectedDigitalCamera = mUSBCameraManager[0];
+                        mSelectedDigitalCamera = mUSBCameras[0];
                     }
                     contextMenuItemDownloadPhotosFromDigitalCamera.Enabled = true;
                     // Choosing another camera makes no sense with only one detected, so that item

@@ -116,7 +116,7 @@ namespace Alvilix.MivaLiaClient
             long totalPhotosSize = 0;
             List<string> oldFilesList = new List<string>();
 
-            using (BusyBox bb = new BusyBox((Form)Program.FormMain, Resource.BusyBoxState_ReadingPhotos, ColorTheme.Theme.BusyBoxColor))
+            using (BusyBox bb = new BusyBox(Program.FormMain, Resource.BusyBoxState_ReadingPhotos, ColorTheme.Theme.BusyBoxColor))
             {
                 foreach (var item in Directory.GetFiles(Program.PhotogaleryPath))
                 {
@@ -449,7 +449,6 @@ namespace Alvilix.MivaLiaClient
         {
             if (e.Button == MouseButtons.Left)
             {
-                PictureBox pb = (PictureBox)sender;
                 PictureBox_MouseClick(sender, e);
             }
         }

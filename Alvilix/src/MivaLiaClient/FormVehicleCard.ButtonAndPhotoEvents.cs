@@ -309,26 +309,26 @@ namespace Alvilix.MivaLiaClient
                     // For advertisement 42 and a dropped file car.jpg this gives
                     // A_42_car_small.jpg for the thumbnail; the next line strips _small to get
                     // A_42_car.jpg for the full-size copy.
-                    string photoDestFileName = Path.Combine(Program.ExportPhotosPath, string.Format("A_{0}_{1}",
+                    string smallPhotoDestFileName = Path.Combine(Program.ExportPhotosPath, string.Format("A_{0}_{1}",
                         mFormVehicles.ActiveAdvertisement.ID,
                         fi.Name)).Replace(".jpg","_small.jpg");
-                    string photoDestFullFileName = photoDestFileName.Replace("_small", string.Empty);
+                    string photoDestFileName = smallPhotoDestFileName.Replace("_small", string.Empty);
                     // An existing full-size file counts as a duplicate, so the same file name can
                     // be dropped onto one advertisement only once.
-                    if (!File.Exists(photoDestFullFileName))
+                    if (!File.Exists(photoDestFileName))
                     {
-                        File.Copy(pb.Tag.ToString(), photoDestFullFileName);
+                        File.Copy(pb.Tag.ToString(), photoDestFileName);
 
                         // The database record is written before the Photo is built because the
                         // Photo needs the generated ID; the order value is 0 for every new photo.
                         using (DbN_PHOTO dbPhoto = new DbN_PHOTO(Program.DBConnectionParameters))
                         {
                             dbPhoto.IDVEHICLE = mFormVehicles.ActiveAdvertisement.ID;
-                            dbPhoto.FILENAME = new FileInfo(photoDestFullFileName).Name;
+                            dbPhoto.FILENAME = new FileInfo(photoDestFileName).Name;
                             dbPhoto.COMMENT = string.Empty;
                             dbPhoto.ExecuteNonQuery();
 
-                            FileInfo photoDestFi = new FileInfo(photoDestFullFileName);
+                            FileInfo photoDestFi = new FileInfo(photoDestFileName);
 
                             Photo photo = new Photo(dbPhoto.ID,
                                 photoDestFi.Name,
@@ -346,7 +346,7 @@ namespace Alvilix.MivaLiaClient
                         // The thumbnail is saved and the box shown only after the copy and the
                         // database insert have succeeded; any exception before this leaves the
                         // photo out of the panel.
-                        photoBox.Image.Save(photoDestFileName,ImageFormat.Jpeg);
+                        photoBox.Image.Save(smallPhotoDestFileName,ImageFormat.Jpeg);
                         flowLayoutCarPhotos.Controls.Add(photoBox);
                     }
                     else

@@ -183,8 +183,8 @@ namespace Alvilix.MivaLiaClient
             aVehicle.IsActive = true;
             // SelectedItem must be a ComboBoxItem whose Value is an int. With nothing selected,
             // the cast gives null and the Value access throws.
-            aVehicle.Manufacture = new MivaLia.SelraLin.Advertisements.Manufacturer((int)(comboManufactures.SelectedItem as ComboBoxItem).Value, comboManufactures.Text);
-            aVehicle.Model = new MivaLia.SelraLin.Advertisements.Model((int)(comboModels.SelectedItem as ComboBoxItem).Value, comboModels.Text);
+            aVehicle.Manufacture = new MivaLia.SelraLin.Advertisements.Manufacturer((comboManufactures.SelectedItem as ComboBoxItem).Value, comboManufactures.Text);
+            aVehicle.Model = new MivaLia.SelraLin.Advertisements.Model((comboModels.SelectedItem as ComboBoxItem).Value, comboModels.Text);
             aVehicle.ModelSpecific = txtModelSpecific.TextString;
             aVehicle.ModelUserDefined = txtModelUserDefined.Text;
             aVehicle.ManufacturerUserDefined = txtManufacturerUserDefined.Text;

@@ -56,17 +56,17 @@ namespace Alvilix.MivaLiaClient
 		
 		private void AddFileToZip(ZipOutputStream aZipStream, string aFullFileName)
 		{
-            FileInfo lVideoFileInfo = new FileInfo(aFullFileName);
+            FileInfo lFileInfo = new FileInfo(aFullFileName);
 
             // The entry takes only the file name, so all files sit flat at the archive root; two
             // files with the same name give duplicate entries.
-            ZipEntry lZipVideoFile = new ZipEntry(lVideoFileInfo.Name);
-            lZipVideoFile.DateTime = lVideoFileInfo.LastWriteTime;
+            ZipEntry lZipEntry = new ZipEntry(lFileInfo.Name);
+            lZipEntry.DateTime = lFileInfo.LastWriteTime;
             // FileShare.ReadWrite lets the file be read while another process still holds it open
             // for writing.
             using (FileStream lFileStream = new FileStream(aFullFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
-                aZipStream.PutNextEntry(lZipVideoFile);
+                aZipStream.PutNextEntry(lZipEntry);
                 byte[] lBuffer = new byte[16 * 1024];
                 int lByteCount = 0;
                 long lBytesAdded = 0;
@@ -76,7 +76,7 @@ namespace Alvilix.MivaLiaClient
                     lBytesAdded += lByteCount;
                 }
                 // Size is set only after the data is written, once the true byte count is known.
-                lZipVideoFile.Size = lBytesAdded;
+                lZipEntry.Size = lBytesAdded;
             }
 		}
 		
