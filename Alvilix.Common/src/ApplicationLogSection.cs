@@ -61,8 +61,8 @@ namespace Alvilix.Common
         /// <summary>
         /// Hodnota budoucího detailu logování.
         /// </summary>
-        [ConfigurationProperty("Detail", DefaultValue = 1)]
-        [IntegerValidator(MinValue = 0, MaxValue = 3)]
+        [ConfigurationProperty("Detail", DefaultValue = (int)LogTraceListener.DetailLevels.Base)]
+        [IntegerValidator(MinValue = (int)LogTraceListener.DetailLevels.None, MaxValue = (int)LogTraceListener.DetailLevels.Detail)]
         public int Detail
         {
             get { return (int) this["Detail"]; }
