@@ -1250,7 +1250,7 @@ namespace Alvilix.MivaLiaClient
 
 			// New records cannot be added while only sold vehicles are shown or the demo limit is
 			// reached.
-			if (toolStripSoldOutFilter.Checked || mDemoLimitShowed || ((ComboBoxItem)toolStripComboKind.ComboBox.SelectedItem).Value == (uint)KindCode.All)
+			if (toolStripSoldOutFilter.Checked || mDemoLimitShowed || ASUtils.GetSelectedComboItem<KindCode>(toolStripComboKind.ComboBox) == KindCode.All)
 			{
 				toolStripAddRecord.Enabled = false;
 			}
@@ -1294,7 +1294,7 @@ namespace Alvilix.MivaLiaClient
 			#endregion
 			contextMenuItemCopyRecord.Enabled = true;
 			contextMenuItemDeleteRecord.Enabled = true;
-			contextMenuItemNewRecord.Enabled = ((ComboBoxItem)toolStripComboKind.ComboBox.SelectedItem).Value != (uint)KindCode.All;
+			contextMenuItemNewRecord.Enabled = ASUtils.GetSelectedComboItem<KindCode>(toolStripComboKind.ComboBox) != KindCode.All;
 		}
 
 		private void contextMenuItemDeleteRecord_MouseDown(object sender, MouseEventArgs e)
