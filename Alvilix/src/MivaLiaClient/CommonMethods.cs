@@ -145,7 +145,8 @@ namespace Alvilix.MivaLiaClient
                     // The logo needs uploading again when the file was created or last written at
                     // or after the last export, so a logo overwritten in place is also detected.
                     System.IO.FileInfo logoFile = new System.IO.FileInfo(CommonMethods.GetCompanyLogoFileFullName());
-                    return (Convert.ToDateTime(getLastExport.LASTEXPORT) <= logoFile.CreationTime || Convert.ToDateTime(getLastExport.LASTEXPORT) <= logoFile.LastWriteTime);
+                    DateTime lastExport = Convert.ToDateTime(getLastExport.LASTEXPORT);
+                    return (lastExport <= logoFile.CreationTime || lastExport <= logoFile.LastWriteTime);
                 }
             }
         }
