@@ -648,7 +648,6 @@ namespace Alvilix.ApplicationUpdater
             }catch {
                 Program.LogMessage("Error in UIHandler!", LogTraceListener.DetailLevels.Medium);
                 // The exception stays here and does not go back into the native callback frame.
-                return IntPtr.Zero;
             }
 			return IntPtr.Zero;
 		}
