@@ -66,13 +66,9 @@ namespace Alvilix.Controls
                 // unchanged.
                 OnValueChanged();
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
-                // For non-numeric text, the last accepted number is put back in the box.
-                textBox.Text = mValue.ToString();
-            }
-            catch (OverflowException)
-            {
+                // For non-numeric or out-of-range text, the last accepted number is put back in the box.
                 textBox.Text = mValue.ToString();
             }
         }
