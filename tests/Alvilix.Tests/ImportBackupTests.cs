@@ -85,6 +85,22 @@ namespace Alvilix.Tests
                 FbConnection.ClearAllPools();
                 FbConnection.DropDatabase(lRestoredConnection);
             }
+
+            // With the backup folder gone gbak fails, and its errors are shown instead of success.
+            lShown.Clear();
+            Directory.Delete(Program.DatabaseBackupPath, true);
+            try
+            {
+                using (new BoxCloser(lShown))
+                {
+                    mClient.Run(() => Field<ToolStripMenuItem>(Program.FormMain, "menuItemDatabaseBackup").PerformClick());
+                }
+            }
+            finally
+            {
+                Directory.CreateDirectory(Program.DatabaseBackupPath);
+            }
+            Assert.StartsWith("gbak:", Assert.Single(lShown));
         }
 
         /// <summary>

@@ -48,6 +48,7 @@ namespace Alvilix.ECDatabase {
 					process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 					process.ErrorDataReceived += Process_ErrorDataReceived;
 					process.EnableRaisingEvents = true;
+					sBackupErrors = String.Empty;
 					process.Start();
 					// Standard error is read asynchronously. Completion is reported from
 					// Process_ErrorDataReceived; the process is kept until gbak and its error
@@ -58,17 +59,26 @@ namespace Alvilix.ECDatabase {
 				}
 			}
 
+		/// <summary>Lines gbak has written to standard error during the running backup.</summary>
+		static String sBackupErrors;
+
 		/// <summary>
 		/// Runs on a thread-pool thread for each line gbak writes to standard error. Any nonempty
-		/// line is traced as diagnostic output.
+		/// line is traced as diagnostic output and kept for the closing message.
 		/// </summary>
 		static void Process_ErrorDataReceived(Object sender, DataReceivedEventArgs e) {
 			if(!String.IsNullOrEmpty(e.Data)) {
 				Trace.WriteLine(e.Data);
+				sBackupErrors += e.Data + Environment.NewLine;
 				return;
 				}
-			// e.Data is null once the error stream closes, so the success message is shown when
-			// gbak finishes writing errors. An empty line also reaches this point.
+			// e.Data is null once the error stream closes, so the result is shown when gbak
+			// finishes writing errors: its errors if it wrote any, else the success message. An
+			// empty line also reaches this point.
+			if(sBackupErrors.Length > 0) {
+				MessageBox.Show(sBackupErrors, Resource.WindowCaption_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+				}
 			MessageBox.Show(
 				Resource.MessageBox_DatabaseBackupFinishedSuccessful,
 				Resource.WindowCaption_Information,
