@@ -92,6 +92,8 @@ namespace Alvilix.ApplicationUpdater
             List<BaseApplicationInfo> ApplicationInfoList = new List<BaseApplicationInfo>();
             var InstalledBuildDate = ASUtils.GetApplicationVersionDateTime(new Version(mFormMain.InstalledBuild));
             var LatestBuildDate = InstalledBuildDate;
+            var LatestStableBuildDate = InstalledBuildDate;
+            var LatestTestBuildDate = InstalledBuildDate;
             int TestIndex = 0;
             int StableIndex = 0;
             bool TestFound = false;
@@ -131,19 +133,21 @@ namespace Alvilix.ApplicationUpdater
                                             
                                             if (BuildDate > LatestBuildDate)
                                             {
-                                                if (ApplicationInfo.VersionType == VersionType.Stable)
-                                                {
-                                                    StableFound = true;
-                                                    StableIndex = ApplicationInfoList.Count;
-                                                }
-
-                                                if (ApplicationInfo.VersionType == VersionType.Test)
-                                                {
-                                                    TestFound = true;
-                                                    TestIndex = ApplicationInfoList.Count;
-                                                }
-
                                                 LatestBuildDate = BuildDate;
+                                            }
+
+                                            if (ApplicationInfo.VersionType == VersionType.Stable && BuildDate > LatestStableBuildDate)
+                                            {
+                                                StableFound = true;
+                                                StableIndex = ApplicationInfoList.Count;
+                                                LatestStableBuildDate = BuildDate;
+                                            }
+
+                                            if (ApplicationInfo.VersionType == VersionType.Test && BuildDate > LatestTestBuildDate)
+                                            {
+                                                TestFound = true;
+                                                TestIndex = ApplicationInfoList.Count;
+                                                LatestTestBuildDate = BuildDate;
                                             }
                                         }
                                         if (VersionNodeData.Name == "Number")

@@ -114,6 +114,10 @@ namespace Alvilix.Tests
 
             info = Decode(VersionList("Test", "1.1.9000.0"), "1.0.7000.0", out error);
             Assert.Equal(Alvilix.Common.VersionType.Test, info.VersionType);
+
+            // A stable build listed after a newer test build is still offered.
+            info = Decode(VersionList("Test", "1.1.9000.0", "Stable", "1.0.8766.0"), "1.0.7000.0", out error);
+            Assert.Equal("1.0.8766.0", info.Build);
         }
 
         [Fact]
