@@ -211,57 +211,51 @@ namespace Alvilix.MivaLiaClient
         }
 
         /// <summary>
-        /// Chooses between inserting and updating based on Vehicle.IsActive, then refreshes the
-        /// vehicle counts in the list form either way.
+        /// Builds the active advertisement from the card, then inserts or updates it based on
+        /// Vehicle.IsActive, and refreshes the vehicle counts in the list form either way.
         /// </summary>
         public void Save(KindCode aKind)
         {
-            if (!mFormVehicles.ActiveAdvertisement.Vehicle.IsActive)
+            // Read before the vehicle is rebuilt, since every vehicle built from the form is
+            // marked active.
+            bool lIsNewRecord = !mFormVehicles.ActiveAdvertisement.Vehicle.IsActive;
+            // A new vehicle object of the requested kind is built and replaces the current
+            // one. Kinds not listed here leave the vehicle unchanged.
+            switch (aKind)
             {
-                // The active advertisement is replaced by a fresh Advertisement before validation
-                // and insertion. Anything held in the previous instance is no longer reachable
-                // from mFormVehicles after this line.
-                mFormVehicles.ActiveAdvertisement = new Advertisement();                
-                ValidateAdvertisement(false);
+                case KindCode.Bus: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewBus();
+                    break;
+                case KindCode.Car: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCar();
+                    break;
+                case KindCode.Caravan: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCaravan();
+                    break;
+                case KindCode.CarTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCarTrailer();
+                    break;
+                case KindCode.TruckTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewTruckTrailer();
+                    break;
+                case KindCode.SemiTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewSemiTrailer();
+                    break;
+                case KindCode.HouseCar: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewHouseCar();
+                    break;
+                case KindCode.LandRover: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewLandRover();
+                    break;
+                case KindCode.Machine: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewMachine();
+                    break;
+                case KindCode.Motorbike: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewMotorbike();
+                    break;
+                case KindCode.Truck: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewTruck();
+                    break;
+                case KindCode.UsefulCar: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewUsefulCar();
+                    break;
+            }
+            // The advertisement is prepared and validated before the save, so the record
+            // written comes from the freshly built vehicle.
+            PrepareAdvertisement();
+            ValidateAdvertisement(false);
+            if (lIsNewRecord)
                 SaveNewRecord();
-            }
             else
-            {
-                // A new vehicle object of the requested kind is built and replaces the current
-                // one. Kinds not listed here leave the vehicle unchanged.
-                switch (aKind)
-                {
-                    case KindCode.Bus: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewBus();
-                        break;
-                    case KindCode.Car: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCar();
-                        break;
-                    case KindCode.Caravan: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCaravan();
-                        break;
-                    case KindCode.CarTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewCarTrailer();
-                        break;
-                    case KindCode.TruckTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewTruckTrailer();
-                        break;
-                    case KindCode.SemiTrailer: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewSemiTrailer();
-                        break;
-                    case KindCode.HouseCar: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewHouseCar();
-                        break;
-                    case KindCode.LandRover: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewLandRover();
-                        break;
-                    case KindCode.Machine: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewMachine();
-                        break;
-                    case KindCode.Motorbike: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewMotorbike();
-                        break;
-                    case KindCode.Truck: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewTruck();
-                        break;
-                    case KindCode.UsefulCar: mFormVehicles.ActiveAdvertisement.Vehicle = PrepareNewUsefulCar();
-                        break;
-                }
-                // The advertisement is prepared and validated before the save, so the record
-                // written comes from the freshly built vehicle.
-                PrepareAdvertisement();
-                ValidateAdvertisement(false);
                 SaveActiveRecord();
-            }
             mFormVehicles.GetVehiclesCounts();
             mFormVehicles.SetStatusStripCountLabels();
         }
