@@ -26,9 +26,16 @@ namespace Alvilix.MivaLiaClient
 
 		#endregion Constructors
 
+		/// <summary>
+		/// Each parsed listing is stored through the vehicle card's insert, as ParserEC does.
+		/// </summary>
 		public void Parse()
 		{
-			ParseAdvertisements();
+			foreach (Advertisement advertisement in ParseAdvertisements())
+			{
+				Program.FormMain.FormVehicles.ActiveAdvertisement = advertisement;
+				Program.FormMain.FormVehicleCard.SaveNewRecord();
+			}
 		}
 
 		private List<Advertisement> ParseAdvertisements()
