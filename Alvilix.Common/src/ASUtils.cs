@@ -76,8 +76,9 @@ namespace Alvilix.Common
             /// Gets the check boxes coll.
             /// </summary>
             /// <param name="aCC">A CC.</param>
-            /// <param name="aCheckBoxesCollection">A check boxes collection.</param>
-            public static void GetCheckBoxesColl(System.Web.UI.ControlCollection aCC, ref System.Web.UI.ControlCollection aCheckBoxesCollection) 
+            /// <param name="aCheckBoxesCollection">A check boxes collection. A list, because adding to a
+            /// ControlCollection would move each check box out of the page tree being walked.</param>
+            public static void GetCheckBoxesColl(System.Web.UI.ControlCollection aCC, ref System.Collections.Generic.List<System.Web.UI.WebControls.CheckBox> aCheckBoxesCollection) 
             {
                 System.Web.UI.WebControls.CheckBox tmpCB;
                 // Walks the whole control tree depth first, so check boxes nested in panels or
