@@ -264,13 +264,9 @@ namespace Alvilix.Controls
                 vScrollBar.Location = new Point(0, this.Height - panelScrollBar.Height);
             }
 
-            // WordWrap has the final say over the horizontal bar: it is shown whenever WordWrap is
-            // true and hidden otherwise, whatever ScrollBarsOverrided asked for.
+            // Wrapped text never runs past the right edge, so WordWrap hides the horizontal bar;
+            // without it ScrollBarsOverrided decides.
             if (this.WordWrap)
-            {
-                hScrollBar.Visible = true;
-            }
-            else
             {
                 hScrollBar.Visible = false;
             }
